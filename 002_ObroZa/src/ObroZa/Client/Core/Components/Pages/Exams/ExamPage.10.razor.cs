@@ -1,0 +1,55 @@
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components;
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json;
+using System.Timers;
+using Timer = System.Timers.Timer;
+using ObroZa.Shared.Dtos.DrateTo;
+using System.Runtime.CompilerServices;
+
+namespace ObroZa.Client.Core.Components.Pages.Exams
+{
+    public partial class ExamPage : AppComponentBase
+    {
+        /// <summary>
+        /// As async void, any exception escapes the caller; the empty catch swallows all of them.
+        /// </summary>
+        private async void ExitFullscreenIfLastExam()
+        {
+            try
+            {
+                // Returns early once a review has started, so a second call never pauses, disposes
+                // or saves twice.
+                if (isReviewing)
+                {
+                    return;
+                }
+                // Pauses only when no attempt is loaded or its EStatus is not 8, so an attempt
+                // already at status 8 is not paused again.
+                if (Attempts is null or { EStatus: not 8 })
+                {
+                    await PauseExamAsync(true);
+                }
+                sectionsView?.Dispose();
+                isReviewing = true;
+
+                // Update the exam attempt with exact duration
+                var examDurationSeconds = CurrentMcqExam.DurationInSeconds;
+                var elapsedTimeSeconds = header?.GetElapsedTime();
+                // If header is null the elapsed time is null and the result is null too;
+                // Convert.ToInt32 then yields 0.
+                var exactExamDuration = examDurationSeconds - elapsedTimeSeconds;
+
+                Attempts.DurationInSeconds = exactExamDuration;
+                CurrentMcqExam.DurationInSeconds = Convert.ToInt32(exactExamDuration);
+
+                var dbContext = ExamDbContextFactory.CreateDbContext();
+                dbContext?.Update(CurrentMcqExam);
+                dbContext?.SaveChanges();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

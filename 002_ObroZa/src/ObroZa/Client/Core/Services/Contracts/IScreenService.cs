@@ -1,0 +1,6 @@
+namespace ObroZa.Client.Core.Services.Contracts;
+
+public interface IScreenService
+{
+    void CheckScreenMirroring();
+}

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Threading;
+using ObroZa.Client.Windows.Utils;
+
+namespace ObroZa.Client.Windows.Video
+{
+	public class DecryptedChunk
+	{
+		private CBCCache cache;
+		private Thread thread;
+		private long chunkIndex;
+		private byte[] decryptedData;
+		public byte[] DecryptedData
+		{
+			get
+			{
+				thread.Join();
+				return decryptedData;
+			}
+		}
+		public DecryptedChunk(CBCCache cache, long chunkIndex)
+		{
+			this.cache = cache;
+			this.chunkIndex = chunkIndex;
+			thread = new Thread(ThreadRun);
+			thread.Start();
+		}
+		private void ThreadRun()
+		{
+			try
+			{
+                using (Stream str = cache.AppStorage.OpenFileEx(cache.VideoFileName, FileMode.Open))
+                {
+                    str.Position = cache.GetEncryptedChunkPosition(chunkIndex);
+                    byte[] array = new byte[cache.GetEncryptedChunkLength(chunkIndex)];
+                    str.Read(array, 0, array.Length);
+                    decryptedData = Decrypt(array, array.Length);
+                }
+			}
+			catch (Exception)
+			{
+			}
+		}
+		public static byte[] Decrypt(byte[] input, int size)
+		{
+            return input;
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+
+namespace ObroZa.Shared.Dtos
+{
+    public class AppConstants
+    {
+        public static string ZOOM_VERSION_NUMBER = "3.5.1";
+        public static readonly bool Iscommerce = default;
+        public static string RuntimeLicense22 = "YOUR_RUNTIME_LICENSE_KEY_22";
+        public static string RuntimeLicense24 = "YOUR_RUNTIME_LICENSE_KEY_24";
+
+        public const string LastSyncDate = "LastSyncDate";
+
+        public static string[] AllowedMediaExtensions = { ".mp4", ".mp3", ".pdf", ".zip", ".png", ".jpg", ".txt", ".riox", ".rio", ".rio21" };
+        public static string BaseUrl = "https://app.example";
+
+        public static string Account_GetUserData_Url = "/Api/Account/GetLoginUserData21";
+        public static string Account_Register_Url = "/Api/Account/SignUp";
+        public static string Account_SignUpWithGoogleRecaptcha = "/Api/Account/SignUpWithGoogleRecaptcha";
+        public static string Account_GenerateToken_Url = "/Api/Account/GenerateToken21";
+        public static string Account_ForgotPassword_Url = "/Account/ForgotPassword";
+        public static string Acount_ChangePassword_Url = "/Account/ChangePassword";
+        public static string Account_ValidateEmail_Url = "/Api/Account/ValidateEmail";
+        public static string Account_ValidateMobile_Url = "/Api/Account/ValidateMobile";
+        public static string Account_RegisterSerialKey_Url = "/Api/Account/RegisterSerialKey";
+        public static string Account_DeRegisterSerialKey_Url = "/Api/Account/UnRegisterSerialKey";
+        public static string Account_VersionDetails_Url = "/Api/Account/VersionDetails";
+        public static string Account_VerificationCode_Url= "/Api/Account/GetVerificationCode";
+        
+
+        public static string Product_ActivationList_Url = "/Api/Services/Workspace/Activation/ActiveProductList";
+        public static string Product_Retrieve_Url = "/Api/Services/Workspace/Product/Retrieve";
+
+
+        public static string ExamAttempt_List_Url = "/Api/Services/Assessment/ExamAttempt/List";
+        public static string ExamAttempt_Update_Url = "/Api/Services/Assessment/ExamAttempt/Update";
+        public static string ExamAttempt_Retrieve_Url = "{0}/Api/Services/Assessment/ExamAttempt/Retrieve";
+        public static string ExamAttempt_ChangeStatus_Url = "{0}/Api/Services/Assessment/ExamAttempt/ChangeStatus";
+
+        public static string TheoryExam_Url = "/Subscriber/AddTheoryExam2";
+
+        public static string S3_Url = "/File/S3Upload";
+        public static string S3_List_Url = "/Api/Services/Workspace/S3s/List";
+        public static string Activation_DetailList_Url= "/Api/Services/Assessment/ActivationDetail/list";
+        public static string Activation_List_Url = "/Api/Services/Workspace/Activation/List2";
+
+        public static string Activationlog_Create_Url = "/Api/Services/Workspace/ActivationLog/Create";
+        public static string Activationlog_Retrieve_Url = "/Api/Services/Workspace/ActivationLog/Retrieve";
+
+        public static string Analytics_AnalyticsDataByActivationId = "/Api/Services/BI/Analytics/GetAnalyticsDataByActivationId";
+        public static string AnalyticsLog_Url = "/Api/Services/BI/AnalyticsLog/InsertBulkAnalytics2";
+        public static string AnalyticsDetails_Url = "/Api/Services/BI/AnalyticsDetails/InsertBulkAnalytics2";
+        public static string Content_PublisherStreamStatus_Url = "/Api/Services/Workspace/Content/GetpublisherStreamStatus";
+        public static string Content_PlayToken_Url = "/Api/Services/Workspace/Content/GeneratePlayToken";
+
+        public static string ContentQuery_Url = "Api/Services/Assessment/ContentQuery/Create";
+        public static string ContentTags_Create_Url = "Api/Services/Assessment/ContentTags/Create";
+        public static string ContentTags_List_Url = "/Api/Services/Assessment/ContentTags/list";
+        public static int FreePort { get; set; } = 8080;
+        public static string ConfUserLog_Url = "/Api/Services/Assessment/ConfUserLog/Create";
+        public static string ConfUserLog_Update_Url = "/Api/Services/Assessment/ConfUserLog/Update";
+        public static string file_m3u8_Url = "{0}/api/file.m3u8";
+
+        public static string M3u8File { get; set; }
+
+        public static string M3u8ClientId { get; set; }
+        public static string M3u8ClientSecret { get; set; }
+
+        public static string KeyFile { get; set; }
+
+        public static string KeyClientId { get; set; }
+        public static string KeyClientSecret { get; set; }
+        public static string WithinDevicesList = "/Api/Services/Workspace/DeviceDetails/List";
+        public static string WithinDeviceCreateCall1 = "/Api/Services/Workspace/DeviceDetails/Create";
+        public static string WithinDeviceUpdateCall1 = "/Api/Services/Workspace/DeviceDetails/Update";
+        public static string GetStudentUnblockData = "/Api/Services/Workspace/Activation/GetStudentUnblockData";
+        public static string UnblockAndRegisterSerialKey = "/Api/Account/UnablockAndRegisterSerialKey";
+        public static string ActivateCouponCode = "/Api/Services/Workspace/CouponCodes/ActivateCouponCode";
+        public static string ActivateCouponCodeRetrieve = "/Api/Services/Workspace/Activation/Retrieve";
+        public static bool IsVideoFileOpened { get; set; }= false;
+        public static string DeviceKey = "";
+        public static string DownloadsFolder { get; set; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Downloads");
+        public static string UpdateCourseCompletionPercentage = "/Api/Services/Workspace/DeviceDetails/UpdateCourseCompletionPercentage";
+
+        public static string SerialkeyDetails = "/Api/Services/Workspace/Activation/GetSerialkeyDetails";
+
+        public static string GetVodGuid = "/Api/Services/Workspace/Content/Retrieve2";
+        public static string GetVodUrl = "/Api/account/GetM3U8FilePath";
+        public static string UploadExamData = "/Api/Services/Assessment/ExamAttempt/BulkUpdate";
+
+        public static string LocalFilePath { get; set; }
+        public static string LastLocalFilePath { get; set; }
+        public static string Platform { get; set; }
+        public static string ActiveSerialKey { get; set; }
+
+        public const string LoginDate = "LoginDate";
+        public static bool IsStorePage { get; set; }
+        public static DateTime ServerDate { get; set; } = new DateTime(1947, 8, 15);
+
+    }
+
+
+}

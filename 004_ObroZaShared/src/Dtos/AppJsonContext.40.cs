@@ -1,0 +1,101 @@
+using ObroZa.Shared.Dtos.Content;
+using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Dtos.Notifications;
+using ObroZa.Shared.Dtos.PushNotification;
+using ObroZa.Shared.Dtos.DrateTo;
+using ObroZa.Shared.Exceptions;
+using Serenity.Services;
+using System.Text.Json.Serialization;
+namespace ObroZa.Shared.Dtos;
+
+// Source-generated serialization context: System.Text.Json builds metadata at compile time only
+// for the types listed below, so serializing any other type through this context fails at runtime
+// instead of falling back to reflection. Each closed generic needs its own entry; listing
+// EvtaBexDto does not cover List<EvtaBexDto> or ListResponse<EvtaBexDto>. Values typed as
+// object, including those inside Dictionary<string, object>, are written by their runtime type,
+// which also needs an entry here. With the naming policy left unspecified, JSON property names
+// match the C# property names exactly unless a type overrides them with attributes. Renaming a DTO
+// property therefore changes the wire format.
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.Unspecified)]
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.UserDto))]
+[JsonSerializable(typeof(SignInRequestDto))]
+[JsonSerializable(typeof(SignInResponseDto))]
+[JsonSerializable(typeof(RefreshRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SignUpRequestDto))]
+[JsonSerializable(typeof(EditUserDto))]
+[JsonSerializable(typeof(RestErrorInfo))]
+[JsonSerializable(typeof(SendConfirmationEmailRequestDto))]
+[JsonSerializable(typeof(ConfirmEmailRequestDto))]
+[JsonSerializable(typeof(SendResetPasswordEmailRequestDto))]
+[JsonSerializable(typeof(ResetPasswordRequestDto))]
+[JsonSerializable(typeof(EvtaBexDto))]
+[JsonSerializable(typeof(List<EvtaBexDto>))]
+[JsonSerializable(typeof(EvtaBexJsonDto))]
+[JsonSerializable(typeof(List<EvtaBexJsonDto>))]
+[JsonSerializable(typeof(RioModuleDto))]
+[JsonSerializable(typeof(List<RioModuleDto>))]
+[JsonSerializable(typeof(RioContentDto))]
+[JsonSerializable(typeof(List<RioContentDto>))]
+[JsonSerializable(typeof(SerialKeyActivationDto))]
+[JsonSerializable(typeof(ActivateCouponCodeDto))]
+[JsonSerializable(typeof(SerialKeyActivationResponseDto))]
+[JsonSerializable(typeof(ActivationRetriveDto))]
+[JsonSerializable(typeof(ActivateCouponCodeRetriveResponceDto))]
+
+
+[JsonSerializable(typeof(Analytics21))]
+[JsonSerializable(typeof(AnalyticsDetails21))]
+[JsonSerializable(typeof(AnalyticsLog21))]
+[JsonSerializable(typeof(DailyProductConsumption))]
+[JsonSerializable(typeof(AnalyticsLogforweek21))]
+[JsonSerializable(typeof(SerialkeyRegisterDto))]
+[JsonSerializable(typeof(SerialkeyDeregisterDto))]
+
+[JsonSerializable(typeof(List<Analytics21>))]
+[JsonSerializable(typeof(List<AnalyticsDetails21>))]
+[JsonSerializable(typeof(List<AnalyticsLog21>))]
+
+[JsonSerializable(typeof(List<ExamAttemptListDto>))]
+[JsonSerializable(typeof(GotoexamRequestDto))]
+[JsonSerializable(typeof(ExamAttemptQuestionsDto))]
+[JsonSerializable(typeof(List<ExamAttemptQuestionsDto>))]
+[JsonSerializable(typeof(SignUpRequest))]
+[JsonSerializable(typeof(ServiceRequest))]
+[JsonSerializable(typeof(ServiceResponse))]
+[JsonSerializable(typeof(RetrieveResponse<ObroZa.Shared.Dtos.Identity.UserDto>))]
+
+[JsonSerializable(typeof(AuthErrorInfo))]
+[JsonSerializable(typeof(TokenResponseDto))]
+[JsonSerializable(typeof(SubmitOtpRequestDto))]
+[JsonSerializable(typeof(SubmitOtpResponseDto))]
+[JsonSerializable(typeof(CourseCompletion))]
+[JsonSerializable(typeof(Entity))]
+[JsonSerializable(typeof(Activation))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ServerDateTime))]
+[JsonSerializable(typeof(SaveRequest<UserInactiveLogRequestDto>))]
+[JsonSerializable(typeof(SaveResponse))]
+[JsonSerializable(typeof(ListResponse<EvtaBexDto>))]
+[JsonSerializable(typeof(EqualityfilterforActivation))]
+[JsonSerializable(typeof(ActivationListDto))]
+[JsonSerializable(typeof(UserInactiveLogResponseDto))]
+[JsonSerializable(typeof(UpdateProfileRequestDto))]
+[JsonSerializable(typeof(UpdateProfileResponseDto))]
+[JsonSerializable(typeof(UnblockRequest))]
+[JsonSerializable(typeof(SerialkeyRegisterRequest))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageRequestDto))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageResponseDto))]
+[JsonSerializable(typeof(EntityUsageResponse))]
+[JsonSerializable(typeof(Entiti))]
+[JsonSerializable(typeof(EqualityFilter))]
+[JsonSerializable(typeof(Vod))]
+[JsonSerializable(typeof(DeviceInstallationDto))]
+[JsonSerializable(typeof(ListRequest))]
+[JsonSerializable(typeof(ListResponse<RioNotification>))]
+[JsonSerializable(typeof(ListResponse<MinSupportVersion>))]
+[JsonSerializable(typeof(ForgotPasswordDto))]
+[JsonSerializable(typeof(ResetPasswordDto))]
+
+
+public partial class AppJsonContext : JsonSerializerContext;

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace ObroZa.Shared.Dtos;
+
+// Source-generated serialization context: only the types listed below (and the types reachable
+// from their members) get generated metadata, so a DTO used with this context but not listed here
+// fails at runtime instead of falling back to reflection. List<T> and generic wrappers such as
+// ListResponse<T> or SaveRequest<T> need their own entries, because the closed generic type is
+// what is serialized. Naming policy is left Unspecified, so property names are written exactly as
+// declared in C# and must match the server's JSON names; any casing change has to be made on the
+// DTOs with JsonPropertyName. Entries for object and Dictionary<string, object> let untyped
+// payloads be read and written, but only for values whose runtime types are also listed here. The
+// class must stay partial so the generator can supply its body, and every listed type must be
+// accessible from this assembly.
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.Unspecified)]
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.UserDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SignInRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SignInResponseDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.RefreshRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SignUpRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.EditUserDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Exceptions.RestErrorInfo))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SendConfirmationEmailRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.ConfirmEmailRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SendResetPasswordEmailRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.ResetPasswordRequestDto))]
+[JsonSerializable(typeof(EvtaBexDto))]
+[JsonSerializable(typeof(List<EvtaBexDto>))]
+[JsonSerializable(typeof(EvtaBexJsonDto))]
+[JsonSerializable(typeof(List<EvtaBexJsonDto>))]
+[JsonSerializable(typeof(RioModuleDto))]
+[JsonSerializable(typeof(List<RioModuleDto>))]
+[JsonSerializable(typeof(RioContentDto))]
+[JsonSerializable(typeof(List<RioContentDto>))]
+[JsonSerializable(typeof(SerialKeyActivationDto))]
+[JsonSerializable(typeof(ActivateCouponCodeDto))]
+[JsonSerializable(typeof(SerialKeyActivationResponseDto))]
+[JsonSerializable(typeof(ActivationRetriveDto))]
+[JsonSerializable(typeof(ActivateCouponCodeRetriveResponceDto))]
+[JsonSerializable(typeof(Analytics21))]
+[JsonSerializable(typeof(AnalyticsDetails21))]
+[JsonSerializable(typeof(AnalyticsLog21))]
+[JsonSerializable(typeof(DailyProductConsumption))]
+[JsonSerializable(typeof(AnalyticsLogforweek21))]
+[JsonSerializable(typeof(SerialkeyRegisterDto))]
+[JsonSerializable(typeof(SerialkeyDeregisterDto))]
+[JsonSerializable(typeof(List<Analytics21>))]
+[JsonSerializable(typeof(List<AnalyticsDetails21>))]
+[JsonSerializable(typeof(List<AnalyticsLog21>))]
+[JsonSerializable(typeof(List<ObroZa.Shared.Dtos.DrateTo.ExamAttemptListDto>))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.DrateTo.GotoexamRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.DrateTo.ExamAttemptQuestionsDto))]
+[JsonSerializable(typeof(List<ObroZa.Shared.Dtos.DrateTo.ExamAttemptQuestionsDto>))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SignUpRequest))]
+[JsonSerializable(typeof(Serenity.Services.ServiceRequest))]
+[JsonSerializable(typeof(Serenity.Services.ServiceResponse))]
+[JsonSerializable(typeof(Serenity.Services.RetrieveResponse<ObroZa.Shared.Dtos.Identity.UserDto>))]
+[JsonSerializable(typeof(ObroZa.Shared.Exceptions.AuthErrorInfo))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.TokenResponseDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SubmitOtpRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.SubmitOtpResponseDto))]
+[JsonSerializable(typeof(CourseCompletion))]
+[JsonSerializable(typeof(Entity))]
+[JsonSerializable(typeof(Activation))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ServerDateTime))]
+[JsonSerializable(typeof(Serenity.Services.SaveRequest<UserInactiveLogRequestDto>))]
+[JsonSerializable(typeof(Serenity.Services.SaveResponse))]
+[JsonSerializable(typeof(Serenity.Services.ListResponse<EvtaBexDto>))]
+[JsonSerializable(typeof(EqualityfilterforActivation))]
+[JsonSerializable(typeof(ActivationListDto))]
+[JsonSerializable(typeof(UserInactiveLogResponseDto))]
+[JsonSerializable(typeof(UpdateProfileRequestDto))]
+[JsonSerializable(typeof(UpdateProfileResponseDto))]
+[JsonSerializable(typeof(UnblockRequest))]
+[JsonSerializable(typeof(SerialkeyRegisterRequest))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.UserWiseDailyContentUsageRequestDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.UserWiseDailyContentUsageResponseDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.EntityUsageResponse))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.Entiti))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.EqualityFilter))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Content.Vod))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.PushNotification.DeviceInstallationDto))]
+[JsonSerializable(typeof(Serenity.Services.ListRequest))]
+[JsonSerializable(typeof(Serenity.Services.ListResponse<ObroZa.Shared.Dtos.Notifications.RioNotification>))]
+[JsonSerializable(typeof(Serenity.Services.ListResponse<MinSupportVersion>))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.ForgotPasswordDto))]
+[JsonSerializable(typeof(ObroZa.Shared.Dtos.Identity.ResetPasswordDto))]
+public partial class AppJsonContext : JsonSerializerContext {
+}

@@ -1,0 +1,101 @@
+using ObroZa.Shared.Dtos.Content;
+using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Dtos.FeatureActivation;
+using ObroZa.Shared.Dtos.Notifications;
+using ObroZa.Shared.Dtos.PushNotification;
+using Serenity.Services;
+using System.Text.Json.Serialization;
+using ObroZa.Shared.Dtos.DrateTo;
+using ObroZa.Shared.Dtos.EvtaBex;
+using ObroZa.Shared.Exceptions;
+
+namespace ObroZa.Shared.Dtos;
+
+// Source-generated serializer context: only the types listed here get pre-compiled metadata, and a
+// type missing from the list has no entry in this context, so serializing it through the context
+// fails instead of falling back to reflection. Each closed generic or collection shape used on the
+// wire needs its own entry, which is why both EvtaBexDto and List<EvtaBexDto>, and each
+// ListResponse<T> variant, are declared separately. The naming policy is left unspecified, so
+// property names are written exactly as declared in C# rather than converted to camelCase;
+// renaming a property changes the JSON it reads and writes. Declaring object and
+// Dictionary<string, object> lets loosely typed payloads pass through, but the values inside them
+// can only be handled at run time when their concrete types are also listed here. The class must
+// stay partial because the source generator supplies the rest of its members at compile time.
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.Unspecified)]
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(UserDto))]
+[JsonSerializable(typeof(SignInRequestDto))]
+[JsonSerializable(typeof(SignInResponseDto))]
+[JsonSerializable(typeof(RefreshRequestDto))]
+[JsonSerializable(typeof(SignUpRequestDto))]
+[JsonSerializable(typeof(EditUserDto))]
+[JsonSerializable(typeof(RestErrorInfo))]
+[JsonSerializable(typeof(SendConfirmationEmailRequestDto))]
+[JsonSerializable(typeof(ConfirmEmailRequestDto))]
+[JsonSerializable(typeof(SendResetPasswordEmailRequestDto))]
+[JsonSerializable(typeof(ResetPasswordRequestDto))]
+[JsonSerializable(typeof(EvtaBexDto))]
+[JsonSerializable(typeof(List<EvtaBexDto>))]
+[JsonSerializable(typeof(EvtaBexJsonDto))]
+[JsonSerializable(typeof(List<EvtaBexJsonDto>))]
+[JsonSerializable(typeof(RioModuleDto))]
+[JsonSerializable(typeof(List<RioModuleDto>))]
+[JsonSerializable(typeof(RioContentDto))]
+[JsonSerializable(typeof(List<RioContentDto>))]
+[JsonSerializable(typeof(SerialKeyActivationDto))]
+[JsonSerializable(typeof(ActivateCouponCodeDto))]
+[JsonSerializable(typeof(SerialKeyActivationResponseDto))]
+[JsonSerializable(typeof(ActivationRetriveDto))]
+[JsonSerializable(typeof(ActivateCouponCodeRetriveResponceDto))]
+[JsonSerializable(typeof(Analytics21))]
+[JsonSerializable(typeof(AnalyticsDetails21))]
+[JsonSerializable(typeof(AnalyticsLog21))]
+[JsonSerializable(typeof(DailyProductConsumption))]
+[JsonSerializable(typeof(AnalyticsLogforweek21))]
+[JsonSerializable(typeof(SerialkeyRegisterDto))]
+[JsonSerializable(typeof(SerialkeyDeregisterDto))]
+[JsonSerializable(typeof(List<Analytics21>))]
+[JsonSerializable(typeof(List<AnalyticsDetails21>))]
+[JsonSerializable(typeof(List<AnalyticsLog21>))]
+[JsonSerializable(typeof(List<ExamAttemptListDto>))]
+[JsonSerializable(typeof(GotoexamRequestDto))]
+[JsonSerializable(typeof(ExamAttemptQuestionsDto))]
+[JsonSerializable(typeof(List<ExamAttemptQuestionsDto>))]
+[JsonSerializable(typeof(SignUpRequest))]
+[JsonSerializable(typeof(ServiceRequest))]
+[JsonSerializable(typeof(ServiceResponse))]
+[JsonSerializable(typeof(RetrieveResponse<UserDto>))]
+[JsonSerializable(typeof(AuthErrorInfo))]
+[JsonSerializable(typeof(TokenResponseDto))]
+[JsonSerializable(typeof(SubmitOtpRequestDto))]
+[JsonSerializable(typeof(SubmitOtpResponseDto))]
+[JsonSerializable(typeof(CourseCompletion))]
+[JsonSerializable(typeof(Entity))]
+[JsonSerializable(typeof(Activation))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ServerDateTime))]
+[JsonSerializable(typeof(SaveRequest<UserInactiveLogRequestDto>))]
+[JsonSerializable(typeof(SaveResponse))]
+[JsonSerializable(typeof(ListResponse<EvtaBexDto>))]
+[JsonSerializable(typeof(EqualityfilterforActivation))]
+[JsonSerializable(typeof(ActivationListDto))]
+[JsonSerializable(typeof(UserInactiveLogResponseDto))]
+[JsonSerializable(typeof(UpdateProfileRequestDto))]
+[JsonSerializable(typeof(UpdateProfileResponseDto))]
+[JsonSerializable(typeof(UnblockRequest))]
+[JsonSerializable(typeof(SerialkeyRegisterRequest))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageRequestDto))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageResponseDto))]
+[JsonSerializable(typeof(EntityUsageResponse))]
+[JsonSerializable(typeof(Entiti))]
+[JsonSerializable(typeof(EqualityFilter))]
+[JsonSerializable(typeof(Vod))]
+[JsonSerializable(typeof(DeviceInstallationDto))]
+[JsonSerializable(typeof(ListRequest))]
+[JsonSerializable(typeof(ListResponse<RioNotification>))]
+[JsonSerializable(typeof(ListResponse<MinSupportVersion>))]
+[JsonSerializable(typeof(ForgotPasswordDto))]
+[JsonSerializable(typeof(ResetPasswordDto))]
+public partial class AppJsonContext : JsonSerializerContext, System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
+{
+}

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+using ObroZa.Shared.Dtos;
+using ObroZa.Shared.Dtos.Content;
+using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Dtos.Notifications;
+using ObroZa.Shared.Dtos.PushNotification;
+using ObroZa.Shared.Dtos.DrateTo;
+using ObroZa.Shared.Exceptions;
+using Serenity;
+using Serenity.Services;
+
+namespace ObroZa.Shared.Dtos;
+
+// Only the types listed below get generated metadata; serializing any other type through this
+// context fails at runtime, so every new request, response or wrapper shape must be added here. A
+// closed generic needs its own entry: List<EvtaBexDto> is listed apart from EvtaBexDto, and
+// ListResponse<EvtaBexDto> is listed apart from both. PropertyNamingPolicy is Unspecified, so
+// JSON names are the C# property names as written (a property "UserName" stays "UserName") unless
+// a type renames them with its own attributes; changing this policy renames every field sent to or
+// read from the server. The entry for object only handles values whose runtime type is also listed
+// here, such as the values inside Dictionary<string, object>. The class stays partial and empty
+// because the source generator supplies its body at build time.
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.Unspecified)]
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(UserDto))]
+[JsonSerializable(typeof(SignInRequestDto))]
+[JsonSerializable(typeof(SignInResponseDto))]
+[JsonSerializable(typeof(RefreshRequestDto))]
+[JsonSerializable(typeof(SignUpRequestDto))]
+[JsonSerializable(typeof(EditUserDto))]
+[JsonSerializable(typeof(RestErrorInfo))]
+[JsonSerializable(typeof(SendConfirmationEmailRequestDto))]
+[JsonSerializable(typeof(ConfirmEmailRequestDto))]
+[JsonSerializable(typeof(SendResetPasswordEmailRequestDto))]
+[JsonSerializable(typeof(ResetPasswordRequestDto))]
+[JsonSerializable(typeof(EvtaBexDto))]
+[JsonSerializable(typeof(List<EvtaBexDto>))]
+[JsonSerializable(typeof(EvtaBexJsonDto))]
+[JsonSerializable(typeof(List<EvtaBexJsonDto>))]
+[JsonSerializable(typeof(RioModuleDto))]
+[JsonSerializable(typeof(List<RioModuleDto>))]
+[JsonSerializable(typeof(RioContentDto))]
+[JsonSerializable(typeof(List<RioContentDto>))]
+[JsonSerializable(typeof(SerialKeyActivationDto))]
+[JsonSerializable(typeof(ActivateCouponCodeDto))]
+[JsonSerializable(typeof(SerialKeyActivationResponseDto))]
+[JsonSerializable(typeof(ActivationRetriveDto))]
+[JsonSerializable(typeof(ActivateCouponCodeRetriveResponceDto))]
+[JsonSerializable(typeof(Analytics21))]
+[JsonSerializable(typeof(AnalyticsDetails21))]
+[JsonSerializable(typeof(AnalyticsLog21))]
+[JsonSerializable(typeof(DailyProductConsumption))]
+[JsonSerializable(typeof(AnalyticsLogforweek21))]
+[JsonSerializable(typeof(SerialkeyRegisterDto))]
+[JsonSerializable(typeof(SerialkeyDeregisterDto))]
+[JsonSerializable(typeof(List<Analytics21>))]
+[JsonSerializable(typeof(List<AnalyticsDetails21>))]
+[JsonSerializable(typeof(List<AnalyticsLog21>))]
+[JsonSerializable(typeof(List<ExamAttemptListDto>))]
+[JsonSerializable(typeof(GotoexamRequestDto))]
+[JsonSerializable(typeof(ExamAttemptQuestionsDto))]
+[JsonSerializable(typeof(List<ExamAttemptQuestionsDto>))]
+[JsonSerializable(typeof(SignUpRequest))]
+[JsonSerializable(typeof(ServiceRequest))]
+[JsonSerializable(typeof(ServiceResponse))]
+[JsonSerializable(typeof(RetrieveResponse<UserDto>))]
+[JsonSerializable(typeof(AuthErrorInfo))]
+[JsonSerializable(typeof(TokenResponseDto))]
+[JsonSerializable(typeof(SubmitOtpRequestDto))]
+[JsonSerializable(typeof(SubmitOtpResponseDto))]
+[JsonSerializable(typeof(CourseCompletion))]
+[JsonSerializable(typeof(Entity))]
+[JsonSerializable(typeof(Activation))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ServerDateTime))]
+[JsonSerializable(typeof(SaveRequest<UserInactiveLogRequestDto>))]
+[JsonSerializable(typeof(SaveResponse))]
+[JsonSerializable(typeof(ListResponse<EvtaBexDto>))]
+[JsonSerializable(typeof(EqualityfilterforActivation))]
+[JsonSerializable(typeof(ActivationListDto))]
+[JsonSerializable(typeof(UserInactiveLogResponseDto))]
+[JsonSerializable(typeof(UpdateProfileRequestDto))]
+[JsonSerializable(typeof(UpdateProfileResponseDto))]
+[JsonSerializable(typeof(UnblockRequest))]
+[JsonSerializable(typeof(SerialkeyRegisterRequest))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageRequestDto))]
+[JsonSerializable(typeof(UserWiseDailyContentUsageResponseDto))]
+[JsonSerializable(typeof(EntityUsageResponse))]
+[JsonSerializable(typeof(Entiti))]
+[JsonSerializable(typeof(EqualityFilter))]
+[JsonSerializable(typeof(Vod))]
+[JsonSerializable(typeof(DeviceInstallationDto))]
+[JsonSerializable(typeof(ListRequest))]
+[JsonSerializable(typeof(ListResponse<RioNotification>))]
+[JsonSerializable(typeof(ListResponse<MinSupportVersion>))]
+[JsonSerializable(typeof(ForgotPasswordDto))]
+[JsonSerializable(typeof(ResetPasswordDto))]
+public partial class AppJsonContext : JsonSerializerContext;

@@ -1,0 +1,24 @@
+using ObroZa.Shared.Dtos.DrateTo;
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace ObroZa.Shared.Dtos
+{
+    [JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase)]
+    [JsonSerializable(typeof(GotoexamRequestDto))]
+    [JsonSerializable(typeof(List<ExamQuestionsDto>))]
+    [JsonSerializable(typeof(MCQExamDto))]
+    [JsonSerializable(typeof(List<QuestionsDto>))]
+    [JsonSerializable(typeof(ExamQuestionsDto))]
+    [JsonSerializable(typeof(List<QuestionOptionsDto>))]
+    [JsonSerializable(typeof(QuestionsDto))]
+    [JsonSerializable(typeof(List<ExamAttemptsDto>))]
+    [JsonSerializable(typeof(ExamAttemptListDto))]
+    [JsonSerializable(typeof(List<ExamAttemptQuestionsDto>))]
+    [JsonSerializable(typeof(ExamAttemptQuestionsDto))]
+    [JsonSerializable(typeof(ExamAttemptSectionDto))]
+    [JsonSerializable(typeof(ExamSyncResponse))]
+    public partial class ExamJsonContext : JsonSerializerContext
+    {
+    }
+}
