@@ -1,11 +1,9 @@
-using ObroZa.Shared.Dtos.Helper;
 using ObroZa.Shared.Enums;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.IO;
-using static ObroZa.Shared.Resources.AppHelper;
 
 namespace ObroZa.Shared.Dtos;
 #nullable disable

@@ -1,6 +1,3 @@
-using Serenity.ComponentModel;
-using Serenity.Data;
-using Serenity.Extensions;
 using System.ComponentModel.DataAnnotations;
 
 namespace ObroZa.Shared.Dtos.PageDtos

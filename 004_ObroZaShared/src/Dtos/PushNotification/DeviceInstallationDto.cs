@@ -1,5 +1,4 @@
 using ObroZa.Shared.Attributes;
-using Serenity.ComponentModel;
 using Serenity.Services;
 using System.ComponentModel.DataAnnotations;
 

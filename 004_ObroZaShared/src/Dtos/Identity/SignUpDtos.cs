@@ -1,0 +1,21 @@
+namespace ObroZa.Shared.Dtos.Identity;
+
+public record SignUpRequestDto
+{
+    public string? DisplayName { get; set; }
+    public string? CountryCode { get; set; }
+    public string? MobileNumber { get; set; }
+    public string? Email { get; set; }
+}
+
+public class SignUpRequest
+{
+}
+
+public class SubmitOtpRequestDto
+{
+}
+
+public class SubmitOtpResponseDto
+{
+}

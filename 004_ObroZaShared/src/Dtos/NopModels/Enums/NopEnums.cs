@@ -1,0 +1,13 @@
+namespace ObroZa.Shared.Dtos.NopModels.Enums;
+
+public enum CredentialType
+{
+    PhoneNumber,
+    Email
+}
+
+public enum PasswordType
+{
+    OTP,
+    Password
+}

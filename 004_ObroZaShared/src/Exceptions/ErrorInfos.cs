@@ -1,0 +1,9 @@
+namespace ObroZa.Shared.Exceptions;
+
+public class RestErrorInfo
+{
+}
+
+public class AuthErrorInfo
+{
+}

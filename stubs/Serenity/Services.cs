@@ -1,0 +1,61 @@
+// Stand-in for Serenity.Services (not served on NuGet): the request and response envelopes the project sends and reads.
+namespace Serenity.Services;
+
+public class ServiceRequest
+{
+}
+
+public class ServiceResponse
+{
+}
+
+public class SortBy
+{
+    public SortBy()
+    {
+    }
+
+    public SortBy(string field, bool descending = false)
+    {
+        Field = field;
+        Descending = descending;
+    }
+
+    public string? Field { get; set; }
+    public bool Descending { get; set; }
+}
+
+public class ListRequest : ServiceRequest
+{
+    public int Skip { get; set; }
+    public int Take { get; set; }
+    public ColumnSelection ColumnSelection { get; set; }
+    public HashSet<string>? IncludeColumns { get; set; }
+    public HashSet<string>? ExcludeColumns { get; set; }
+    public Dictionary<string, object>? EqualityFilter { get; set; }
+    public SortBy[]? Sort { get; set; }
+}
+
+public class ListResponse<T> : ServiceResponse
+{
+    public List<T> Entities { get; set; } = [];
+    public int TotalCount { get; set; }
+    public int Skip { get; set; }
+    public int Take { get; set; }
+}
+
+public class RetrieveResponse<T> : ServiceResponse
+{
+    public T? Entity { get; set; }
+}
+
+public class SaveRequest<T> : ServiceRequest
+{
+    public T? Entity { get; set; }
+    public object? EntityId { get; set; }
+}
+
+public class SaveResponse : ServiceResponse
+{
+    public object? EntityId { get; set; }
+}
