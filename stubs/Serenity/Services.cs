@@ -7,6 +7,13 @@ public class ServiceRequest
 
 public class ServiceResponse
 {
+    public ServiceError? Error { get; set; }
+}
+
+public class ServiceError
+{
+    public string? Code { get; set; }
+    public string? Message { get; set; }
 }
 
 public class SortBy

@@ -98,6 +98,15 @@ namespace ObroZa.Shared.Dtos
         public static bool IsStorePage { get; set; }
         public static DateTime ServerDate { get; set; } = new DateTime(1947, 8, 15);
 
+        public const string CA_LastSyncKey = "CA_LastSyncDate";
+        public const string APA_LastSyncKey = "APA_LastSyncDate";
+
+        public const string Activation_productId = "ProductId";
+        public const string AppUserIdParam = "UserId";
+        public const string ExamAttempt_ActivationId = "ActivationId";
+        public const string ExamAttempt_ContentId = "ContentId";
+        public const string ExamAttempt_Status = "EStatus";
+
     }
 
 

@@ -62,7 +62,16 @@ public enum EWatermarkTypes
 	Phone,
 	SerialKeyAndEmail,
 	SerialKeyAndDisplayName,
-	SerialKeyDisplayNameAndPhone
+	SerialKeyDisplayNameAndPhone,
+	Email,
+	PhoneNumber,
+	EmailDisplayName,
+	EmailPhoneNumber,
+	EmailDisplayNamePhoneNumber,
+	Cpf,
+	Both_Cpf_Email,
+	Both_SerialKey_Cpf,
+	Both_SerialKey_Email
 }
 
 /// <summary>

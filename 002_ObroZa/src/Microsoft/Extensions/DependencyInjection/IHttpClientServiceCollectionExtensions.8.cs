@@ -181,68 +181,6 @@ public static partial class IHttpClientServiceCollectionExtensions
 
     internal partial class DeviceDetailsApiClient : ApiClientBase, IDeviceDetailsController, IAppController
     {
-        public async global::System.Threading.Tasks.Task Create()
-        {
-            string __url = $"DeviceDetails/Create";
-
-            var queryString = BuildQueryString();
-            if (queryString != null)
-            {
-                __url = __url + "?" + queryString;
-            }
-
-            using var request = new HttpRequestMessage(HttpMethod.Post, __url);
-
-            request.Options.TryAdd("bit.blazorui.request_key.type", typeof(IDeviceDetailsController));
-            request.Options.TryAdd("bit.blazorui.request_key.sub_action", "Create");
-            request.Options.TryAdd("bit.blazorui.request_key.action_map_key_masks", new Dictionary<string, Type>());
-
-            using var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
-        }
-
-        /// <summary>
-        /// Returns the device count wrapped in EntityObjectDto. Unlike the exam actions, it checks
-        /// the status code before reading the body.
-        /// </summary>
-        public async global::System.Threading.Tasks.Task<EntityObjectDto<WithinDevice>> Count(Device1 device)
-        {
-            string __url = $"DeviceDetails/Count";
-
-            var queryString = BuildQueryString();
-            if (queryString != null)
-            {
-                __url = __url + "?" + queryString;
-            }
-
-            // The device argument is not part of the cache key, so during prerendering different
-            // devices with the same query string share one result.
-            var result = await prerenderStateService.GetValue(__url,
-                async () =>
-                {
-                    using var request = new HttpRequestMessage(HttpMethod.Post, __url);
-
-                    request.Options.TryAdd("bit.blazorui.request_key.sub_action", "Count");
-                    request.Options.TryAdd("bit.blazorui.request_key.action_body", device);
-                    request.Options.TryAdd("bit.blazorui.request_key.type", typeof(IDeviceDetailsController));
-                    request.Options.TryAdd("bit.blazorui.request_key.action_map_key_masks", new Dictionary<string, Type>());
-
-                    var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
-
-                    // Only a success status is deserialized. Any other status becomes an
-                    // exception, so no partial or error body is ever cached as a result.
-                    if (response.IsSuccessStatusCode)
-                    {
-                        return await Deserialize<EntityObjectDto<WithinDevice>>(response.Content);
-                    }
-
-                    // ValidationToast selects how the raised error is presented. The exception
-                    // leaves through GetValue to the caller of Count.
-                    throw await CreateHttpExceptionAsync(response, Serenity.ErrorHandling.ErrorMode.ValidationToast);
-                });
-
-            return result;
-        }
-
         /// <summary>
         /// Fire-and-forget style call: no body and no result, and the response is disposed unread.
         /// </summary>

@@ -24,7 +24,7 @@ namespace Microsoft.Extensions.DependencyInjection
         {
             /// <inheritdoc/>
             [DebuggerStepThrough]
-            public async /**/Task  ResetPassword (ObroZa.Shared.Dtos.Identity.ResetPasswordDto resetPasswordDto) 
+            public async /**/Task  ResetPasswordViaResetCode (ObroZa.Shared.Dtos.Identity.ResetPasswordDto resetPasswordDto) 
             {
                 string __url = $"api/V1/Identity/Accounts/ResetPassword";
                 // A null result means the URL is sent without any query string.

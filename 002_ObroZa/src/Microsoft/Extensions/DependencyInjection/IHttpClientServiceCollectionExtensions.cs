@@ -34,11 +34,6 @@ public static partial class IHttpClientServiceCollectionExtensions
     public static void AddTypedHttpClients(this IServiceCollection services)
     {
         services.TryAddTransient<IAppVersionsController, AppVersionClient>();
-        services.TryAddTransient<IActivationController, ActivationClient>();
-        services.TryAddTransient<IActivationDetailController, ActivationDetailClient>();
-        services.TryAddTransient<IActivationLogController, ActivationApiClient>();
-        services.TryAddTransient<IAnalyticsController, AnalyticsApiClient>();
-        services.TryAddTransient<IAnalyticsDetailsController, AnalyticsDetailsClient>();
         services.TryAddTransient<IAnalyticsLogController, AnalyticsLogClient>();
         services.TryAddTransient<IConfUserLogController, ConfUserLogClient>();
         services.TryAddTransient<IContentController, ContentClient>();
@@ -50,7 +45,6 @@ public static partial class IHttpClientServiceCollectionExtensions
         services.TryAddTransient<IDeviceDetailsController, DeviceDetailsApiClient>();
         services.TryAddTransient<IExamAttemptController, ExamAttemptClient>();
         services.TryAddTransient<IFileController, FileApiClient>();
-        services.TryAddTransient<IMinimalApiController, MinimalApiClient>();
         services.TryAddTransient<IProductController, ProductApiClient>();
         services.TryAddTransient<IQueuedPushMessagesController, QueuedPushMessagesClient>();
         services.TryAddTransient<ISubscriberController, SubscriberApiClient>();
@@ -148,20 +142,6 @@ public static partial class IHttpClientServiceCollectionExtensions
                     httpRequestMessage?.Dispose();
                 }
             });
-        }
-    }
-
-    internal partial class ActivationClient : ApiClientBase, IActivationController, IAppController
-    {
-        private HttpClient httpClient;
-        private JsonSerializerOptions jsonOptions;
-        private IPrerenderStateService prerenderStateService;
-
-        public ActivationClient(HttpClient httpClient, JsonSerializerOptions jsonOptions, IPrerenderStateService prerenderStateService)
-        {
-            this.httpClient = httpClient;
-            this.jsonOptions = jsonOptions;
-            this.prerenderStateService = prerenderStateService;
         }
     }
 }

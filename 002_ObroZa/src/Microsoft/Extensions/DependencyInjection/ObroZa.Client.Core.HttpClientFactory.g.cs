@@ -11,6 +11,23 @@ public static partial class IHttpClientServiceCollectionExtensions
 {
     internal partial class AnalyticsLogClient : ApiClientBase, ObroZa.Client.Core.Controllers.IAnalyticsLogController
     {
+        private global::System.Net.Http.HttpClient httpClient;
+
+        private global::System.Text.Json.JsonSerializerOptions jsonOptions;
+
+        private global::ObroZa.Client.Core.Services.Contracts.IPrerenderStateService prerenderState;
+
+        public AnalyticsLogClient(
+            global::System.Net.Http.HttpClient __httpClient
+            , global::System.Text.Json.JsonSerializerOptions jsonSerializerOptions
+            , global::ObroZa.Client.Core.Services.Contracts.IPrerenderStateService PrerenderStateService
+            )
+        {
+            httpClient = __httpClient;
+            jsonOptions = jsonSerializerOptions;
+            prerenderState = PrerenderStateService;
+        }
+
         public async Task<bool> InsertBulkAnalytics2(string token, System.Collections.Generic.List<ObroZa.Shared.Dtos.AnalyticsLog21> analyticsLogs)
         {
             var __url = "api/AnalyticsLog";

@@ -33,7 +33,7 @@ namespace Microsoft.Extensions.DependencyInjection
 
                 // The installation is sent as JSON using the DTO's type info from the shared
                 // options.
-                __httpRequestMessage.Content = JsonContent.Create(deviceInstallation, options: jsonOptions.GetTypeInfo<DeviceInstallationDto>());
+                __httpRequestMessage.Content = JsonContent.Create(deviceInstallation, jsonTypeInfo: jsonOptions.GetTypeInfo<DeviceInstallationDto>());
                 using HttpResponseMessage _ = await httpClient.SendAsync(__httpRequestMessage, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
             }
 

@@ -40,7 +40,7 @@ namespace Microsoft.Extensions.DependencyInjection
 
                     // The body is serialized with the type info for the request DTO, so the shared
                     // JSON options decide its format.
-                    __httpRequestMessage.Content = JsonContent.Create(userWiseDailyContentUsageRequest, options: jsonOptions.GetTypeInfo<ObroZa.Shared.Dtos.Content.UserWiseDailyContentUsageRequestDto>());
+                    __httpRequestMessage.Content = JsonContent.Create(userWiseDailyContentUsageRequest, jsonTypeInfo: jsonOptions.GetTypeInfo<ObroZa.Shared.Dtos.Content.UserWiseDailyContentUsageRequestDto>());
                     using HttpResponseMessage __httpResponseMessage = await httpClient.SendAsync(__httpRequestMessage, HttpCompletionOption.ResponseHeadersRead);
                     // With ResponseHeadersRead, the content is streamed. It has to be fully read
                     // before the response is disposed at the end of this lambda.

@@ -11,10 +11,7 @@ using Newtonsoft.Json;
 using System.Text.Encodings.Web;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
-using ObroZa.Client.Core.Clients;
-using ObroZa.Client.Core.Extentions;
 using ObroZa.Client.Core.Services;
-using ObroZa.Shared.Controllers.Model;
 using ObroZa.Shared.Services;
 
 namespace ObroZa.Client.Core.Controllers

@@ -23,7 +23,7 @@ namespace ObroZa.Client.Core.Services;
 /// in cookies. Every method that changes the token re-reads the state and raises
 /// NotifyAuthenticationStateChanged so that AuthorizeView and cascading state update.
 /// </summary>
-public class AuthenticationManager : AuthenticationStateProvider
+public partial class AuthenticationManager : AuthenticationStateProvider
 {
     private string _userName = string.Empty;
     private BitColor _avatarColor;
@@ -85,7 +85,7 @@ public class AuthenticationManager : AuthenticationStateProvider
         }
 
         // userId and userLoginId both receive the UserId value.
-        await _storageService.SetItem("userId", Convert.ToString(retrieveResponse.Entity.UserId), rememberMe: true);
+        await _storageService.SetItem("UserId", Convert.ToString(retrieveResponse.Entity.UserId), rememberMe: true);
 
         await _storageService.SetItem("userLoginId", Convert.ToString(retrieveResponse.Entity.UserId), rememberMe: true);
 
@@ -280,7 +280,7 @@ public class AuthenticationManager : AuthenticationStateProvider
     public async Task SignOut()
     {
         await _storageService.RemoveItem("authToken");
-        await _storageService.RemoveItem("userId");
+        await _storageService.RemoveItem("UserId");
         await _storageService.RemoveItem("userLoginId");
         await _storageService.RemoveItem("userName");
         await _storageService.RemoveItem("displayName");
@@ -332,6 +332,11 @@ public class AuthenticationManager : AuthenticationStateProvider
 
         NotifyAuthenticationStateChanged(Task.FromResult(authState));
     }
+
+    /// <summary>
+    /// The stored access token, or null when no user is signed in.
+    /// </summary>
+    public Task<string?> GetAccessToken() => _tokenProvider.GetAccessTokenAsync();
 
     /// <summary>
     /// Builds the auth state from the stored access token alone. It makes no network call, so it
@@ -399,7 +404,7 @@ public class AuthenticationManager : AuthenticationStateProvider
 
         // These writes mirror StoreUserData key for key, so any key added there needs adding here
         // and in SignOut as well.
-        await _storageService.SetItem("userId", Convert.ToString(userDto.UserId), rememberMe: true);
+        await _storageService.SetItem("UserId", Convert.ToString(userDto.UserId), rememberMe: true);
 
         await _storageService.SetItem("userLoginId", Convert.ToString(userDto.UserId), rememberMe: true);
 

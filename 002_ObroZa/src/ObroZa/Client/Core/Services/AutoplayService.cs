@@ -8,8 +8,6 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
 using Microsoft.EntityFrameworkCore;
-using ObroZa.Client.Core.Components.Layout;
-using ObroZa.Client.Core.Components.Pages;
 using ObroZa.Client.Core.Data;
 using ObroZa.Shared.Dtos;
 using ObroZa.Client.Core.Services.Contracts;
@@ -24,7 +22,7 @@ using ObroZa.Shared.Services.Contracts;
 
 namespace ObroZa.Client.Core.Services
 {
-    public class AutoplayService
+    public partial class AutoplayService
     {
         /// <summary>
         /// Fields marked AutoInject are filled by the container; _navigationManager is not, and

@@ -59,10 +59,10 @@ namespace ObroZa.Client.Core.Services
                 return CurrentProduct.SerialKeySerial ?? string.Empty;
             }
 
-            var displayName = await _storageService.GetItem("DISPLAY_NAME");
+            var displayName = await _storageService.GetItem("displayName");
             // The serial key value is what fills the email slot of the watermark.
             var email = CurrentProduct.SerialKeySerial ?? string.Empty;
-            var phoneNumber = await _storageService.GetItem("PHONE_NUMBER");
+            var phoneNumber = await _storageService.GetItem("mobilePhone");
 
             // Unknown type values fall back to the serial. Combined types join the parts with ";
             // ", and a missing display name or phone number leaves an empty segment.
@@ -104,7 +104,7 @@ namespace ObroZa.Client.Core.Services
             {
                 var contentId = Convert.ToInt32(CurrentContent!.Id);
                 var productId = Convert.ToInt32(CurrentProduct!.ProductId);
-                var userId = Convert.ToInt32(await _storageService.GetItem("USER_ID"));
+                var userId = Convert.ToInt32(await _storageService.GetItem("UserId"));
                 Analytics21 = await _dataService.GetAnalytics21ById(contentId, productId, Convert.ToInt32(userId), CurrentProduct!.Id);
 
                 // No stored record yet. A new one starts from default counters, so only the
@@ -117,7 +117,7 @@ namespace ObroZa.Client.Core.Services
                 contentId = Convert.ToInt32(CurrentContent!.Id);
                 productId = Convert.ToInt32(CurrentProduct!.ProductId);
 
-                userId = Convert.ToInt32(await _storageService.GetItem("USER_ID"));
+                userId = Convert.ToInt32(await _storageService.GetItem("UserId"));
                 AnalyticsDetails21 = await _dataService.GetAnalyticsDetailsById(contentId, productId, Convert.ToInt32(userId),
                     CurrentProduct.Id);
 
@@ -132,7 +132,7 @@ namespace ObroZa.Client.Core.Services
                                 ContentId = Convert.ToInt32(CurrentContent.Id),
                                 SyncId = Guid.Empty,
                                 ActivationId = CurrentProduct.Id,
-                                UserId = Convert.ToInt32(await _storageService.GetItem("USER_ID")),
+                                UserId = Convert.ToInt32(await _storageService.GetItem("UserId")),
                                 TenantId = Convert.ToInt32(CurrentProduct.TenantId),
                                 OpensDetails = 0,
                                 WatchTimeInSecondsDetails = 0
@@ -148,7 +148,7 @@ namespace ObroZa.Client.Core.Services
                     ContentId = Convert.ToInt32(CurrentContent.Id),
                     ProductId = CurrentContent.ProductId,
                     ActivationId = CurrentProduct.Id,
-                    UserId = Convert.ToInt32(await _storageService.GetItem("USER_ID")),
+                    UserId = Convert.ToInt32(await _storageService.GetItem("UserId")),
                     TenantId = Convert.ToInt32(CurrentProduct.TenantId),
                     StartedAt = DateTimeOffset.Now,
                     Sync = false,
@@ -164,18 +164,18 @@ namespace ObroZa.Client.Core.Services
                 var watchTimeInSecondsDebitForProduct = await _dataService.WatchTimeInSecondsDebitForProductByActivationId(CurrentProduct.Id);
 
                 ContentValidationTrackingModel = new ContentValidationTrackingModel(
-                                    watchTimeInSecondsCreditForProduct: Convert.ToInt32(CurrentProduct.SerialKeyOpens),
-                                    watchTimeInSecondsCreditFromAnalyticsVersion: Analytics21.AdditionalOpens,
-                                    watchTimeInSecondsCreditConsumedFromAnalyticsVersion: Analytics21.ConsumedOpens,
-                                    watchTimeInSecondsCreditFromAnalyticsDetails: AnalyticsDetails21.OpensDetails,
-                                    watchTimeInSecondsDebitForProduct: CurrentProduct.SerialKeyWatchTime,
-                                    watchTimeInSecondsDebitFromAnalyticsVersion: Analytics21.AdditionalWatchTime,
+                                    opensCreditFromSerialKey: Convert.ToInt32(CurrentProduct.SerialKeyOpens),
+                                    opensCreditAdditionalFromAnalytics: Analytics21.AdditionalOpens,
+                                    opensDebitFromAnalytics: Analytics21.ConsumedOpens,
+                                    opensDebitFromAnalyticsDetails: AnalyticsDetails21.OpensDetails,
+                                    watchTimeCreditFromSerialKey: CurrentProduct.SerialKeyWatchTime,
+                                    watchTimeCreditAdditionalFromAnalytics: Analytics21.AdditionalWatchTime,
                                     watchTimeInSecondsFromContent: CurrentContent.DurationInSeconds,
-                                    watchTimeInSecondsConsumedFromAnalyticsVersion: Analytics21.ConsumedWatchTime,
+                                    watchTimeInSecondsDebitFromAnalytics: Analytics21.ConsumedWatchTime,
                                     watchTimeInSecondsDebitFromAnalyticsDetails: AnalyticsDetails21.WatchTimeInSecondsDetails,
-                                    watchTimeInSecondsTotal: CurrentContent.ProductTotalAllowedDuration,
-                                    watchTimeInSecondsDebitForAnalyticsLog: watchTimeInSecondsDebitForProduct,
-                                    watchTimeType: Convert.ToInt32(CurrentProduct.SerialKeyEWatchTimeType)
+                                    watchTimeInHoursCreditForProduct: CurrentContent.ProductTotalAllowedDuration,
+                                    watchTimeInSecondsDebitForProduct: watchTimeInSecondsDebitForProduct,
+                                    eWatchTimeType: Convert.ToInt32(CurrentProduct.SerialKeyEWatchTimeType)
                                     );
 
                 // Opens are checked before watch time, and the first failing check returns. Only
@@ -304,7 +304,7 @@ namespace ObroZa.Client.Core.Services
 
                 var contentId = CurrentContent!.Id!.Value;
                 var productId = CurrentProduct!.ProductId!.Value;
-                var userId = Convert.ToInt32(await _storageService.GetItem("USER_ID"));
+                var userId = Convert.ToInt32(await _storageService.GetItem("UserId"));
                 Analytics21 = await _dataService.GetAnalytics21ById(contentId, productId,
                     Convert.ToInt32(userId), CurrentProduct.Id);
 
@@ -315,7 +315,7 @@ namespace ObroZa.Client.Core.Services
 
                 contentId = CurrentContent!.Id!.Value;
                 productId = CurrentContent.ProductId;
-                userId = Convert.ToInt32(await _storageService.GetItem("USER_ID"));
+                userId = Convert.ToInt32(await _storageService.GetItem("UserId"));
                 AnalyticsDetails21 = await _dataService.GetAnalyticsDetailsById(contentId, productId, Convert.ToInt32(userId),
                     CurrentProduct.Id);
 
@@ -328,7 +328,7 @@ namespace ObroZa.Client.Core.Services
                         ContentId = CurrentContent.Id!.Value,
                         SyncId = Guid.Empty,
                         ActivationId = CurrentProduct.Id,
-                        UserId = Convert.ToInt32(await _storageService.GetItem("USER_ID")),
+                        UserId = Convert.ToInt32(await _storageService.GetItem("UserId")),
                         TenantId = CurrentProduct.TenantId!.Value,
                         OpensDetails = 0,
                         WatchTimeInSecondsDetails = 0
@@ -343,7 +343,7 @@ namespace ObroZa.Client.Core.Services
                     ActivationId = CurrentProduct.Id,
                     TenantId = CurrentProduct.TenantId!.Value,
                     Sync = false,
-                    UserId = Convert.ToInt32(await _storageService.GetItem("USER_ID")),
+                    UserId = Convert.ToInt32(await _storageService.GetItem("UserId")),
                     DeviceName = Environment.MachineName,
                     ProductId = CurrentContent.ProductId,
                     ContentKey = CurrentContent.ContentKey,

@@ -1,4 +1,3 @@
-using ObroZa.Client.Core.Code;
 using ObroZa.Client.Core.Services.Contracts.Validation;
 using ObroZa.Shared.Dtos;
 using System;
@@ -87,7 +86,7 @@ namespace ObroZa.Client.Core.Services
         {
             // Only Restricted products limit content; any other status lets every content id
             // through.
-            if (_subscribedProduct.SerialKeyAccessStatus == Shared.Dtos.Enums.RioSerialKeyAccessStatus.Restricted)
+            if (_subscribedProduct.SerialKeyAccessStatus == Shared.Enums.RioSerialKeyAccessStatus.Restricted)
             {
                 // The content id must appear in the product's SerialKeyItems list for a restricted
                 // product to grant access.

@@ -13,7 +13,7 @@ using System.Text.Json.Nodes;
 
 namespace ObroZa.Client.Core.Services;
 
-public class ProductService : IProductService
+public partial class ProductService : IProductService
 {
     [AutoInject] private IRequestProvider requestProvider = default!;
     [AutoInject] private IProductController controller = default!;

@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using ObroZa.Client.Core.Data;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Dtos.EntityDto;
+using static ObroZa.Shared.Dtos.EntityDto;
 using ObroZa.Shared.Services.Contracts;
 using Serenity.Services;
 using System.Diagnostics;

@@ -37,11 +37,11 @@ public partial class ValidationService : IValidationService
         {
             DeviceId = await bitDeviceCoordinator.GetDeviceId();
 
-            var deviceId = await storageService.GetItem("DeviceUuid");
+            var deviceId = await storageService.GetItem("UserId");
 
-            // The value read under "DeviceUuid" is used as the user id, and the product and
-            // content lookups match on it. A value that is not numeric throws, and the catch block
-            // reports it as code "301". A null value converts to 0.
+            // The product and content lookups match on the signed-in user's id. A value that is
+            // not numeric throws, and the catch block reports it as code "301". A null value
+            // converts to 0.
             UserId = Convert.ToInt32(deviceId);
 
             ContentInformation = containerService.GetContentInfo(filePath, "");

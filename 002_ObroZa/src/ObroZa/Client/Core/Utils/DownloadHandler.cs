@@ -1,4 +1,5 @@
 using Downloader;
+using DownloadProgressChangedEventArgs = Downloader.DownloadProgressChangedEventArgs;
 using System.Net;
 using System.Reflection;
 using System.Text.Json;

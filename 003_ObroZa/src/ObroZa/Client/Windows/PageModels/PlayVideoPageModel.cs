@@ -83,7 +83,7 @@ public partial class PlayVideoPageModel : ObservableObject
                                                                 (
                                                                     Convert.ToInt32(PlayMember.content.Id),
                                                                     Convert.ToInt32(PlayMember.product.ProductId),
-                                                                    Convert.ToInt32(await _settingsService!.GetItem("Id")),
+                                                                    Convert.ToInt32(await _settingsService!.GetItem("UserId")),
                                                                     PlayMember.product.Id
                                                                 );
 
@@ -97,7 +97,7 @@ public partial class PlayVideoPageModel : ObservableObject
         AnalyticsDetails21 = await _dataService!.GetAnalyticsDetailsById(
                                                                        Convert.ToInt32(PlayMember.content.Id),
                                                                        Convert.ToInt32(PlayMember.product.ProductId),
-                                                                       Convert.ToInt32(await _settingsService.GetItem("Id")),
+                                                                       Convert.ToInt32(await _settingsService.GetItem("UserId")),
                                                                        PlayMember.product.Id
                                                                    );
         // A new details row starts at zero opens and zero seconds, with the start time set now.
@@ -110,7 +110,7 @@ public partial class PlayVideoPageModel : ObservableObject
                 ProductId = PlayMember.content.ProductId,
                 SyncId = Guid.Empty,
                 TenantId = Convert.ToInt32(PlayMember.product.TenantId),
-                UserId = Convert.ToInt32(await _settingsService.GetItem("Id")),
+                UserId = Convert.ToInt32(await _settingsService.GetItem("UserId")),
                 OpensDetails = 0,
                 WatchTimeInSecondsDetails = 0,
                 StartDateTimeDetails = DateTimeOffset.Now
@@ -136,7 +136,7 @@ public partial class PlayVideoPageModel : ObservableObject
             SyncId = Guid.Empty,
             SyncDate = new DateTimeOffset(1947, 8, 15, 0, 0, 0, TimeSpan.Zero),
             TenantId = Convert.ToInt32(PlayMember.product.TenantId),
-            UserId = Convert.ToInt32(await _settingsService.GetItem("Id")),
+            UserId = Convert.ToInt32(await _settingsService.GetItem("UserId")),
             DeviceName = Environment.MachineName,
             DeviceIdeom = DeviceIdeom,
             DeviceType = deviceType,

@@ -62,7 +62,7 @@ public partial class ShowMCQExamPageModel : ObservableObject
                 .Where(x=>x.EStatus == EAttemptStatus.Present || x.EStatus == EAttemptStatus.Evaluated).Max(x => x.Id)
             : 0;
         var accessToken = (await _authTokenProvider.GetAccessTokenAsync()).ToString();
-        int userId = Convert.ToInt32(await _settingsService.GetItem("USER_ID"));
+        int userId = Convert.ToInt32(await _settingsService.GetItem("UserId"));
         var label = ResourceStrings.GetString(2462);
         string Marks = string.Format(ResourceStrings.GetString(2469), label, userId.ToString(), accessToken, exattempt);
         return Marks;
@@ -83,7 +83,7 @@ public partial class ShowMCQExamPageModel : ObservableObject
 
             if(examattemptId != 0){
                 var token =await _authTokenProvider.GetAccessTokenAsync();
-                var userId = Convert.ToInt32(await _settingsService.GetItem("USER_ID"));
+                var userId = Convert.ToInt32(await _settingsService.GetItem("UserId"));
                 var contentId = Convert.ToInt32(ExamDetails.ActiveContent.Id);
                 var productId = ExamDetails.ActiveProduct.Id;
                 var prefix = ResourceStrings.GetString(3816);

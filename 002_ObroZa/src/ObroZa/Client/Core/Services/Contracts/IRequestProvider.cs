@@ -20,6 +20,6 @@ public interface IRequestProvider
     /// overload.
     /// </summary>
     Task<TResult?> PostAsyncV3<TRequest,TResult>(string uri, TRequest data, string token = "");
-    Task<string> GetAsyncV2(string uri);
+    Task<TResult> GetAsyncV2<TResult>(string uri);
     Task<string> UploadFileAsync(string url, string filePath, string token);
 }

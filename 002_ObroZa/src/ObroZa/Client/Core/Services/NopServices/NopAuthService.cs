@@ -1,6 +1,5 @@
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Core.Services.Contracts.NopContracts;
-using ObroZa.Shared.Dtos.Account;
 using ObroZa.Shared.Dtos.NopModels;
 using ObroZa.Shared.Dtos.NopModels.RioAuth;
 using ObroZa.Shared.Dtos.NopModels.Register;

@@ -2,12 +2,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Core.Services.Contracts.NopContracts;
-using ObroZa.Shared.Contracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.NopModels;
-using ObroZa.Shared.Dtos.NopModels.Login;
 using ObroZa.Shared.Dtos.NopModels.Register;
-using ObroZa.Shared.Dtos.NopModels.UpdateProfile;
 using Serenity;
 using Serenity.Services;
 

@@ -1,6 +1,5 @@
 using ObroZa.Shared.Dtos.NopModels.Register;
 using ObroZa.Shared.Dtos.NopModels;
-using ObroZa.Shared.Dtos.NopModels.UpdateProfile;
 
 namespace ObroZa.Client.Core.Services.NopServices
 {
