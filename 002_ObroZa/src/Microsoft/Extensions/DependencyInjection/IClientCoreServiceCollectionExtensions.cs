@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Bit.Butil;
 using System.Text.Json.Serialization.Metadata;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.EntityFrameworkCore;
@@ -46,6 +47,7 @@ public static class IClientCoreServiceCollectionExtensions
         services.AddScoped<AuthenticationManager>();
         services.AddScoped<AuthenticationStateProvider>(sp => sp.GetRequiredService<AuthenticationManager>());
         services.AddScoped<IAuthTokenProvider, AuthTokenProvider>();
+        services.AddScoped<Cookie>();
 
         services.AddScoped<IPubSubService, PubSubService>();
         services.AddScoped<IPrerenderStateService, PrerenderStateService>();

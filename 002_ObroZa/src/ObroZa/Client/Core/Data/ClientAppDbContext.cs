@@ -80,6 +80,18 @@ public partial class ClientAppDbContext : DbContext
             .HasKey(c => new { c.Id, c.DownloadPackageId });
 
 
+        // 004 builds with <Nullable>enable</Nullable>, which would make every non-annotated string
+        // (and primitive collection) of these server-fed DTOs NOT NULL. The migration history
+        // (EF 8) has them optional and the server may leave them out, so keep them optional.
+        foreach (var clrType in new[] { typeof(EvtaBexDto), typeof(ProductRetriveDto), typeof(DownloadPackageDto) })
+        {
+            foreach (var property in modelBuilder.Entity(clrType).Metadata.GetDeclaredProperties()
+                         .Where(p => p.ClrType == typeof(string) || p.IsPrimitiveCollection))
+            {
+                property.IsNullable = true;
+            }
+        }
+        modelBuilder.Entity<EvtaBexJsonDto>().Property(e => e.DeviceType).IsRequired(false);
 
         base.OnModelCreating(modelBuilder);
     }
