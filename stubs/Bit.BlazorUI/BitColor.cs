@@ -10,5 +10,6 @@ public enum BitColor
     Success,
     Warning,
     SevereWarning,
-    Error
+    Error,
+    SharedError
 }

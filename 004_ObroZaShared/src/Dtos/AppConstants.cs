@@ -92,6 +92,13 @@ namespace ObroZa.Shared.Dtos
         public static string LocalFilePath { get; set; }
         public static string LastLocalFilePath { get; set; }
         public static string Platform { get; set; }
+        public const string PlatformMaui = "Maui";
+        public const string PlatformBlazorAndroid = "Android";
+        public const string VideoExtention = ".rio";
+        public const string MP3Extenstion = ".mp3";
+        public const string MP4Extenstion = ".mp4";
+        public const string WAVExtenstion = ".wav";
+        public const string INTERNET_ACCESS_TOPIC = nameof(INTERNET_ACCESS_TOPIC);
         public static string ActiveSerialKey { get; set; }
 
         public const string LoginDate = "LoginDate";
@@ -103,9 +110,19 @@ namespace ObroZa.Shared.Dtos
 
         public const string Activation_productId = "ProductId";
         public const string AppUserIdParam = "UserId";
+        public const string UserId = "UserId";
+        public static string? PublicAddress { get; set; }
         public const string ExamAttempt_ActivationId = "ActivationId";
         public const string ExamAttempt_ContentId = "ContentId";
         public const string ExamAttempt_Status = "EStatus";
+
+        public const string play = nameof(play);
+        public const string pause = nameof(pause);
+        public const string ended = nameof(ended);
+        public const string error = nameof(error);
+        public const string ready = nameof(ready);
+        public const string resolution = nameof(resolution);
+        public const string speed = nameof(speed);
 
     }
 

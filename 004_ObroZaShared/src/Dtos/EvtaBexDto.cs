@@ -325,6 +325,9 @@ namespace ObroZa.Shared.Dtos
         [NotMapped]
         public Dictionary<string, object> ProductData { get; set; }
 
+        [NotMapped]
+        public bool ProductServiceUseNIO { get; set; }
+
 		public int? SerialKeyStudentUnblockCountConsumed { get; set; }
 		public int? SerialKeyStudentUnblockCount { get; set; }
 		public bool? ProductStudentUnblockPermission { get; set; }

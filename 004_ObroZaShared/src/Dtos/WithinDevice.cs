@@ -36,5 +36,13 @@ namespace ObroZa.Shared.Dtos
         public string? Device5Type { get; set; }
         public string? Device5Info { get; set; }
         public bool? IsDevice5InUse { get; set; }
+        /// <summary>
+        /// Set in an update to ask the server to reset a slot.
+        /// </summary>
+        public bool? IsDevice1Reset { get; set; }
+        public bool? IsDevice2Reset { get; set; }
+        public bool? IsDevice3Reset { get; set; }
+        public bool? IsDevice4Reset { get; set; }
+        public bool? IsDevice5Reset { get; set; }
     }
 }

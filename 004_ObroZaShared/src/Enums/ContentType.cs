@@ -6,5 +6,5 @@ namespace ObroZa.Shared.Enums;
 /// </summary>
 public enum ContentType
 {
-    Video, Course, Story
+    Video, Course, Story, Demo
 }

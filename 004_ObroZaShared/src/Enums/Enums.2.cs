@@ -23,7 +23,10 @@ public enum VideoState
 	None,
 	Watched,
 	Playing,
-	Locked
+	Locked,
+	New,
+	InProgress,
+	DownloadedCompletely
 }
 
 /// <summary>
@@ -90,5 +93,11 @@ public enum EStatus
 	AcceptedByteacher,
 	CheckingComplete, // When the teacher has finished checking
 	Recheck,
-	Reupload
+	Reupload,
+	// Names the exam list uses for the same stages.
+	Designed = Assigned,
+	Processing = Uploading,
+	Synced = UploadingCompleted,
+	Done = CheckingComplete,
+	CheckingCompleted = CheckingComplete
 }

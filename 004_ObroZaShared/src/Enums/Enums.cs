@@ -84,5 +84,10 @@ public enum QuestionAttemptStatus
 	NotAttempted = 0,
 	Completed = 1,
 	InProgress = 2,
-	Skipped = 1 << 2
+	Skipped = 1 << 2,
+	// Names the exam page uses for the same states.
+	NotModified = NotAttempted,
+	NotVisited = NotAttempted,
+	Answered = Completed,
+	Active = InProgress
 }

@@ -19,3 +19,16 @@ public class SubmitOtpRequestDto
 public class SubmitOtpResponseDto
 {
 }
+
+public class SubmitOtpSignUpRequestDto
+{
+    public string? Id { get; set; }
+    public string? EmailOtp { get; set; }
+    public string? MobileOtp { get; set; }
+}
+
+public class ResendConfirmationOtpResponseDto
+{
+    public bool IsSuccess { get; set; }
+    public string? Message { get; set; }
+}

@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Bit.BlazorUI;
 using Bit.Butil;
 using System.Text.Json.Serialization.Metadata;
 using Microsoft.AspNetCore.Components.Authorization;
@@ -48,6 +49,10 @@ public static class IClientCoreServiceCollectionExtensions
         services.AddScoped<AuthenticationStateProvider>(sp => sp.GetRequiredService<AuthenticationManager>());
         services.AddScoped<IAuthTokenProvider, AuthTokenProvider>();
         services.AddScoped<Cookie>();
+        services.AddScoped<Navigator>();
+        services.AddScoped<Keyboard>();
+        services.AddScoped<Window>();
+        services.AddScoped<BitThemeManager>();
 
         services.AddScoped<IPubSubService, PubSubService>();
         services.AddScoped<IPrerenderStateService, PrerenderStateService>();
@@ -55,6 +60,7 @@ public static class IClientCoreServiceCollectionExtensions
         services.AddSingleton<IDateTimeProvider, DateTimeProvider>();
         services.AddSingleton<CultureInfoManager>();
         services.AddScoped<MessageBoxService>();
+        services.AddScoped<CarrierService>();
 
         services.AddScoped<IContentService, ContentService>();
         services.AddScoped<IContentTrackingService, ContentTrackingService>();

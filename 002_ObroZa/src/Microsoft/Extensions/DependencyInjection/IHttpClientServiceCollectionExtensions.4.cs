@@ -11,6 +11,8 @@ using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Identity;
 using ObroZa.Shared.Dtos.PushNotification;
+using ObroZa.Shared.Exceptions;
+using OneOf;
 using Serenity.Services;
 
 namespace Microsoft.Extensions.DependencyInjection;
@@ -327,6 +329,37 @@ public static partial class IHttpClientServiceCollectionExtensions
                 // null or a non-integer body makes the read throw.
                 return await response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<int>());
             });
+        }
+
+        /// <summary>
+        /// A refused sign-up (a status other than success) comes back as the server's error body.
+        /// </summary>
+        public async Task<OneOf<ServiceResponse, RestErrorInfo>> SignUp(SignUpRequestDto body, CancellationToken cancellationToken)
+        {
+            var requestUrl = $"api/identity/account/sign-up";
+            using var requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUrl);
+            requestMessage.Content = JsonContent.Create(body, jsonTypeInfo: jsonOptions.GetTypeInfo<SignUpRequestDto>());
+            using var response = await httpClient.SendAsync(requestMessage, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+            if (response.IsSuccessStatusCode is false)
+                return await response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<RestErrorInfo>(), cancellationToken) ?? new();
+            return await response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<ServiceResponse>(), cancellationToken) ?? new();
+        }
+
+        public async Task<ServiceResponse> SubmitOtpSignUpAsync(SubmitOtpSignUpRequestDto body, CancellationToken cancellationToken)
+        {
+            var requestUrl = $"api/identity/account/submit-otp-sign-up";
+            using var requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUrl);
+            requestMessage.Content = JsonContent.Create(body, jsonTypeInfo: jsonOptions.GetTypeInfo<SubmitOtpSignUpRequestDto>());
+            using var response = await httpClient.SendAsync(requestMessage, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+            return await response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<ServiceResponse>(), cancellationToken) ?? new();
+        }
+
+        public async Task<ResendConfirmationOtpResponseDto> ResendConfirmationOtpByEmail(string userId, CancellationToken cancellationToken)
+        {
+            var requestUrl = $"api/identity/account/resend-confirmation-otp-by-email/{Uri.EscapeDataString(userId)}";
+            using var requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUrl);
+            using var response = await httpClient.SendAsync(requestMessage, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+            return await response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<ResendConfirmationOtpResponseDto>(), cancellationToken) ?? new();
         }
     }
 }

@@ -27,6 +27,12 @@ namespace System.Collections.Generic
         /// <summary>
         /// In-memory counterparts: the delegates run per item and are never translated.
         /// </summary>
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
+
         public static IEnumerable<T> WhereIf<T>(this IEnumerable<T> source, bool predicate, Func<T, bool> itemPredicate) =>
            predicate ? source.Where(itemPredicate) : source;
 

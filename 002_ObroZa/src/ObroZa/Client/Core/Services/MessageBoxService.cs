@@ -16,4 +16,15 @@ public partial class MessageBoxService
 
         await tcs.Task;
     }
+
+    /// <summary>
+    /// Shows the message under the Error title and returns at once, without waiting for the box to
+    /// be closed.
+    /// </summary>
+    public Task ShowFailureAsync(string message)
+    {
+        _ = Show(message, AppStrings.Error);
+
+        return Task.CompletedTask;
+    }
 }

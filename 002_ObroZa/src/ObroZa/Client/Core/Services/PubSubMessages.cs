@@ -55,4 +55,14 @@ public static class PubSubMessages
     public const string REDIRECT_FROM_WEBVIEW = nameof(REDIRECT_FROM_WEBVIEW);
     public const string CLOSE_VIDEO = nameof(CLOSE_VIDEO);
     public const string BACK_BTN_PRESSED = nameof(BACK_BTN_PRESSED);
+
+    public const string END_TIMER_AUTO = nameof(END_TIMER_AUTO);
+    public const string SHOW_OVERLAY = nameof(SHOW_OVERLAY);
+    public const string LOCK_SCREEN_OVERLAY = nameof(LOCK_SCREEN_OVERLAY);
+    public const string HIDE_SCREEN_OVERLAY = nameof(HIDE_SCREEN_OVERLAY);
+    public const string LOAD_PLAYER = nameof(LOAD_PLAYER);
+    public const string SHOW_RESUME = nameof(SHOW_RESUME);
+    public const string IS_PINETURE_MODE = nameof(IS_PINETURE_MODE);
+    public const string IS_VIDEO_PLAYING = nameof(IS_VIDEO_PLAYING);
+    public const string REFRESH_CLIENT_SCREEN = nameof(REFRESH_CLIENT_SCREEN);
 }

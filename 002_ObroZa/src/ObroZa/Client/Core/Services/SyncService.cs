@@ -142,6 +142,37 @@ public class SyncService(IRequestProvider requestProvider, IDataService dataServ
         }
     }
 
+    /// <summary>
+    /// Unlike SyncCurrentActiveProducts, this runs whatever the time of the last sync: the stored
+    /// logs and details of the signed-in user's products on this device are uploaded under one sync
+    /// id, then the server's totals for them are stored. Products with nothing stored are skipped.
+    /// </summary>
+    public async Task SyncUserProgressAsync()
+    {
+        try
+        {
+            int.TryParse(await _storageService.GetItem(StorageKeys.UserId), out int userId);
+
+            Guid syncId = Guid.NewGuid();
+
+            foreach (EvtaBexDto product in await GetCurrentActiveProductsByDeviceKey(AppConstants.DeviceKey))
+            {
+                if (product.UserId != userId)
+                    continue;
+
+                if (await _dataService.HasAnalyticsDetails21(product.Id) || (await _dataService.GetAnalyticsLogsByActivationId(product.Id)).Count > 0)
+                {
+                    await PostAnalyticsLog21AndAnalyticsDetails21ByActivationId(syncId, product.Id);
+                    await GetAndStoreAnalytics21ByActivationId(product.Id);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            SendMessage?.Invoke([ex.Message, ex.StackTrace!]);
+        }
+    }
+
     public async Task GetAndStoreAnalytics21ByActivationId(int activationId)
     {
         string token = await _tokenProvider.GetAccessTokenAsync();

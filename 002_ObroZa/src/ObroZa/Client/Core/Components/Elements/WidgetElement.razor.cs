@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Shared.Dtos.Category;
 using ObroZa.Shared.Dtos.Widget;
 using Serenity;
 using Serenity.Services;

@@ -115,6 +115,12 @@ public partial class Header : AppComponentBase, IDisposable
 
             await MediaService.CloseAsync();
         });
+        // Pages show short notices through the header's snack bar: (title, body, type).
+        PubSubService.Subscribe(PubSubMessages.SHOW_SNACK, async payload =>
+        {
+            var (title, body, type) = ((string, string, BitSnackBarType))payload;
+            await InvokeAsync(() => snackBar.Show(title, body, type));
+        });
         await base.OnInitAsync();
     }
 

@@ -74,7 +74,7 @@ public partial class SignOutConfirmModal : AppComponentBase
             // in with the error shown.
             await CloseModal();
             await AuthenticationManager.SignOut();
-            _nav.NavigateTo("/Identity/Account/Login", false, false);
+            _nav.NavigateTo(Routes.SignIn, false, false);
         }
         catch (Exception ex)
         {

@@ -2,6 +2,7 @@ using Bit.BlazorUI;
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 using ObroZa.Shared.Dtos;
+using ObroZa.Shared.Enums;
 
 namespace ObroZa.Client.Core.Components.Pages;
 
@@ -85,7 +86,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
         foreach (var item in contents)
         {
             // Check if the content is not a DocumentBook
-            if (item.EContentType != EContentType.DocumentBook) continue;
+            if (item.EContentType != (short)EContentType.DocumentBook) continue;
             // Get analytics2 for the current item
             var ana2 = await dataService.GetAnalytics21ById(Convert.ToInt32(item.Id), item.ProductId,
                 Convert.ToInt32(Product.UserId), Product.Id);

@@ -11,7 +11,6 @@ namespace ObroZa.Client.Core.Components.Pages
 {
 
     [Authorize]
-    [Route("/course/{id:int}")]
     public partial class CoursePage : AppComponentBase ,IDisposable
     {
 

@@ -5,21 +5,11 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.EntityFrameworkCore;
 using ObroZa.Client.Core.Data;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Dtos.RioAccount;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Dtos.RioStoreModels;
-using ObroZa.Shared.Dtos.RioStoreModels.NotAuthorized;
-using ObroZa.Shared.Enum;
-using ObroZa.Shared.Enum.DrateTo;
-using ObroZa.Shared.Models.JwtAuth;
-using ObroZa.Shared.Convertor;
-using ObroZa.Shared.Enum.Step;
-using static ObroZa.Client.Core.Components.Pages.ProductOverviewPage;
 namespace ObroZa.Client.Core.Components.Pages;
 
 
 [Authorize]
-[Route("/course/{id:int}")]
 public partial class CoursePage : AppComponentBase, IDisposable
 {
     private async Task OpenExamAsync(RioContentDto content)

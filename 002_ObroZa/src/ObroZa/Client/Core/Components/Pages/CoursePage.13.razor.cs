@@ -1,16 +1,10 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.EntityFrameworkCore;
-using ObroZa.Client.Core.Components.Models;
-using ObroZa.Shared.Data.DrateTo;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Dtos.Enums;
+using ObroZa.Shared.Enums;
 using ObroZa.Shared.Dtos.Helpers;
-using ObroZa.Shared.Dtos.MoodleDtos.Assignments;
-using ObroZa.Shared.Dtos.MoodleDtos.Assignments.SubmitAssignment;
 using ObroZa.Shared.Dtos.PageDtos;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Dtos.DrateTo.Common;
-using static ObroZa.Shared.Dtos.MoodleDtos.Assignments.MoodleGetAssignmentResponse;
 
 namespace ObroZa.Client.Core.Components.Pages;
 

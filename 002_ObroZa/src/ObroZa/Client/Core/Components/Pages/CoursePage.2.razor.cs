@@ -11,6 +11,7 @@ using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Services.Contracts;
 using System.Net.Http.Json;
 using ObroZa.Shared;
+using System.Security.Claims;
 using Bit.BlazorUI;
 
 namespace ObroZa.Client.Core.Components.Pages;
@@ -74,7 +75,7 @@ public partial class CoursePage : IDisposable
         _ = SyncServerContents();
 
         // CurrentProduct is used when the service returns null.
-        Product = await productService.GetProduct(Id) ?? CurrentProduct;
+        Product = await productService.GetProduct(id) ?? CurrentProduct;
     }
     public override void Dispose()
     {
@@ -93,7 +94,7 @@ public partial class CoursePage : IDisposable
         // Without an authentication state the user counts as not having bought the course.
         if (AuthenticationState is not null)
         {
-            var check = await productService.IsBoughtProductAsync(Id, AuthenticationState.User.GetUserId());
+            var check = await productService.IsBoughtProductAsync(id, AuthenticationState.User.GetUserId());
 
             if (!check.IsSuccess)
             {
@@ -214,19 +215,4 @@ public partial class CoursePage : IDisposable
             _ => contents,
         };
     }
-
-    [Inject] IDataService dataService { get; set; } = default!;
-    [Inject] HttpClient httpClient { get; set; } = default!;
-    [Inject] NavigationManager navigationManager { get; set; } = default!;
-    [Inject] IProductService productService { get; set; } = default!;
-    [Inject] IRequestProvider requestProvider { get; set; } = default!;
-    [Inject] ISyncService syncService { get; set; } = default!;
-    [Inject] IAuthTokenProvider authTokenProvider { get; set; } = default!;
-    [Inject] IDbContextFactory<ClientAppDbContext> clientDbContextFactory { get; set; } = default!;
-    [Inject] AutoplayService autoplayService { get; set; } = default!;
-    [Inject] IBitDeviceCoordinator bitDeviceCoordinator { get; set; } = default!;
-    [Inject] CarrierService carrierService { get; set; } = default!;
-    [Inject] IContentController contentController { get; set; } = default!;
-    [Inject] IContentService contentService { get; set; } = default!;
-    [Inject] DictionaryService dictionaryService { get; set; } = default!;
 }

@@ -9,6 +9,8 @@ public partial class CoursePage : AppComponentBase, IDisposable
 {
     private sealed partial class BreadcrumbHandler
     {
+        public CoursePage Page;
+
         /// <summary>
         /// Both breadcrumb handlers defer to the page's single breadcrumb routine.
         /// </summary>
@@ -130,8 +132,8 @@ public partial class CoursePage : AppComponentBase, IDisposable
 
             // With status 2, only items whose id is in SerialKeyItems pass. A null list hides
             // every item.
-            return Page.Product.SerialKeyItems != null &&
-                   Page.Product.SerialKeyItems.ToList().Contains(e.Id);
+            return Page.Product.SerialKeyItems != null && e.Id.HasValue &&
+                   Page.Product.SerialKeyItems.ToList().Contains(e.Id.Value);
         }
     }
 

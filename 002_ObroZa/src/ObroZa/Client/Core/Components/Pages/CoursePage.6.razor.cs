@@ -11,7 +11,6 @@ using ObroZa.Shared.Dtos;
 namespace ObroZa.Client.Core.Components.Pages;
 
 [Authorize]
-[Route("/course/{id:int}")]
 public partial class CoursePage : IDisposable
 {
     /// <summary>

@@ -45,15 +45,16 @@ public partial class CoursePage : AppComponentBase, IDisposable
                     var contents = await productService.GetContentsAsync(Product.ProductS3FilePath);
                     if (contents != null && contents.Count > 0)
                     {
-                        // On a refresh over stored rows, existing urls are kept and only empty
-                        // ones become "~"; on a first download every url is set to "~".
+                        // On a refresh over stored rows, existing downloaded-file paths are kept
+                        // and only empty ones become "~"; on a first download every path is set
+                        // to "~".
                         if (shouldDownloadNow != true)
                         {
-                            contents.ForEach(item => { if (string.IsNullOrEmpty(item.Url)) { item.Url = "~"; } });
+                            contents.ForEach(item => { if (string.IsNullOrEmpty(item.downloadedFilePath)) { item.downloadedFilePath = "~"; } });
                         }
                         else
                         {
-                            contents.ForEach(item => item.Url = "~");
+                            contents.ForEach(item => item.downloadedFilePath = "~");
                         }
                     }
 

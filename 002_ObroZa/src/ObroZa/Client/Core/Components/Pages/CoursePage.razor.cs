@@ -17,7 +17,6 @@ using ObroZa.Shared.Services.Contracts;
 namespace ObroZa.Client.Core.Components.Pages;
 
 [Authorize]
-[Route(template: "/course/{id:int}")]
 public partial class CoursePage : AppComponentBase, IDisposable
 {
     public int? ProductId { get; set; }

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using ObroZa.Client.Core.Services.Contracts;
 using System.Threading.Tasks;
-using ObroZa.Client.Core.Resources.Localizations;
 
 namespace ObroZa.Client.Core.Components.Pages;
 

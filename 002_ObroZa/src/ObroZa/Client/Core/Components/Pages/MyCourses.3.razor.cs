@@ -3,17 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ObroZa.Client.Core.Enums;
-using ObroZa.Shared.Enumerations;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Utils;
-using ObroZa.Client.Core.ViewModels;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Constraints;
-using ObroZa.Client.Core.Utils.Identity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.AspNetCore.Components;
-using ObroZa.Client.Core.Components.Shared.Utils;
 using Serenity.Services;
 
 namespace ObroZa.Client.Core.Components.Pages;

@@ -64,7 +64,7 @@ public partial class MyCourses : AppComponentBase
                         {
                             newCourses.ForEach(evtaBex =>
                             {
-                                dbContext.KeyValuePairs.Where(x => x.EvtaBexId == evtaBex.Id).ExecuteDelete();
+                                dbContext.KeyValuePairs.Where(x => x.Id == evtaBex.Id).ExecuteDelete();
                             });
                         }
 

@@ -38,6 +38,7 @@ public partial class MyCourses : AppComponentBase
         return AppConstants.Platform.Equals("Web") ? await Navigator.IsOnLine() : connectivityService.HasInternetAccess();
     }
 
+#if OTHER_PRODUCT // LoadChunkAsync exists nowhere, and nothing calls LoadProductChunksAsync.
     private async Task LoadProductChunksAsync(List<EvtaBexDto> templist)
     {
         var chunks = templist?.Chunk(8);
@@ -60,6 +61,7 @@ public partial class MyCourses : AppComponentBase
             });
         }
     }
+#endif
 
     public async Task<List<EvtaBexDto>> GetGroupProductsAsync(ClientAppDbContext dbContext, byte groupId, string? filter)
     {

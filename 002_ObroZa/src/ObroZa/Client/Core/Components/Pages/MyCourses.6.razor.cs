@@ -1,12 +1,6 @@
 using Bit.BlazorUI;
-using ObroZa.Client.Core.Controls;
 using ObroZa.Client.Core.Components.Layout;
-using ObroZa.Client.Core.Data.Mappers;
-using ObroZa.Client.Core.Data.Controller;
-using ObroZa.Client.Core.Components.Shared;
-using ObroZa.Client.Core.Components.Pages.Courses;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Dtos.PSP.Entity.EntityWhatsApp;
 using ObroZa.Shared.Enums;
 using ObroZa.Shared.Enums.Extensions;
 using ObroZa.Shared.Resources;
@@ -20,6 +14,7 @@ namespace ObroZa.Client.Core.Components.Pages;
 [Authorize]
 public partial class MyCourses : AppComponentBase
 {
+#if OTHER_PRODUCT // Another product's start: InitCart, ActivationHandler and GetCourseCategoryProductDto exist nowhere; OnInitAsync (MyCourses.State) starts this page.
     private async Task? InitAsync()
     {
         // Tokens are refreshed only when the server answers; offline, the page continues with
@@ -86,6 +81,7 @@ public partial class MyCourses : AppComponentBase
 
         await GetCourseCategoryProductDto();
     }
+#endif
 
     /// <summary>
     /// Removes the term from every tracking list and clears the selected category when it matches,
@@ -121,7 +117,7 @@ public partial class MyCourses : AppComponentBase
 
     private async Task UpdateLoading()
     {
-        if (await IsServerOnline())
+        if (await IsOnlineAsync())
         {
             _productList?.Clear();
             await GetAllCourseCategoryProduct(true, true);
@@ -230,6 +226,7 @@ public partial class MyCourses : AppComponentBase
         NavigationManager.NavigateTo("/course/products");
     }
 
+#if OTHER_PRODUCT // Another product's search tracking: UserClickTracking, AppDbStore and CourseService exist nowhere.
     /// <summary>
     /// async void is required to match the header's SearchText callback, so exceptions here are not
     /// seen by the caller.
@@ -250,5 +247,6 @@ public partial class MyCourses : AppComponentBase
             _UserClickTrackingClickList.Add(text);
         }
     }
+#endif
 
 }

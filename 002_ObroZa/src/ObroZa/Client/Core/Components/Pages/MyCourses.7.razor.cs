@@ -2,10 +2,8 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.Extensions.DependencyInjection;
-using ObroZa.Client.Core.Components.Partials.Project;
 using ObroZa.Shared;
 using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Models;
 using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
@@ -14,15 +12,13 @@ using Microsoft.JSInterop;
 using Microsoft.Extensions.Logging;
 
 using ObroZa.Shared.Resources;
-using static ObroZa.Shared.Dtos.DeviceManage;
-using static ObroZa.Shared.Dtos.Pagination;
-using static ObroZa.Shared.Dtos.ProductModel;
 using System.Security.Cryptography.X509Certificates;
 
 namespace ObroZa.Client.Core.Components.Pages;
 
 public partial class MyCourses
 {
+#if OTHER_PRODUCT // popup_Loading exists nowhere, and nothing calls SetCurrentTime.
     /// <summary>
     /// Callers can't await this, so the two-second delay doesn't hold them back. Exceptions here
     /// are swallowed.
@@ -36,6 +32,7 @@ public partial class MyCourses
         }
         catch (Exception ex) { }
     }
+#endif
 
     private async Task ValidateSerialKeys()
     {
@@ -77,10 +74,10 @@ public partial class MyCourses
             }
 
             // Step 1: Get the list of products by device key
-            var productList = await GetProductsByDeviceKey(deviceKey);
+            var productList = await LoadCoursesPerDevice(deviceKey);
 
             // Step 3: Check if the device is online.
-            bool isDeviceOnline = await IsDeviceOnline();
+            bool isDeviceOnline = await IsOnlineAsync();
 
 
 
@@ -154,7 +151,7 @@ public partial class MyCourses
                 lastDateTime = new DateTimeOffset(serverDateTime.ServerTimeUtc, TimeSpan.Zero);
                 // The K specifier keeps the offset, so the Parse call above reads the value back
                 // as the same instant.
-                await StorageService.SetItem(StorageKeys.LastDateTimeOnline, lastDateTime.ToString("yyyy-MM-dd HH:mm:ss.ffffffK"), persist: true);
+                await StorageService.SetItem(StorageKeys.LastDateTimeOnline, lastDateTime.ToString("yyyy-MM-dd HH:mm:ss.ffffffK"), rememberMe: true);
 
             }
             else

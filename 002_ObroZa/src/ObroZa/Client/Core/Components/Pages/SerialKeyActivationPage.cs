@@ -19,7 +19,6 @@ using ObroZa.Shared.Dtos.Identity;
 using ObroZa.Shared.Dtos.NopModels;
 using ObroZa.Shared.Dtos.NopModels.RioAuth;
 using ObroZa.Shared.Exceptions;
-using ObroZa.Shared.Extensions;
 using ObroZa.Shared.Resources;
 using ObroZa.Shared.Services.Contracts;
 using ObroZa.Client.Core.Components.Pages.Identity;

@@ -1,5 +1,7 @@
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Exceptions;
+using OneOf;
 using Serenity.Services;
 using System.ComponentModel.DataAnnotations;
 namespace ObroZa.Client.Core.Controllers.Identity;
@@ -53,4 +55,16 @@ public partial interface IAccountController : IAppController
     /// </summary>
     [MethodRoute]
     Task<int> DeregisterDeviceForPushNotification(string deviceInstallationId);
+
+    /// <summary>
+    /// Registers a new user; the reply is the server's answer, or the errors it reports per field.
+    /// </summary>
+    [MethodRoute]
+    Task<OneOf<ServiceResponse, RestErrorInfo>> SignUp(SignUpRequestDto body, CancellationToken cancellationToken = default);
+
+    [MethodRoute]
+    Task<ServiceResponse> SubmitOtpSignUpAsync(SubmitOtpSignUpRequestDto body, CancellationToken cancellationToken = default);
+
+    [MethodRoute]
+    Task<ResendConfirmationOtpResponseDto> ResendConfirmationOtpByEmail(string userId, CancellationToken cancellationToken = default);
 }

@@ -30,4 +30,8 @@ public interface IDataService
     Task<AnalyticsDetails21> GetAnalyticsDetailsById(int contentId, int productId, int userId, int activationId);
     Task<int> SaveAnalyticsDetails(AnalyticsDetails21 analyticsDetails21);
     Task<int> SaveAnalyticsLog(AnalyticsLog21 analyticsLog21);
+    /// <summary>
+    /// A stored module with its stored contents in sort order; an unknown id gives a null module.
+    /// </summary>
+    Task<(RioModuleDto? Module, List<RioContentDto> Contents)> GetCourseWithContentsAsync(int moduleId);
 }

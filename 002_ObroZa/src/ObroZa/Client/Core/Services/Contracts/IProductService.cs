@@ -29,4 +29,22 @@ public interface IProductService
     /// Confirms an upload by attempt id once the file upload has returned.
     /// </summary>
     Task<ExamSyncResponse> ConfirmAnswerSheetUpload(int ExamAttemptId,string token);
+    /// <summary>
+    /// The stored exam contents of each unexpired activation registered on this device, keyed by
+    /// activation id and product title. A blank device key throws FormatException.
+    /// </summary>
+    Task<Dictionary<Tuple<int, string>, List<RioContentDto>>> GetImgRioContentByDeviceKey(string deviceKey);
+    /// <summary>
+    /// The stored activation with this id, or null when none is stored.
+    /// </summary>
+    Task<EvtaBexDto?> GetProduct(int id);
+    /// <summary>
+    /// Whether the user holds an unexpired activation with this id, from the stored activations.
+    /// </summary>
+    Task<IsBoughtProductResult> IsBoughtProductAsync(int id, string? userId);
 }
+
+/// <summary>
+/// IsBought is set only when IsSuccess is true; ErrorMessage says why a check failed.
+/// </summary>
+public record IsBoughtProductResult(bool IsSuccess, bool? IsBought, string? ErrorMessage);

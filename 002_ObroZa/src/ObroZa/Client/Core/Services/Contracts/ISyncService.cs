@@ -18,4 +18,8 @@ public interface ISyncService
     /// </summary>
     Task PostAnalyticsLog21AndAnalyticsDetails21ByActivationId(Guid syncId, int activationId);
     Task SyncCurrentActiveProducts();
+    /// <summary>
+    /// Uploads the signed-in user's stored progress now, whatever the time of the last sync.
+    /// </summary>
+    Task SyncUserProgressAsync();
 }

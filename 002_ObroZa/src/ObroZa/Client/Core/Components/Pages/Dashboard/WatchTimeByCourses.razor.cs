@@ -3,7 +3,7 @@ using ObroZa.Shared.Dtos.Dashboard;
 
 namespace ObroZa.Client.Core.Components.Pages.Dashboard;
 
-public partial class WatchTimeByCourses
+public partial class WatchTimeByCourses : AppComponentBase
 {
     private bool _isLoading;
     private BitChart? _chart;

@@ -51,5 +51,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             {
             }
         }
+
+        private void OnWindowFocusChanged(object? sender, EventArgs e) => ExitFullscreenIfLastExam();
     }
 }

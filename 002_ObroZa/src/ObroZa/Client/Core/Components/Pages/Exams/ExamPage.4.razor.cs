@@ -2,7 +2,6 @@ using Bit.BlazorUI;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Newtonsoft.Json;
-using ObroZa.Client.Core.Components.Modals;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Utils;
 using ObroZa.Shared.Dtos.DrateTo;
@@ -56,10 +55,11 @@ public partial class ExamPage : AppComponentBase
     protected override async ValueTask DisposeAsync(bool disposing)
     {
         await base.DisposeAsync(disposing);
-        // isBusy is set after the first pass, so the listener, leave-page warning and subscription
-        // are released only once even if disposal runs again.
+        // isBusy is set after the first pass, so the listener, leave-page warning, subscription
+        // and countdown timer are released only once even if disposal runs again.
         if (!isBusy && disposing)
         {
+            countdownTimer?.Dispose();
             keyListener?.DisposeAsync();
             browserWindow.RemoveBeforeUnload();
             subscription?.Dispose();
@@ -85,6 +85,7 @@ public partial class ExamPage : AppComponentBase
         }
         return true;
     }
+    private Task<bool> CanSubmitAsync() => EnsureSingleScreenAsync();
     private bool MatchesCurrentSection(ExamSetDto s)
     {
         // False when CurrentSet is null unless ExamSectionId is also null.

@@ -81,6 +81,8 @@ public partial class ExamPage : AppComponentBase
         });
     }
 
+    private Task NavigateToQuestionAsync(int questionIndex) => ShowQuestion(questionIndex);
+
     private async Task ShowUpperSections()
     {
         await sectionsView!.GoToQuestionClick(currentIndex);

@@ -133,4 +133,6 @@ public partial class ExamPage : AppComponentBase
 
     }
 
+    private Task ApplyQuestionOperationAsync(int questionIndex, string operation) => SubmitAndGo(questionIndex, operation);
+
 }

@@ -12,7 +12,6 @@ using ObroZa.Shared.Resources;
 namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 [Authorize]
-[Route("/exam/{ExamId:int}")]
 public partial class ExamPage : AppComponentBase
 {
     #region On Initialized
@@ -53,8 +52,8 @@ public partial class ExamPage : AppComponentBase
 
         PublishSuspendState(true);
 
-        await RefreshExamAsync();
-        await SaveProgressAsync();
+        await LoadExamData();
+        await AssignAttempt();
 
         // Set only after setup completes, so navigation during loading is never intercepted.
         isFinished = true;
@@ -89,7 +88,7 @@ public partial class ExamPage : AppComponentBase
 
     protected override async Task OnAfterFirstRenderAsync()
     {
-        await keyListener.Add("NEXT_QUESTION_KEY", async () => await GoToNextQuestion(), ButilModifiers.None, true, true, false);
+        await keyListener.Add("NEXT_QUESTION_KEY", async () => await ShowNextQuestion(), ButilModifiers.None, true, true, false);
         await keyListener.Add("PREVIOUS_QUESTION_KEY", async () => await GoToPreviousQuestion(), ButilModifiers.None, true, true, false);
 
         // Keyboard shortcuts and question display need the rendered DOM, so they are set up here
@@ -128,7 +127,7 @@ public partial class ExamPage : AppComponentBase
     {
         // Find returns null for an unknown id, and the null-forgiving access on the next line then
         // throws.
-        CurrentSet = ExamSets.Find(m => m.Id == examSetId);
+        CurrentSet = ExamSets.Find(m => m.ExamSetId == examSetId);
         CurrentSet!.AttemptedStatus = questionAttemptStatus;
 
         // A fresh context per save keeps change tracking from carrying over between updates.
@@ -136,6 +135,8 @@ public partial class ExamPage : AppComponentBase
         context.ExamSets.Update(CurrentSet);
         await context.SaveChangesAsync();
     }
+
+    private Task SetQuestionStatusAsync(int examSetId, QuestionAttemptStatus questionAttemptStatus) => UpdateExamSetOnExamStatus(examSetId, questionAttemptStatus);
 
     #endregion
 }

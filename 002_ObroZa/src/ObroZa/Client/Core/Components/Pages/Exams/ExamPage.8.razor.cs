@@ -94,4 +94,6 @@ public partial class ExamPage
         if (sectionsView?.GetCurrentSection() == activeSectionId)
             sectionsView?.GetSectionTimer?.Start();
     }
+
+    private Task StartTimerAsync() => ResumeTimersAsync();
 }

@@ -147,4 +147,6 @@ public partial class ExamPage : AppComponentBase
         dbContext.SaveChanges();
         isFinished = false;
     }
+
+    private Task FinishExamAsync() => UpdateDbContext();
 }

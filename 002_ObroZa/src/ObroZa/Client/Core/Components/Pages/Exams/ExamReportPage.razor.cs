@@ -6,13 +6,12 @@ using Microsoft.JSInterop;
 using ObroZa.Client.Core.Data;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Dtos.DrateTo.Query;
 using ObroZa.Shared.Services.Contracts;
 
 namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 [Route("/report/{ExamId:int}/{CurrentAttemptId:int}/{IsTheoryExam:bool}")]
-public partial class ExamReportPage
+public partial class ExamReportPage : AppComponentBase
 {
     [Parameter] public int ExamId { get; set; }
     [Parameter] public int CurrentAttemptId { get; set; }

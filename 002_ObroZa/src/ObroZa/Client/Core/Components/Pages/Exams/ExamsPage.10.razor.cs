@@ -7,7 +7,6 @@ using ObroZa.Client.Core.Extensions;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Files;
-using ObroZa.Shared.Dtos.PubSub;
 using ObroZa.Shared.Dtos.DrateTo;
 using ObroZa.Shared.Enums;
 using System.Threading.Tasks;
@@ -15,7 +14,6 @@ using System.Threading.Tasks;
 namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 [Authorize]
-[Route("/exams/{isTheoryExam:bool}")]
 public partial class ExamsPage
 {
     /// <summary>
@@ -182,5 +180,15 @@ public partial class ExamsPage
     {
         AppConstants.LocalFilePath = theoryExam.QuestionPaper;
         PubSubService.Publish(PubSubMessageTypes.GoToExamPage, theoryExam.QuestionPaper);
+    }
+
+    /// <summary>
+    /// Hands the practical exam's file to the shell the same way as the sheet buttons above.
+    /// </summary>
+    private Task ExportExamAsync(Exam exam)
+    {
+        AppConstants.LocalFilePath = exam.ExamS3FilePath;
+        PubSubService.Publish(PubSubMessageTypes.GoToExamPage, exam.ExamS3FilePath);
+        return Task.CompletedTask;
     }
 }

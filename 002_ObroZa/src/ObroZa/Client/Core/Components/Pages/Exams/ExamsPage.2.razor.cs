@@ -1,6 +1,5 @@
 using Bit.BlazorUI;
 using Bit.Butil;
-using IdentityModel;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

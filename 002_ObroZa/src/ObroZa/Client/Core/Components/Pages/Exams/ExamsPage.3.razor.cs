@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using System;
 using System.Linq;
 using ObroZa.Shared.Dtos;
-using ObroZa.Client.Core.Services.Identity;
-using ObroZa.Client.Core.Services.Platform;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Authorization;
@@ -21,7 +19,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             // the diff treat buttons as new components.
             builder.OpenComponent<BitButton>(0);
             builder.AddComponentParameter(1, "Icon", theoryExam.FileIcon);
-            builder.AddComponentParameter(2, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => RemoveTheoryExamAsync(theoryExam)));
+            builder.AddComponentParameter(2, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ButtonDownload_Click(theoryExam)));
             builder.AddComponentParameter(3, "Style", "margin-top:7px;margin-left:7px");
             builder.AddComponentParameter(4, "Size", BitSize.Small);
             // Only an explicit false collapses the button, and collapsed buttons stay in the
@@ -35,7 +33,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
 
             builder.OpenComponent<BitButton>(9);
             builder.AddComponentParameter(10, "Icon", "");
-            builder.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTheoryExamAsync(theoryExam)));
+            builder.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ButtonViewStudentSheet_Click(theoryExam)));
             builder.AddComponentParameter(12, "Style", "margin-top:7px;margin-left:7px");
             builder.AddComponentParameter(13, "Size", BitSize.Small);
             builder.AddComponentParameter(14, "Visibility", theoryExam.ViewButtonVisibility == false ? BitVisibility.Collapsed : BitVisibility.Visible);
@@ -46,7 +44,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
 
             builder.OpenComponent<BitButton>(18);
             builder.AddComponentParameter(19, "Icon", "");
-            builder.AddComponentParameter(20, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => DownloadTheoryExamAsync(theoryExam)));
+            builder.AddComponentParameter(20, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => UploadExam(theoryExam)));
             builder.AddComponentParameter(21, "Style", "margin-top:7px;margin-left:7px");
             builder.AddComponentParameter(22, "Size", BitSize.Small);
             // Visibility here follows DeleteButtonVisibility, not a download-specific flag.
@@ -63,7 +61,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         {
             builder.OpenComponent<BitButton>(0);
             builder.AddComponentParameter(1, "Icon", "");
-            builder.AddComponentParameter(2, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ArchiveTheoryExamAsync(theoryExam)));
+            builder.AddComponentParameter(2, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ButtonViewModelAnswerSheet_Click(theoryExam)));
             builder.AddComponentParameter(3, "Style", "margin-top:7px;margin-left:7px");
             builder.AddComponentParameter(4, "Size", BitSize.Small);
             builder.AddComponentParameter(5, "ChildContent", (RenderFragment)(content => content.AddMarkupContent(6, "")));
@@ -73,7 +71,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
 
             builder.OpenComponent<BitButton>(8);
             builder.AddComponentParameter(9, "Icon", "");
-            builder.AddComponentParameter(10, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => PublishTheoryExamAsync(theoryExam)));
+            builder.AddComponentParameter(10, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ButtonViewQuestionSheet_Click(theoryExam)));
             builder.AddComponentParameter(11, "Style", "margin-top:7px;margin-left:7px");
             builder.AddComponentParameter(12, "Size", BitSize.Small);
             builder.AddComponentParameter(13, "ChildContent", (RenderFragment)(content => content.AddMarkupContent(14, "")));
@@ -91,14 +89,14 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 builder.OpenComponent<BitButton>(0);
                 builder.AddComponentParameter(1, "Icon", "");
                 builder.AddComponentParameter(2, "Class", "animate__animated animate__flash");
-                builder.AddComponentParameter(3, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => CopyTheoryExamAsync(theoryExam)));
+                builder.AddComponentParameter(3, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => InitExamAsync(theoryExam)));
                 builder.CloseComponent();
 
                 builder.AddMarkupContent(4, "");
 
                 builder.OpenComponent<BitButton>(5);
                 builder.AddComponentParameter(6, "Icon", "");
-                builder.AddComponentParameter(7, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => SaveTheoryExamAsync(theoryExam)));
+                builder.AddComponentParameter(7, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => HandleUploadExamData(theoryExam)));
                 builder.AddComponentParameter(8, "Style", "margin-top:7px;margin-left:7px;width:150px");
                 builder.AddComponentParameter(9, "Size", BitSize.Small);
                 builder.AddComponentParameter(10, "ChildContent", (RenderFragment)(content => content.AddMarkupContent(11, "")));
@@ -116,7 +114,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             isInitialized = true;
             try
             {
-                var items = _theoryExams;
+                IEnumerable<TheoryExam> items = _theoryExams;
                 // Both filters are case-insensitive substring matches and combine with AND. An
                 // empty or null filter matches everything. A row with a null Name or Description
                 // throws here, and the catch then returns an empty page.
@@ -154,7 +152,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             isInitialized = true;
             try
             {
-                var items = _exams;
+                IEnumerable<Exam> items = _exams;
                 if (!string.IsNullOrEmpty(examFilter)) items = items.Where(c => c.Name.Contains(examFilter, StringComparison.InvariantCultureIgnoreCase));
                 if (!string.IsNullOrEmpty(descriptionFilter)) items = items.Where(c => c.Description.Contains(descriptionFilter, StringComparison.InvariantCultureIgnoreCase));
                 return BitDataGridItemsProviderResult.From(

@@ -5,32 +5,30 @@ using Microsoft.AspNetCore.Components.Web.Virtualization;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Logging;
-using ObroZa.Client.Core.BaseComponents;
 using ObroZa.Client.Core.Data;
-using ObroZa.Client.Core.Extentions;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Client.Core.ViewModels.Authentication;
-using ObroZa.Client.Core.ViewModels.Exams;
-using ObroZa.Client.Core.ViewModels.Products;
-using ObroZa.Client.Core.ViewModels.Users;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Dtos.ObroZa;
 using Microsoft.EntityFrameworkCore;
 using ObroZa.Client.Core.Components.Pages.Players;
 
 namespace ObroZa.Client.Core.Components.Pages.Exams
 {
     [Authorize]
-    [Route("/exams/{isTheoryExam:bool}")]
     public partial class ExamsPage : AppComponentBase
     {
+        /// <summary>
+        /// The exam contents LoadContents gathers, keyed by product id and title.
+        /// </summary>
+        private readonly Dictionary<Tuple<int, string>, List<RioContentDto>> contentsDict = new();
+
         /// <summary>
         /// Loads only contents of type 10 whose exam type is 1 or 2, scoped to this product and to
         /// the local user matched against currentPage.
         /// </summary>
         private async Task LoadContents(EvtaBexDto p)
         {
+            await using var dbContext = await AppDbContextFactory.CreateDbContextAsync();
             // واکشی محتوا فقط برای این p
             var listContents = await dbContext.RioContents
                 .Where(c => c.ProductId == p.ProductId
@@ -46,8 +44,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         }
         private async Task UploadExam(TheoryExam theoryExam)
         {
-            // Uses its own context from the factory, separate from the dbContext field used by
-            // LoadContents.
+            // Uses its own context from the factory, separate from the one LoadContents opens.
             var dbContext = await ExamDbContextFactory.CreateDbContextAsync();
 
             List<ExamAttemptsDto> ExamAttemptsDto= null;
@@ -93,7 +90,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             theoryExam.ViewButtonVisibility = false;
             // The local file fields are reset and saved whether the upload succeeded or failed.
             theoryExam.DeleteButtonVisibility = false;
-            theoryExam.ButtonName = Shared.Resources.Common.PageText.pageExam_studentAddSheetStat;
+            theoryExam.ButtonName = AppStrings.pageExam_studentAddSheetStat;
             theoryExam.FileIcon = "bi bi-file-pdf text-warning";
             theoryExam.QuestionPaper = "";
             theoryExam.ModelAnswerPaper = "";

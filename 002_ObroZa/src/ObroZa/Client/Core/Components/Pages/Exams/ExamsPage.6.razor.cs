@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.EntityFrameworkCore;
-using ObroZa.Client.Core.Components.Account;
 using ObroZa.Client.Core.Data;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
@@ -79,7 +78,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 evtaBexs.FindAll(p => p.IsExpired == false).ForEach(async p =>
                 {
                     var productContents = await dbContext.RioContents
-                .Where(c => c.PackageId == p.PackageId && c.ParentId == 0 && c.IsActive == true)
+                .Where(c => c.ProductId == p.ProductId && c.ParentId == 0 && !c.Isdeleted)
                 .ToListAsync();
                     contentsDict.Add(new(p.Id, p.DeviceKey), productContents);
                 });

@@ -53,7 +53,7 @@ public partial class ExamsPage
             }
             else if (_theoryExams != null && _theoryExams.Count > 0)
             { 
-                await DeleteTheoryExamsAsync(_theoryExams.ToArray());
+                await UpdateExamStatus(_theoryExams.ToArray());
                 CreateTheoryExamsItemsProvider();
                 // AsEnumerable pulls every attempt into memory, because the
                 // HasAttemptForTheoryExam filter runs on the client and not in the database query.

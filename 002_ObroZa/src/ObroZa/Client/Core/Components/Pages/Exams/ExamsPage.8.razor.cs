@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.EntityFrameworkCore;
 using ObroZa.Client.Core.Data;
-using ObroZa.Shared.Components.Pages.Exams;
 using ObroZa.Shared.Dtos.DrateTo;
 using ObroZa.Shared.Enums;
 using System.Text.Json;
@@ -10,7 +9,6 @@ namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 
 [Authorize]
-[Route("/exams/{isTheoryExam:bool}")]
 public partial class ExamsPage
 {
     /// <summary>
@@ -61,6 +59,7 @@ public partial class ExamsPage
     {
         await ReloadDataAsync();
     }
+    private Task ApplyFiltersAsync() => ApplyFilters();
     private async Task MarkExamAsSeen(Exam exam)
     {
         ExamAppDbContext dbContext = await ExamDbContextFactory.CreateDbContextAsync();

@@ -5,15 +5,9 @@ using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ObroZa.Client.Core.Data;
-using ObroZa.Client.Core.Models.Identity;
-using ObroZa.Client.Core.Models.ObroZaApp;
 using ObroZa.Client.Core.Services;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Resources.Attachments;
-using ObroZa.Shared.Resources.Emails;
-using ObroZa.Shared.Resources.Packages;
-using ObroZa.Shared.Resources.Platforms;
 using System.Net.Http.Json;
 using System.Text.Json;
 

@@ -6,16 +6,8 @@ using ObroZa.Shared.Dtos.DrateTo;
 namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 [Authorize]
-[Route("/exams/{isTheoryExam:bool}")]
 public partial class ExamsPage : AppComponentBase
 {
-    /// <summary>
-    /// These lists are static, so every instance of this page shares them and they keep their
-    /// contents between visits.
-    /// </summary>
-    private static List<Exam> _exams = new List<Exam>();
-    private static List<TheoryExam> _theoryExams = new List<TheoryExam>();
-
     private async Task Load()
     {
         // The flag stays set for the whole load and is cleared in the finally block, even when

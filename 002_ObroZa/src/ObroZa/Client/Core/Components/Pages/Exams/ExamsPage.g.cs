@@ -6,10 +6,6 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Components;
     using Microsoft.AspNetCore.Components.Web;
-    using ObroZa.Client.Core.Components.Pages.Coaches;
-    using ObroZa.Client.Core.Components.Pages.Roles;
-    using ObroZa.Client.Core.Components.Pages.Users;
-    using ObroZa.Client.Core.Services.Identity;
     using ObroZa.Shared.Dtos.DrateTo;
 
     public partial class ExamsPage : AppComponentBase

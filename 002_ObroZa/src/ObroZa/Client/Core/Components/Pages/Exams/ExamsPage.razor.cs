@@ -1,16 +1,13 @@
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Client.Core.Resources;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.DrateTo;
-using ObroZa.Shared.Extensions;
+using ObroZa.Shared.Enums;
 using ObroZa.Shared.Exceptions;
 using ObroZa.Client.Core.Components.Layout;
-using ObroZa.Shared.Constants;
 using Bit.BlazorUI;
 using System.Web;
-using ObroZa.Shared.Dtos.RioContent;
 using Downloader;
 using Microsoft.EntityFrameworkCore;
 using ObroZa.Client.Core.Data;
@@ -69,11 +66,28 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             await AssignModulesThemes();
         }
 
+        /// <summary>
+        /// Gives each theory exam the file icon of its state, as ButtonDownload_Click and
+        /// UploadExam pair them: a reviewed exam gets the document icon, one whose sheet was
+        /// cleared the PDF icon; any other keeps its own.
+        /// </summary>
+        private Task AssignModulesThemes()
+        {
+            foreach (var theoryExam in _theoryExams)
+            {
+                if (theoryExam.Status == EStatus.Done.ToString())
+                    theoryExam.FileIcon = "fa fa-file-alt";
+                else if (theoryExam.Status == string.Empty)
+                    theoryExam.FileIcon = "bi bi-file-pdf text-warning";
+            }
+            return Task.CompletedTask;
+        }
+
         void CreateExamsItemsProvider()
         {
             examsItemsProvider = new BitDataGridItemsProvider<Exam>(async req =>
             {
-                return await GetAllExams(req);
+                return await ExamProvider(req);
             });
         }
 
@@ -81,7 +95,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         {
             theoryExamsItemsProvider = new BitDataGridItemsProvider<TheoryExam>(async req =>
             {
-                return await GetAllTheoryExams(req);
+                return await TheoryExamProvider(req);
             });
         }
 

@@ -16,7 +16,7 @@ using Timer = System.Timers.Timer;
 namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 
-public partial class SectionsAndQuestions
+public partial class SectionsAndQuestions : AppComponentBase
 {
 
     [Parameter] public int TotalNumberOfQuestions { get; set; }

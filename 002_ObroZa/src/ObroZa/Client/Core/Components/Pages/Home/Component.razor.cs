@@ -13,13 +13,10 @@ using ObroZa.Client.Core.Services.Contracts.NopContracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Content;
 using ObroZa.Shared.Dtos.Identity;
-using ObroZa.Shared.Models;
 using ObroZa.Shared.Resources;
 using ObroZa.Shared.Services.Contracts;
-using Serenity.Data;
 using Serenity.Services;
 using ObroZa.Client.Core.Components.Pages.Players;
-using ObroZa.Client.Core.Components.Pages.View;
 using ObroZa.Client.Core.Controllers;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared;
@@ -27,7 +24,6 @@ using ObroZa.Shared.Dtos.DrateTo;
 using ObroZa.Shared.Enums;
 using ObroZa.Shared.Services;
 using EntityUsageResponse = ObroZa.Shared.Dtos.Content.EntityUsageResponse;
-using ObroZa.Client.Core.Components.Pages.Content;
 namespace ObroZa.Client.Core.Components.Pages.Home;
 
 [Route("/component")]
@@ -283,7 +279,7 @@ public partial class Component : AppComponentBase
         // Fetch the most recent in-progress exam attempt
         var examAttempt = (from x in dbContext.ExamAttempts
                            where x.UserId == Convert.ToInt32(loggedInUserId)
-                              && x.EStatus == (int)ReportStatus.Inprogress
+                              && x.EStatus == (int)Exams.ExamStatus.InProgress
                            select x)
                           .OrderByDescending(x => x.EndedAt)
                           .FirstOrDefault();
@@ -295,7 +291,7 @@ public partial class Component : AppComponentBase
             // Fetch the exam name based on the ExamId from the ExamAttempt
             examName = (from x in dbContext.MCQExam
                         where x.Id == examAttempt.ExamId
-                        select x.Name).FirstOrDefault();
+                        select x.ExamName).FirstOrDefault();
 
             var examQuestions = dbContext.ExamAttemptQuestions
                 .Where(x => x.ExamAttemptId == EXAMattemptID)

@@ -128,7 +128,7 @@ public partial class HomePage : AppComponentBase
     {
         // Trailing slashes are trimmed so exactly one separates the base from "File". "api/" and
         // "api" both give "api/File/", and a null base gives "/File/".
-        apiBaseUrl = (ClientOptions.ApiBaseUrl ?? string.Empty).TrimEnd('/') + "/" + "File" + "/";
+        apiBaseUrl = (AppConstants.BaseUrl ?? string.Empty).TrimEnd('/') + "/" + "File" + "/";
         profileImage = userProfile?.UserImage is not null
             ? $"{apiBaseUrl}{userProfile.UserImage}"
             : null;
@@ -172,12 +172,12 @@ public partial class HomePage : AppComponentBase
     private async Task LastTheoryExamReport()
     {
         var dbContext = await ExamDbContextFactory.CreateDbContextAsync();
-        var examAttempt = dbContext.ExamAttempts.Where(x => x.UserId == Convert.ToInt32(currentUserId) && x.EStatus == (int)ObroZa.Shared.Enums.ExStatus.Completed).OrderByDescending(x => x.EndedAt).FirstOrDefault();
+        var examAttempt = dbContext.ExamAttempts.Where(x => x.UserId == Convert.ToInt32(currentUserId) && x.EStatus == (int)Exams.ExamStatus.Submitted).OrderByDescending(x => x.EndedAt).FirstOrDefault();
         if (examAttempt != null) // check whether any exam was attempted
         {
             var examAttemptId = examAttempt.Id;
             // Null when no MCQExam row matches the attempt's ExamId.
-            var examID = dbContext.MCQExam.Where(m => m.Id == examAttempt.ExamId).Select(m => m.Name).FirstOrDefault();
+            var examID = dbContext.MCQExam.Where(m => m.Id == examAttempt.ExamId).Select(m => m.ExamName).FirstOrDefault();
             lastExamName = examID;
             var questions = dbContext.ExamAttemptQuestions.Where(q => q.ExamAttemptId == examAttemptId).ToList();
             int totalQuestions = questions.Count;

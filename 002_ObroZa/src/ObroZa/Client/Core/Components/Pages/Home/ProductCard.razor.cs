@@ -28,7 +28,6 @@ public partial class ProductCard
     /// </summary>
     [AutoInject] private IStorageService storageService = default!;
     [AutoInject] private IProductService productService = default!;
-    [AutoInject] private IActivationController activationController = default!;
     [AutoInject] private IAuthTokenProvider authTokenProvider = default!;
     [AutoInject] private ILocalSyncService localSyncService = default!;
     [AutoInject] private IBitDeviceCoordinator bitDeviceCoordinator = default!;
@@ -70,14 +69,14 @@ public partial class ProductCard
     protected override async Task OnInitAsync()
     {
         deviceKey = AppConstants.DeviceKey;
-        watchTimeProgress = (double)((Dictionary<string, object>)Product.ProductData)["WatchTimeProgress"];
+        watchTimeProgress = (double)((Dictionary<string, object>)Product.ProductData)["ConsumeTime"];
         ProductImage = Product.ProductImageUrl;
         // The stored value is cast straight to BitVisibility, so it must already hold a
         // BitVisibility value.
-        KeyActiveDeviceBtnVisible = (BitVisibility)((Dictionary<string, object>)Product.ProductData)["IsWhiteLabel"];
-        isActiveDeviceBtnVisible = (BitVisibility)((Dictionary<string, object>)Product.ProductData)["ActiveDeviceBtnVisible"];
-        dataAttributes = (List<EnumValueDataAttribute>)((Dictionary<string, object>)Product.ProductData)["FromDataAttributes"];
-        deviceType = (string)((Dictionary<string, object>)Product.ProductData)["GroupDisplayName"];
+        KeyActiveDeviceBtnVisible = (BitVisibility)((Dictionary<string, object>)Product.ProductData)["IsProgressPercentageVisible"];
+        isActiveDeviceBtnVisible = (BitVisibility)((Dictionary<string, object>)Product.ProductData)["IsKeyStudentVisible"];
+        dataAttributes = (List<EnumValueDataAttribute>)((Dictionary<string, object>)Product.ProductData)["SerialKeyAllowedDevices"];
+        deviceType = (string)((Dictionary<string, object>)Product.ProductData)["DevicesToAllow"];
         await base.OnInitAsync();
     }
 

@@ -2,7 +2,6 @@ using System.Net.Http;
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
-using ObroZa.Client.Core.Services.Interfaces;
 using ObroZa.Shared.Dtos.Content;
 using ObroZa.Shared.Enums;
 

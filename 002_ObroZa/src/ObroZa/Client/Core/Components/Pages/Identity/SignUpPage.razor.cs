@@ -3,6 +3,7 @@ using Bit.BlazorUI;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using ObroZa.Client.Core.Controllers.Identity;
+using ObroZa.Client.Core.Services;
 using ObroZa.Shared.Dtos.Identity;
 using ObroZa.Shared.Enums;
 using ObroZa.Shared.Enums.Extensions;
@@ -44,7 +45,7 @@ public partial class SignUpPage : AppComponentBase
     {
         // Read before sending so a blank email field falls back to the address saved under
         // "userEmail"; with no saved value the email stays empty.
-        var email = await _protectedLocalStore.GetItemAsync<string>("userEmail", default);
+        var email = await StorageService.GetItem("userEmail");
 
         // Stored calling codes carry no "+", so one is added here, and the mobile number is sent
         // with the same prefix in front, e.g. "44" and "7700900123" become "+447700900123".
@@ -59,8 +60,8 @@ public partial class SignUpPage : AppComponentBase
         result.Switch(_ =>
         {
 
-            UIContext.ToastService.AddToast("Success", $"Now you need verfication.");
-            UIContext.NavigationManager.NavigateTo(Routes.MainPageTabs.Replace("tabs", Routes.Identity.SignUp));
+            PubSubService.Publish(PubSubMessages.SHOW_SNACK, ("Success", $"Now you need verfication.", BitSnackBarType.Success));
+            NavigationManager.NavigateTo(Routes.MainPageTabs.Replace("tabs", Routes.Identity.SignUp));
 
         }, errorResponseDto =>
         {
@@ -68,7 +69,7 @@ public partial class SignUpPage : AppComponentBase
             // shows no notice.
             errorResponseDto.PropertyErrors?.SelectMany(d => d.Errors).Select(e => e.Message).ToArray().ForEach(message=>
             {
-                UIContext.ToastService.AddToast("Error", message);
+                PubSubService.Publish(PubSubMessages.SHOW_SNACK, ("Error", message, BitSnackBarType.Error));
             });
 
             validationColor = BitColor.SharedError;

@@ -1,6 +1,5 @@
 using Bit.BlazorUI;
 using Microsoft.EntityFrameworkCore;
-using ObroZa.Client.Core.Components.Widgets;
 using ObroZa.Client.Core.Data;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
@@ -11,7 +10,7 @@ namespace ObroZa.Client.Core.Components.Pages.Players;
 
 [Authorize]
 [Route("/videopage/{ProductId:int}/{ContentId:int}/{IsVod:bool}")]
-public partial class VideoPlayerPage
+public partial class VideoPlayerPage : AppComponentBase
 {
     string Message { get; set; }
     public int userId;
@@ -210,7 +209,7 @@ public partial class VideoPlayerPage
         // no longer reach this page.
         if (dotnetReference is not null && disposing)
         {
-            await dotnetReference.DisposeAsync();
+            dotnetReference.Dispose();
         }
 
         try

@@ -1,3 +1,5 @@
+using ObroZa.Shared.Dtos.PageDtos;
+
 namespace ObroZa.Client.Core.Components.Pages.Zoom;
 
 [Route("/zoom")]
