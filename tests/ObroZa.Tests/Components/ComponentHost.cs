@@ -20,6 +20,7 @@ public abstract class ComponentHost : BunitContext
 {
     protected InMemoryStorage Storage { get; } = new();
     protected IExceptionHandler ExceptionHandler { get; } = Substitute.For<IExceptionHandler>();
+    protected string DataDirectory { get; } = Directory.CreateTempSubdirectory("obroza-ui").FullName;
 
     protected ComponentHost()
     {
@@ -34,7 +35,7 @@ public abstract class ComponentHost : BunitContext
         Services.AddSingleton<IStorageService>(Storage);
         Services.AddSingleton<IConfiguration>(new ConfigurationBuilder().Build());
         Services.AddSingleton(ExceptionHandler);
-        Services.AddSingleton<IBitDeviceCoordinator>(new TestDeviceCoordinator(Path.GetTempPath()));
+        Services.AddSingleton<IBitDeviceCoordinator>(new TestDeviceCoordinator(DataDirectory));
         Services.AddSingleton<IWindowEventsService, TestWindowEvents>();
         Services.AddSingleton(Substitute.For<IContainerService>());
         Services.AddSingleton(Substitute.For<IFilePlayerService>());
@@ -42,5 +43,23 @@ public abstract class ComponentHost : BunitContext
         Services.AddSingleton(Substitute.For<IDownloadService>());
         Services.AddSingleton(Substitute.For<IScreenService>());
         Services.AddSingleton(Substitute.For<IPlayerJSService>());
+    }
+
+    /// <summary>
+    /// Stores a token for user 7 as sign-in would, so the app renders signed in.
+    /// </summary>
+    protected async Task SignInAsync()
+    {
+        var payload = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(
+            $$"""{"{{System.Security.Claims.ClaimTypes.NameIdentifier}}":"7"}""")).TrimEnd('=');
+        await Storage.SetItem("authToken", $"e30.{payload}.sig");
+        await Storage.SetItem("UserId", "7");
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+        Directory.Delete(DataDirectory, recursive: true);
     }
 }
