@@ -1,4 +1,5 @@
 // Stand-in for the backend API (and the shop backend's sign-in): host on 127.0.0.1, JSON settings, bearer check, helpers.
+using System.Globalization;
 using System.Net;
 using System.Security.Claims;
 using System.Security.Cryptography;
@@ -14,8 +15,7 @@ var builder = WebApplication.CreateBuilder(args);
 
 // Only the port is taken from --urls / the "urls" setting; the address is always 127.0.0.1.
 var port = Api.PortOf(builder.Configuration["urls"]) ?? 5080;
-builder.WebHost.UseUrls();
-builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port));
+builder.WebHost.UseUrls($"http://{IPAddress.Loopback}:{port}");
 builder.Services.ConfigureHttpJsonOptions(o => Api.Configure(o.SerializerOptions));
 
 var app = builder.Build();
@@ -27,11 +27,17 @@ var files = Path.Combine(AppContext.BaseDirectory, "files");
 if (Directory.Exists(files))
     app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(files), RequestPath = "/files/content", ServeUnknownFileTypes = true });
 
-var open = app.MapGroup("");
-var auth = app.MapGroup("").AddEndpointFilter(async (ctx, next) =>
+// Requests are handled one at a time, so the handlers read and change the in-memory state without locks of their own.
+var root = app.MapGroup("").AddEndpointFilter(async (ctx, next) =>
 {
-    var user = tokens.Authenticate(ctx.HttpContext, store);
-    if (user is null) return Results.Json(new { }, statusCode: StatusCodes.Status401Unauthorized);
+    await store.Gate.WaitAsync();
+    try { return await next(ctx); }
+    finally { store.Gate.Release(); }
+});
+var open = root.MapGroup("");
+var auth = root.MapGroup("").AddEndpointFilter(async (ctx, next) =>
+{
+    if (tokens.Authenticate(ctx.HttpContext, store) is not { } user) return Results.Json(new { }, statusCode: StatusCodes.Status401Unauthorized);
     ctx.HttpContext.Items[typeof(User)] = user;
     return await next(ctx);
 });
@@ -52,9 +58,7 @@ namespace ObroZa.ApiServer
         /// <summary>PascalCase names as the C# members are spelled (the client sets no naming policy); any case on reading.</summary>
         public static JsonSerializerOptions Configure(JsonSerializerOptions o)
         {
-            o.PropertyNamingPolicy = null;
-            o.DictionaryKeyPolicy = null;
-            o.PropertyNameCaseInsensitive = true;
+            (o.PropertyNamingPolicy, o.DictionaryKeyPolicy, o.PropertyNameCaseInsensitive) = (null, null, true);
             o.NumberHandling = JsonNumberHandling.AllowReadingFromString;
             return o;
         }
@@ -82,19 +86,9 @@ namespace ObroZa.ApiServer
             catch (JsonException) { return []; }
         }
 
-        public static int? Int(JsonNode? node) => node is JsonValue v
-            ? v.TryGetValue<int>(out var i) ? i : v.TryGetValue<double>(out var d) ? (int)d
-            : v.TryGetValue<string>(out var s) && int.TryParse(s, out i) ? i : null
-            : null;
-
-        public static int? Int(object? value) => value switch
-        {
-            null => null,
-            JsonElement { ValueKind: JsonValueKind.Number } e => e.TryGetInt32(out var i) ? i : (int)e.GetDouble(),
-            JsonElement { ValueKind: JsonValueKind.String } e => int.TryParse(e.GetString(), out var i) ? i : null,
-            JsonElement => null,
-            _ => int.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), out var i) ? i : null,
-        };
+        /// <summary>A number from a JSON value, a JSON string holding one, or a plain value; else null.</summary>
+        public static int? Int(object? value) => double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture)?.Trim('"'),
+            NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? (int)d : null;
 
         /// <summary>An equality-filter value looked up by name in any case.</summary>
         public static object? Filter(ListRequest? request, string key) =>
@@ -105,7 +99,7 @@ namespace ObroZa.ApiServer
 
         /// <summary>A failure as a Serenity ServiceResponse; the client shows or matches the message text.</summary>
         public static IResult Fail(int status, string message, string code = "Error") =>
-            Results.Json(new ServiceResponse { Error = new ServiceError { Code = code, Message = message } }, Json, statusCode: status);
+            Results.Json(new ServiceResponse { Error = new ServiceError { Code = code, Message = message } }, statusCode: status);
 
         public static string Digits(int count) => string.Concat(Enumerable.Range(0, count).Select(i => RandomNumberGenerator.GetInt32(i == 0 ? 1 : 0, 10)));
     }
@@ -120,19 +114,10 @@ namespace ObroZa.ApiServer
             var now = DateTimeOffset.UtcNow;
             var payload = new Dictionary<string, object?>
             {
-                ["sub"] = u.UserId.ToString(),
-                [ClaimTypes.NameIdentifier] = u.UserId.ToString(),
-                [ClaimTypes.Name] = u.Username,
-                ["Username"] = u.Username,
-                ["DisplayName"] = u.DisplayName,
-                [ClaimTypes.Email] = u.Email,
-                ["TenantId"] = u.TenantId.ToString(),
-                [ClaimTypes.Role] = u.Roles.FirstOrDefault() ?? "Student",
-                ["stamp"] = u.Stamp,
-                ["iat"] = now.ToUnixTimeSeconds(),
-                ["nbf"] = now.ToUnixTimeSeconds(),
-                ["exp"] = now.Add(lifetime).ToUnixTimeSeconds(),
-                ["iss"] = "ObroZa.ApiServer",
+                ["sub"] = u.UserId.ToString(), [ClaimTypes.NameIdentifier] = u.UserId.ToString(), [ClaimTypes.Name] = u.Username, ["Username"] = u.Username,
+                ["DisplayName"] = u.DisplayName, [ClaimTypes.Email] = u.Email, ["TenantId"] = u.TenantId.ToString(),
+                [ClaimTypes.Role] = u.Roles.FirstOrDefault() ?? "Student", ["stamp"] = u.Stamp, ["iss"] = "ObroZa.ApiServer",
+                ["iat"] = now.ToUnixTimeSeconds(), ["nbf"] = now.ToUnixTimeSeconds(), ["exp"] = now.Add(lifetime).ToUnixTimeSeconds(),
             };
             var head = B64(JsonSerializer.SerializeToUtf8Bytes(new { alg = "HS256", typ = "JWT" }));
             var body = B64(JsonSerializer.SerializeToUtf8Bytes(payload));
@@ -154,8 +139,7 @@ namespace ObroZa.ApiServer
                 if (Api.Int(claims["exp"]) is not { } exp || DateTimeOffset.FromUnixTimeSeconds(exp) < DateTimeOffset.UtcNow) return null;
                 var id = Api.Int(claims[ClaimTypes.NameIdentifier]);
                 var stamp = claims["stamp"]?.GetValue<string>();
-                lock (store.Gate)
-                    return store.Seed.Users.FirstOrDefault(u => u.UserId == id && u.Stamp == stamp && !u.IsDeleted);
+                return store.Seed.Users.FirstOrDefault(u => u.UserId == id && u.Stamp == stamp && !u.IsDeleted);
             }
             catch (Exception e) when (e is FormatException or JsonException or InvalidOperationException) { return null; }
         }

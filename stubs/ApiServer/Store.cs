@@ -28,21 +28,22 @@ public sealed class User
     public string? MobileOtp { get; set; }
 }
 
-/// <summary>A serial key, or (inside a coupon) what the key made for a coupon activation grants.</summary>
+/// <summary>
+/// A serial key, or (inside a coupon) what the key made for a coupon activation grants. EStatus: 1 active, 2 open,
+/// 4 disabled, 5 expired. AllowedDevices: EAllowedDevices codes joined by '/'. LockingType: 1 first device only,
+/// 2 limited switches, 4 within-device slots, other: devices bound and freed at will.
+/// </summary>
 public sealed class SerialKey
 {
     public int SerialKeyId { get; set; }
     public string Serial { get; set; } = "";
     public int ProductId { get; set; }
     public int TenantId { get; set; }
-    /// <summary>1 active, 2 open, 4 disabled, 5 expired (the codes ProductCard shows).</summary>
     public int EStatus { get; set; } = 1;
     public DateTimeOffset? ValidTo { get; set; }
     public int ValidityInDays { get; set; } = 365;
     public int AllowedDeviceCount { get; set; } = 1;
-    /// <summary>EAllowedDevices codes separated by '/', e.g. "2/4".</summary>
     public string AllowedDevices { get; set; } = "1";
-    /// <summary>1 first device only, 2 limited switches, 4 within-device slots, other: free toggling.</summary>
     public int LockingType { get; set; } = 3;
     public int Opens { get; set; }
     public float WatchTime { get; set; }
@@ -55,6 +56,7 @@ public sealed class SerialKey
     public int SwitchingDevice { get; set; }
     public bool WaterMarkRequired { get; set; }
     public int? UsedByUserId { get; set; }
+    public SerialKey Copy() => (SerialKey)MemberwiseClone();
 }
 
 public sealed class Coupon
@@ -87,7 +89,6 @@ public sealed class Product
     public JsonArray Modules { get; set; } = [];
     public JsonArray Contents { get; set; } = [];
     public List<MCQExamDto> Exams { get; set; } = [];
-
     public JsonObject? Content(int? id) => Contents.OfType<JsonObject>().FirstOrDefault(c => Api.Int(c["Id"]) == id);
 }
 
@@ -129,7 +130,7 @@ public sealed record ActivationLog(int Id, int UserId, Activation Activation, Se
 
 public sealed class Store
 {
-    public object Gate { get; } = new();
+    public SemaphoreSlim Gate { get; } = new(1, 1);
     public required Seed Seed { get; init; }
     public List<Activation> Activations { get; } = [];
     public List<ActivationLog> ActivationLogs { get; } = [];
@@ -143,11 +144,8 @@ public sealed class Store
 
     public int NextId() => Interlocked.Increment(ref _nextId);
 
-    public static Store Load(string path)
-    {
-        var seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(path), Api.Json) ?? throw new InvalidDataException($"{path} is empty.");
-        return new Store { Seed = seed };
-    }
+    public static Store Load(string path) =>
+        new() { Seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(path), Api.Json) ?? throw new InvalidDataException($"{path} is empty.") };
 
     public User? FindUser(string? nameOrEmail) => string.IsNullOrWhiteSpace(nameOrEmail) ? null
         : Seed.Users.FirstOrDefault(u => string.Equals(u.Username, nameOrEmail.Trim(), StringComparison.OrdinalIgnoreCase)
@@ -172,7 +170,7 @@ public sealed class Store
     }
 
     /// <summary>Binds a device to the activation; null when it is bound, else why it is not.</summary>
-    public static string? Bind(Activation a, string? key, string? info, string? type, int channel)
+    public static string? Bind(Activation a, string? key, string? info, string? type, int channel, int? slot = null)
     {
         if (string.IsNullOrWhiteSpace(key)) return "The device key is missing.";
         if (a.Key.EStatus == 4) return "Serial key not supported: the key is disabled.";
@@ -184,13 +182,12 @@ public sealed class Store
             if (a.Key.LockingType == 1 && newDevice) return "This serial key works only on the device it was first registered on.";
             if (a.Key.LockingType == 2 && newDevice && a.SwitchCount >= a.Key.SwitchingDevice)
                 return $"The serial key has used all {a.Key.SwitchingDevice} device switches it allows.";
-            at = Array.FindIndex(a.Slots, 0, a.Capacity, d => d is null);
+            at = slot is int n && n < a.Capacity && a.Slots[n] is null ? n : Array.FindIndex(a.Slots, 0, a.Capacity, d => d is null);
             if (at < 0) return $"All {a.Capacity} device(s) allowed for serial key {a.Key.Serial} are in use; unregister one first.";
             if (newDevice) a.SwitchCount++;
         }
-        a.Slots[at] = new Device(key, info, type, channel);
+        (a.Slots[at], a.LastKey) = (new Device(key, info, type, channel), key);
         a.EverBound.Add(key);
-        a.LastKey = key;
         return null;
     }
 
@@ -198,8 +195,7 @@ public sealed class Store
     {
         var at = Array.FindIndex(a.Slots, d => d is not null && d.Key == key);
         if (at < 0) return false;
-        a.Slots[at] = null;
-        if (a.LastKey == key) a.LastKey = null;
+        (a.Slots[at], a.LastKey) = (null, a.LastKey == key ? null : a.LastKey);
         return true;
     }
 }

@@ -38,6 +38,15 @@ namespace Bit.SourceGenerators
                 .Where(static c => c is not null)
                 .Collect();
 
+            // A partial class with no [AutoInject] member of its own still needs a constructor that hands
+            // its base class's injected services on, when the base class gets one from this generator.
+            var derived = context.SyntaxProvider.CreateSyntaxProvider(
+                    static (node, _) => node is ClassDeclarationSyntax { BaseList: not null } c && c.Modifiers.Any(SyntaxKind.PartialKeyword),
+                    static (ctx, ct) => ctx.SemanticModel.GetDeclaredSymbol(ctx.Node, ct) is INamedTypeSymbol type ? BuildDerived(type) : null)
+                .Where(static c => c is not null)
+                .Collect();
+            candidates = candidates.Combine(derived).Select(static (pair, _) => pair.Left.AddRange(pair.Right));
+
             // A class declared in Foo.razor.cs whose base class is only named in Foo.razor (which the Razor
             // generator compiles, unseen by this one) is recognised by a Foo.razor beside its declaration.
             var razorFiles = context.AdditionalTextsProvider
@@ -72,6 +81,15 @@ namespace Bit.SourceGenerators
             return new Candidate(hint, type.Name, dirs, IsComponent(type), Wrap(type, ComponentBody(type, own)), CtorBody(type, own) is { } body ? Wrap(type, body) : null);
         }
 
+        private static Candidate? BuildDerived(INamedTypeSymbol type)
+        {
+            if (type.TypeKind != TypeKind.Class || !IsPartialChain(type) || IsComponent(type) || AutoInjectMembers(type).Count > 0) return null;
+            if (BaseParameters(type.BaseType).Count == 0) return null;
+            var hint = new string(type.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat).Replace("global::", "")
+                .Select(ch => char.IsLetterOrDigit(ch) || ch == '.' ? ch : '_').ToArray()) + ".AutoInject.g.cs";
+            return CtorBody(type, new List<ISymbol>()) is { } body ? new Candidate(hint, type.Name, "", false, "", Wrap(type, body)) : null;
+        }
+
         private static string ComponentBody(INamedTypeSymbol type, List<ISymbol> members)
         {
             var taken = new HashSet<string>(type.MemberNames);
@@ -90,11 +108,11 @@ namespace Bit.SourceGenerators
 
         private static string? CtorBody(INamedTypeSymbol type, List<ISymbol> own)
         {
-            var baseMembers = CtorMembers(type.BaseType);
-            var all = baseMembers.Concat(own).ToList();
+            var baseMembers = BaseParameters(type.BaseType);
+            var all = baseMembers.Concat(own.Select(m => (Type: MemberType(m), Name: m.Name))).ToList();
             // A constructor the class declares itself with the same parameter types wins.
             if (type.InstanceConstructors.Any(c => !c.IsImplicitlyDeclared && c.Parameters.Length == all.Count
-                    && c.Parameters.Select(p => p.Type).SequenceEqual(all.Select(MemberType), SymbolEqualityComparer.Default)))
+                    && c.Parameters.Select(p => p.Type).SequenceEqual(all.Select(m => m.Type), SymbolEqualityComparer.Default)))
                 return null;
 
             var names = new List<string>();
@@ -106,12 +124,25 @@ namespace Bit.SourceGenerators
                 for (var i = 2; names.Contains(name); i++) name = baseName + i;
                 names.Add(name);
             }
-            var parameters = string.Join(",\n    ", all.Select((m, i) => $"{MemberType(m).ToDisplayString(TypeFormat)} {Id(names[i])}"));
+            var parameters = string.Join(",\n    ", all.Select((m, i) => $"{m.Type.ToDisplayString(TypeFormat)} {Id(names[i])}"));
             var sb = new StringBuilder(GeneratedAttributes).Append($"public {Id(type.Name)}(\n    {parameters})\n");
             if (baseMembers.Count > 0) sb.Append($"    : base({string.Join(", ", names.Take(baseMembers.Count).Select(Id))})\n");
             sb.Append("{\n");
             for (var i = baseMembers.Count; i < all.Count; i++) sb.Append($"    this.{Id(all[i].Name)} = {Id(names[i])};\n");
             return sb.Append("}\n").ToString();
+        }
+
+        /// <summary>
+        /// What the constructor this generator gives <paramref name="type"/> takes: from its members when it
+        /// is compiled here, from its generated constructor when it comes from a referenced assembly.
+        /// </summary>
+        private static List<(ITypeSymbol Type, string Name)> BaseParameters(INamedTypeSymbol? type)
+        {
+            if (type is null) return new List<(ITypeSymbol, string)>();
+            if (!type.DeclaringSyntaxReferences.IsEmpty) return CtorMembers(type).Select(m => (MemberType(m), m.Name)).ToList();
+            var generated = type.InstanceConstructors.FirstOrDefault(c => c.GetAttributes().Any(a =>
+                a.AttributeClass?.Name == "GeneratedCodeAttribute" && a.ConstructorArguments.FirstOrDefault().Value as string == "Bit.SourceGenerators"));
+            return generated is null ? new List<(ITypeSymbol, string)>() : generated.Parameters.Select(p => (p.Type, p.Name)).ToList();
         }
 
         /// <summary>The parameters of the constructor this generator gives <paramref name="type"/>, if it gives one.</summary>

@@ -6,6 +6,7 @@ namespace ObroZa.Client.Core.Components;
 public static class Routes
 {
     public const string SignIn = "/sign-in";
+    public const string Home = "/home";
     public const string Login = SignIn;
     public const string MainPageTabs = "tabs";
     public const string ResetPasswordTokenInformation = "/reset-password?email=";

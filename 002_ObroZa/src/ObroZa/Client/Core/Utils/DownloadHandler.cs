@@ -39,7 +39,7 @@ namespace ObroZa.Client.Core.Utils
         {
             var cookies = new CookieContainer();
 
-            cookies.Add(new Cookie("session_id", "sessionID") { Domain = ".ito" });
+            cookies.Add(new Cookie("session_id", "sessionID") { Domain = new Uri(ObroZa.Shared.Dtos.AppConstants.BaseUrl).Host });
 
             DownloadConfiguration downloadConfiguration = new()
             {

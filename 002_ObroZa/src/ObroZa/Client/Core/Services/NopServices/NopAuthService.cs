@@ -31,7 +31,7 @@ public class NopAuthService : INopAuthService {
         });
         HttpRequestMessage httpRequestMessage = new HttpRequestMessage {
             Method = HttpMethod.Post,
-            RequestUri = new Uri("https://api.shop-backend.example/api/GetCustomerInfoByNopGuid"),
+            RequestUri = new Uri(NopSettings.ShopBackendUrl + "/api/GetCustomerInfoByNopGuid"),
             Content = new StringContent($"\"{nopCustomerGuid}\"") {
                 Headers = { ContentType = new ("application/json") }
             }

@@ -4,7 +4,7 @@ using ObroZa.Shared.Dtos.NopModels;
 namespace ObroZa.Client.Core.Services.NopServices
 {
     /// <summary>
-    /// All values are C# constants. Other assemblies compile them in, so a changed value needs
+    /// All values but ShopBackendUrl are C# constants. Other assemblies compile them in, so a changed value needs
     /// every referencing project rebuilt.
     /// </summary>
     public class NopSettings
@@ -12,6 +12,10 @@ namespace ObroZa.Client.Core.Services.NopServices
         public const string DbKey = "DB_KEY_PLACEHOLDER";
         public const string NopStoreKey = "Sample Academy";
         public const string NopStoreUrl = "https://www.sampleacademy.example";
+        /// <summary>
+        /// The shop backend's API address; the host sets it from its configuration.
+        /// </summary>
+        public static string ShopBackendUrl { get; set; } = "https://api.shop-backend.example";
         /// <summary>
         /// Relative routes begin with "/" and NopStoreUrl has no trailing slash, so plain
         /// concatenation yields exactly one separator.

@@ -80,10 +80,10 @@ public partial class HomePage : AppComponentBase
         //Get current logged in user
         currentUserId = Convert.ToInt32(await StorageService.GetItem("UserId"));
         userProfile = new UserDto();
-        userProfile.Email = await StorageService.GetItem("Email");
-        userProfile.Username = await StorageService.GetItem("Username");
-        userProfile.DisplayName = await StorageService.GetItem("DisplayName");
-        userProfile.MobilePhoneNumber = await StorageService.GetItem("MobilePhoneNumber");
+        userProfile.Email = await StorageService.GetItem("email");
+        userProfile.Username = await StorageService.GetItem("userName");
+        userProfile.DisplayName = await StorageService.GetItem("displayName");
+        userProfile.MobilePhoneNumber = await StorageService.GetItem("mobilePhone");
 
         // Needs currentUserId set above, and the pie chart steps below read the counters it fills.
         await LastTheoryExamReport();
@@ -119,7 +119,7 @@ public partial class HomePage : AppComponentBase
     {
         var loginUser = await accountController.GetLoginUserData21(serviceRequest);
         MobilePhoneNumber = loginUser.Entity.MobilePhoneNumber;
-        string username = await storageService.GetItem("Username");
+        string username = await storageService.GetItem("userName");
         var nopUser = await nopAuthService.GetCustomerInfo(username);
         Username = nopUser.Username;
         Email = nopUser.Email;
