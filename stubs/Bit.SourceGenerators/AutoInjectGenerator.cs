@@ -12,8 +12,9 @@ namespace Bit.SourceGenerators
 {
     /// <summary>
     /// For each partial class with [AutoInject] fields or properties: a Blazor component gets one private
-    /// [Inject] property per member (InjectedName, wrapping the member); any other class gets a constructor
-    /// taking one parameter per member (its base class's [AutoInject] members first, passed to base(...)).
+    /// [Inject] property per member (InjectedName, wrapping the member); any other class that declares no
+    /// constructor taking services gets one taking one parameter per member (its base class's [AutoInject]
+    /// members first, passed to base(...)).
     /// </summary>
     [Generator(LanguageNames.CSharp)]
     public sealed class AutoInjectGenerator : IIncrementalGenerator
@@ -110,9 +111,8 @@ namespace Bit.SourceGenerators
         {
             var baseMembers = BaseParameters(type.BaseType);
             var all = baseMembers.Concat(own.Select(m => (Type: MemberType(m), Name: m.Name))).ToList();
-            // A constructor the class declares itself with the same parameter types wins.
-            if (type.InstanceConstructors.Any(c => !c.IsImplicitlyDeclared && c.Parameters.Length == all.Count
-                    && c.Parameters.Select(p => p.Type).SequenceEqual(all.Select(m => m.Type), SymbolEqualityComparer.Default)))
+            // A class that declares a constructor taking services injects them itself.
+            if (type.InstanceConstructors.Any(c => !c.IsImplicitlyDeclared && c.Parameters.Length > 0))
                 return null;
 
             var names = new List<string>();

@@ -72,10 +72,10 @@ public partial class BlazorExamWindow : Window
         SetDisplayAffinity(DisplayAffinity.Monitor);
     }
 
-    readonly ServiceProvider _serviceProvider;
+    readonly IServiceProvider _serviceProvider;
     WebView2 webView;
 
-    public BlazorExamWindow(int examId, ServiceProvider serviceProvider)
+    public BlazorExamWindow(int examId, IServiceProvider serviceProvider)
     {
         InitializeComponent();
         _serviceProvider = serviceProvider ?? throw new ArgumentNullException(nameof(serviceProvider));

@@ -21,7 +21,7 @@ public partial class HostWindow : Window
     private const uint DWM_EC_DISABLECOMPOSITION = 0;
     private const uint DWM_EC_ENABLECOMPOSITION = 1;
 
-    public HostWindow(object arg, ServiceProvider serviceProvider)
+    public HostWindow(object arg, IServiceProvider serviceProvider)
     {
         InitializeComponent();
 

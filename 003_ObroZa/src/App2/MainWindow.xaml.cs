@@ -10,7 +10,7 @@ using ObroZa.Client.Core.Data;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Core.Utils;
-using ObroZa.Client.Core.Utils.CustomDownloadService;
+using static ObroZa.Client.Core.Utils.CustomDownloadService;
 using ObroZa.Client.Windows;
 using ObroZa.Client.Windows.LocalWeb;
 using ObroZa.Client.Windows.Models;
@@ -67,6 +67,8 @@ public partial class MainWindow2 : Window
     Program.ConfigureServices(serviceCollection);
 
     var serviceProvider = serviceCollection.BuildServiceProvider();
+    // The local stores are created or brought up to date before any page reads them.
+    serviceProvider.PrepareClientStoresAsync().GetAwaiter().GetResult();
     // The WebView field only exists after InitializeComponent, so its Services can be assigned
     // only from here on.
     InitializeComponent();

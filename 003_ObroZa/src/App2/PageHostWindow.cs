@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Interop;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Core;
+using ObroZa.Client.Core.Components.Pages.Players;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos.PageDtos;
@@ -69,14 +70,14 @@ public partial class PageHostWindow : Window
     /// Unlike the ZalriTia window, takes a typed ShowPageRequest, so a wrong argument type fails at
     /// compile time rather than at run time.
     /// </summary>
-    public PageHostWindow(ShowPageRequest arg, ServiceProvider serviceProvider)
+    public PageHostWindow(ShowPageRequest arg, IServiceProvider serviceProvider)
     {
         _serviceProvider = serviceProvider;
         var parameters = new Dictionary<string, object?>(StringComparer.Ordinal)
         {
-            [nameof(ShowPageRequest.FilePath)] = arg.FilePath,
-            [nameof(ShowPageRequest.IsSSAllowed)] = arg.IsSSAllowed,
-            [nameof(ShowPageRequest.TrackingService)] = arg.TrackingService
+            [nameof(VodPlayer.Source)] = arg.FilePath,
+            [nameof(VodPlayer.IsSerialKeyAllowSecondScreen)] = arg.IsSSAllowed ?? false,
+            [nameof(VodPlayer.TrackingService)] = arg.TrackingService
         };
         InitializeComponent();
         AppRenderMode.IsBlazorHybrid = true;

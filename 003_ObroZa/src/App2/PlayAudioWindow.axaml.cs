@@ -13,7 +13,6 @@ using Microsoft.Win32.SafeHandles;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Windows.PageModels;
 using ObroZa.Client.Windows.Video;
-using ObroZa.Client.Windows.ViewModels;
 using ObroZa.Client.Windows.Pages;
 
 namespace App2;
@@ -203,6 +202,27 @@ public partial class PlayAudioWindow : Window
     {
         get => _isPaused;
         private set => _isPaused = value;
+    }
+
+    /// <summary>
+    /// Moving the mouse over the window brings the controls back.
+    /// </summary>
+    private void PlayVideoWindow_MouseMove(object sender, MouseEventArgs e)
+    {
+        ShowControlPanel(Visibility.Visible);
+    }
+
+    /// <summary>
+    /// Once a second: the seek bar follows the player unless its thumb is being dragged, and the
+    /// position is kept as the one to resume from.
+    /// </summary>
+    private void Timer_Tick(object? sender, EventArgs e)
+    {
+        if (mediaPlayer.NaturalDuration.HasTimeSpan)
+            seekSlider.Maximum = mediaPlayer.NaturalDuration.TimeSpan.TotalSeconds;
+        if (!_isDragging)
+            seekSlider.Value = mediaPlayer.Position.TotalSeconds;
+        _lastPositionSeconds = (long)mediaPlayer.Position.TotalSeconds;
     }
 
     private void PlayVideoWindow_Unloaded(object sender, RoutedEventArgs e)

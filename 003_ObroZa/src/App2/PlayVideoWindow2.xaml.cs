@@ -108,7 +108,7 @@ namespace App2
 
             Loaded += Window_OnLoad;
             Unloaded += Window_Unloaded;
-            MouseMove += OnMouseMove;
+            MouseMove += Window_MouseMove;
             KeyDown += OnKeyDown;
             seekSlider.ValueChanged += SeekSlider_OnValueChanged;
 
@@ -185,6 +185,25 @@ namespace App2
                     mediaPlayer.Position = mediaPlayer.Position - new TimeSpan(0, 0, 10);
                     return;
             }
+        }
+
+        /// <summary>
+        /// Moving the mouse over the window brings the controls back.
+        /// </summary>
+        private void Window_MouseMove(object sender, MouseEventArgs e)
+        {
+            ShowUI(Visibility.Visible);
+        }
+
+        /// <summary>
+        /// Once a second while playing: shows where playback is and keeps that position as the one
+        /// to resume from.
+        /// </summary>
+        private void Timer_Tick(object? sender, EventArgs e)
+        {
+            _watchedSeconds = (long)mediaPlayer.Position.TotalSeconds;
+            if (mediaPlayer.NaturalDuration.HasTimeSpan)
+                positionText.Text = mediaPlayer.Position.ToString("hh\\:mm\\:ss") + "/" + mediaPlayer.NaturalDuration.TimeSpan.ToString("hh\\:mm\\:ss");
         }
 
         private void Window_Unloaded(object sender, RoutedEventArgs e)

@@ -384,6 +384,27 @@ namespace App2
             }
         }
 
+        /// <summary>
+        /// Moving the mouse over the video brings the controls back.
+        /// </summary>
+        private void meVideoPlayer_MouseMove(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            SetControlsVisibility(Visibility.Visible);
+        }
+
+        /// <summary>
+        /// The controls show while the mouse is over the status bar and hide when it leaves it.
+        /// </summary>
+        private void StatusMouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            SetControlsVisibility(Visibility.Visible);
+        }
+
+        private void StatusMouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            SetControlsVisibility(Visibility.Collapsed);
+        }
+
         private void SetControlsVisibility(Visibility visibility)
         {
             closeButton.Visibility = visibility;

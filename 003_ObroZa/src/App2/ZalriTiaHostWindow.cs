@@ -9,7 +9,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Core;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Shared.Dtos.PageDtos;
+using ObroZa.Client.Core.Components.Pages.Players;
 using ObroZa.Shared.Services;
 
 namespace App2;
@@ -68,18 +68,18 @@ public partial class ZalriTiaHostWindow : Window
     /// Expects arg to be a Tuple of file path, IsSSAllowed flag and tracking service, in that
     /// order; any other type throws InvalidCastException here.
     /// </summary>
-    public ZalriTiaHostWindow(object arg, ServiceProvider serviceProvider)
+    public ZalriTiaHostWindow(object arg, IServiceProvider serviceProvider)
     {
         _serviceProvider = serviceProvider;
         var arg2 = (Tuple<string, bool, IContentTrackingService>)arg;
         
-        // Keys come from nameof on ShowPageRequest so they stay in step with the root component's
+        // Keys come from nameof on the root component, VodPlayer, so they stay in step with its
         // parameter names; the ordinal comparer requires exact case.
         var parameters = new Dictionary<string, object?>(StringComparer.Ordinal)
         {
-            [nameof(ShowPageRequest.FilePath)] = arg2.Item1,
-            [nameof(ShowPageRequest.IsSSAllowed)] = arg2.Item2,
-            [nameof(ShowPageRequest.TrackingService)] = arg2.Item3
+            [nameof(VodPlayer.Source)] = arg2.Item1,
+            [nameof(VodPlayer.IsSerialKeyAllowSecondScreen)] = arg2.Item2,
+            [nameof(VodPlayer.TrackingService)] = arg2.Item3
         };
         // RootComponent and WebView exist only after InitializeComponent, so the assignments below
         // must follow it.

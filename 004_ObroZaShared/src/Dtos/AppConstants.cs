@@ -116,6 +116,56 @@ namespace ObroZa.Shared.Dtos
         public const string ExamAttempt_ContentId = "ContentId";
         public const string ExamAttempt_Status = "EStatus";
 
+        // Content containers (vaults): the key callers pass to open one, the AES keys of the vault
+        // and content-info passwords kept encrypted in them, where their info lives, and the
+        // names of the tags on their files.
+        public const string SECRET_KEY = "YOUR_CONTAINER_KEY";
+        public const string Key = SECRET_KEY;
+        public const string AES_SECRET = "YOUR_CONTAINER_AES_SECRET_32BYTE";
+        public const string CONTENT_INFO_PASSWORD = "YOUR_CONTENT_INFO_PASSWORD_32BYT";
+        public const string CONTENT_INFO_FOLDER = "info";
+        public const string CONTENT_INFO_FILE_NAME = CONTENT_INFO_FOLDER + "/content.json";
+        public const string PRODUCT_FILE_NAME = CONTENT_INFO_FOLDER + "/product.json";
+        public const string SPECIAL_CONTACT_EMAIL = "CONTACT_EMAIL";
+        public const string SPECIAL_CONTACT_MOBILE = "CONTACT_MOBILE";
+        public const string SPECIAL_CONTACT_NAME = "CONTACT_NAME";
+        public const string SPECIAL_CONTENT_DISPLAY_NAME = "CONTENT_DISPLAY_NAME";
+        public const string SPECIAL_CONTENT_EXTENSION = "CONTENT_EXTENSION";
+        public const string SPECIAL_CONTENT_ID = "CONTENT_ID";
+        public const string SPECIAL_CONTENT_KEY = "CONTENT_KEY";
+        public const string SPECIAL_CONTENT_LENGTH = "CONTENT_LENGTH";
+        public const string SPECIAL_CONTENT_MIME_TYPE = "CONTENT_MIME_TYPE";
+        public const string SPECIAL_CONTENT_NAME = "CONTENT_NAME";
+        public const string SPECIAL_CONTENT_SIZE = "CONTENT_SIZE";
+        public const string SPECIAL_CONTENT_TITLE = "CONTENT_TITLE";
+        public const string SPECIAL_CONTENT_TYPE = "CONTENT_TYPE";
+        public const string SPECIAL_ENCRYPTION_DATE = "ENCRYPTION_DATE";
+        public const string SPECIAL_E_OPENS = "E_OPENS";
+        public const string SPECIAL_E_VALIDITY = "E_VALIDITY";
+        public const string SPECIAL_E_WATCH_TIME = "E_WATCH_TIME";
+        public const string SPECIAL_FILE_NAME = "FILE_NAME";
+        public const string SPECIAL_IMAGE_URL = "IMAGE_URL";
+        public const string SPECIAL_OPENS = "OPENS";
+        public const string SPECIAL_PRODUCT_CODE = "PRODUCT_CODE";
+        public const string SPECIAL_PRODUCT_ID = "PRODUCT_ID";
+        public const string SPECIAL_PRODUCT_NAME = "PRODUCT_NAME";
+        public const string SPECIAL_PUBLISHER_EMAIL = "PUBLISHER_EMAIL";
+        public const string SPECIAL_PUBLISHER_ID = "PUBLISHER_ID";
+        public const string SPECIAL_PUBLISHER_NAME = "PUBLISHER_NAME";
+        public const string SPECIAL_REVISION = "REVISION";
+        public const string SPECIAL_SECOND_SCREEN = "SECOND_SCREEN";
+        public const string SPECIAL_SORT_ORDER = "SORT_ORDER";
+        public const string SPECIAL_TENANT_ID = "TENANT_ID";
+        public const string SPECIAL_VALIDITY = "VALIDITY";
+        public const string SPECIAL_VALIDITY_IN_DAYS = "VALIDITY_IN_DAYS";
+        public const string SPECIAL_WATCH_TIME = "WATCH_TIME";
+
+        // The Windows host: the local web API's route, the script it runs after each navigation,
+        // and the topic an exam publishes when it is suspended or resumed.
+        public const string LocalWebApiRoute = "/api";
+        public const string NavigationCompletedScript = "document.documentElement.style.userSelect = 'none';";
+        public const string OnExamSuspended = nameof(OnExamSuspended);
+
         public const string play = nameof(play);
         public const string pause = nameof(pause);
         public const string ended = nameof(ended);

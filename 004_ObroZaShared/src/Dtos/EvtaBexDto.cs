@@ -14,6 +14,12 @@ namespace ObroZa.Shared.Dtos
     [DtoResourceType(typeof(AppStrings))]
     public class EvtaBexDto
     {
+        /// <summary>
+        /// The AES key (32 UTF-8 bytes) that a product's meeting id and password
+        /// (ProductRetriveDto.EncZoomMeetingID and EncZoomMeetingPassword) are decrypted with.
+        /// </summary>
+        public const string ProductKey = "YOUR_PRODUCT_MEETING_AES_KEY_32B";
+
         private string _ProductImageUrl;
 
         /// <summary>

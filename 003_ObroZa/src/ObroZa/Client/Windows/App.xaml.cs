@@ -30,6 +30,34 @@ public partial class App : Application
         StartupUri = new Uri(ResourceStrings.GetString(11615), UriKind.Relative);
     }
 
+    /// <summary>
+    /// One instance at a time: a second launch signals the first, which restores its window, and
+    /// exits. The first loads the Properties that Application_Exit saved.
+    /// </summary>
+    private void Application_Startup(object sender, StartupEventArgs e)
+    {
+        _mutex = new Mutex(true, _guid, out var createdNew);
+        if (createdNew is false)
+        {
+            if (EventWaitHandle.TryOpenExisting(_stamp, out var firstInstance))
+                firstInstance.Set();
+            Shutdown();
+            return;
+        }
+
+        MessageBroadcaster = new EventWaitHandle(false, EventResetMode.AutoReset, _stamp);
+        new Thread(_waitForBroadCast) { IsBackground = true }.Start();
+
+        IsolatedStorageFile storage = IsolatedStorageFile.GetUserStoreForDomain();
+        if (storage.FileExists(ResourceStrings.GetString(12001)) is false) return;
+        using (IsolatedStorageFileStream stream = new IsolatedStorageFileStream(ResourceStrings.GetString(12001), FileMode.Open, storage))
+        using (StreamReader reader = new StreamReader(stream))
+        {
+            foreach (var (key, value) in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(reader.ReadToEnd()) ?? [])
+                Properties[key] = value.ValueKind == JsonValueKind.String ? value.GetString() : value.ToString();
+        }
+    }
+
     private void Application_Exit(object sender, ExitEventArgs e)
     {
         // The per-user store is scoped to the current user and domain.

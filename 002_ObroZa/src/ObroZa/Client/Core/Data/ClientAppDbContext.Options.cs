@@ -8,7 +8,6 @@ public partial class ClientAppDbContext
     /// <summary>
     /// Used by the registered DbContext factory; OnConfiguring still picks the SQLite file.
     /// </summary>
-    [ActivatorUtilitiesConstructor]
     public ClientAppDbContext(DbContextOptions<ClientAppDbContext> options, IBitDeviceCoordinator bitDeviceCoordinator) : base(options)
     {
         this.bitDeviceCoordinator = bitDeviceCoordinator;

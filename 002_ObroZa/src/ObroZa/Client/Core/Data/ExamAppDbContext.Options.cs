@@ -8,7 +8,6 @@ public partial class ExamAppDbContext
     /// <summary>
     /// Used by the registered DbContext factory; OnConfiguring still picks the SQLite file.
     /// </summary>
-    [ActivatorUtilitiesConstructor]
     public ExamAppDbContext(DbContextOptions<ExamAppDbContext> options, IBitDeviceCoordinator bitDeviceCoordinator) : base(options)
     {
         this.bitDeviceCoordinator = bitDeviceCoordinator;

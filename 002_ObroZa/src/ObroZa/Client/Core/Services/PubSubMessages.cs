@@ -65,4 +65,20 @@ public static class PubSubMessages
     public const string IS_PINETURE_MODE = nameof(IS_PINETURE_MODE);
     public const string IS_VIDEO_PLAYING = nameof(IS_VIDEO_PLAYING);
     public const string REFRESH_CLIENT_SCREEN = nameof(REFRESH_CLIENT_SCREEN);
+
+    // Topics the Windows host subscribes to, to open its windows. Where the Core publishes the
+    // same message under a name of its own, the topic is that name.
+    public const string EventPlayHtmlPage = "play_file2";
+    public const string EventShowPlayWithFlyWindow = "play_youtube";
+    public const string EventShowPageInWindow = "preview_pdf";
+    public const string EventShowZoomMeeting = "ZoomReceiver";
+    public const string EventShowPage = nameof(EventShowPage);
+    public const string EventShowFloatProduct = nameof(EventShowFloatProduct);
+    public const string EventShowExamWindow = nameof(EventShowExamWindow);
+    public const string EventShowHtmlPage = nameof(EventShowHtmlPage);
+    public const string EventShowNotice = nameof(EventShowNotice);
+    public const string EventShowPageInFile = nameof(EventShowPageInFile);
+    public const string EventShowExamDetails = nameof(EventShowExamDetails);
+    public const string EventChangeWindowStyle = nameof(EventChangeWindowStyle);
+    public const string EventRestartApp = nameof(EventRestartApp);
 }

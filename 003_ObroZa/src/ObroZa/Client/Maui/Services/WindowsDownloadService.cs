@@ -16,7 +16,7 @@ using ObroZa.Shared.Dtos.Helpers;
 using ObroZa.Shared.Services.Contracts;
 using ObroZa.Client.Core.Utils;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Client.Core.Utils.CustomDownloadService;
+using static ObroZa.Client.Core.Utils.CustomDownloadService;
 using ObroZa.Shared;
 
 namespace ObroZa.Client.Maui.Services

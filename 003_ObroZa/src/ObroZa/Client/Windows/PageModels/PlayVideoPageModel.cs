@@ -9,7 +9,6 @@ using ObroZa.Client.Core.Data;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using ObroZa.Shared.Services.Contracts;
-using ObroZa.Client.Core.Data.Dtos;
 
 namespace ObroZa.Client.Windows.PageModels;
 
@@ -42,6 +41,21 @@ public partial class PlayVideoPageModel : ObservableObject
         AnalyticsDetails21.WatchTimeInSecondsDetails = watchTimeInSeconds;
         AnalyticsDetails21.EndDateTimeDetails = DateTimeOffset.Now;
         AnalyticsDetails21._Id = await localDataService.SaveAnalyticsDetails(AnalyticsDetails21);
+    }
+    /// <summary>
+    /// Debits the playing time that has passed from this content's, this session's and the
+    /// product's watch time, and saves the running details total every 360 seconds of the session
+    /// so watch time survives a crash.
+    /// </summary>
+    public async Task ResetWatchDuration(TimeSpan elapsed)
+    {
+        var seconds = (long)elapsed.TotalSeconds;
+        ContentValidationTrackingModel.WatchTimeInSecondsDebitFromAnalyticsDetails += seconds;
+        ContentValidationTrackingModel.WatchTimeInSecondsDebitForAnalyticsLog += seconds;
+        ContentValidationTrackingModel.WatchTimeInSecondsDebitForProduct += seconds;
+
+        if (ContentValidationTrackingModel.WatchTimeInSecondsDebitForAnalyticsLog % 360 == 0)
+            await SaveAnalyticsDetailsAfter360SecondsInterval(ContentValidationTrackingModel.WatchTimeInSecondsDebitFromAnalyticsDetails);
     }
     public string GetWatermarkText()
     {

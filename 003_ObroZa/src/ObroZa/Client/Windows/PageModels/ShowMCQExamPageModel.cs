@@ -5,15 +5,10 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
-using ObroZa.Client.Core.Exeptions;
-using ObroZa.Client.Windows.Messages;
 using ObroZa.Client.Windows.Pages;
-using ObroZa.Client.Windows.Services.Contracts;
-using ObroZa.Shared.Dtos.Exam;
 using ObroZa.Shared.Dtos.DrateTo;
 using ObroZa.Shared.Services.Contracts;
 using ObroZa.Client.Windows.Utils;
-using ObroZa.Shared.Dtos.Auth;
 
 namespace ObroZa.Client.Windows.PageModels;
 
@@ -57,9 +52,9 @@ public partial class ShowMCQExamPageModel : ObservableObject
         // Takes the highest Id among Present or Evaluated attempts, i.e. the latest finished one;
         // with none it falls back to 0, which is still formatted into the report line.
         var exattempt = ExamDetails.examAttemptList.ExamAttempts
-            .Where(x=>x.EStatus == EAttemptStatus.Present || x.EStatus == EAttemptStatus.Evaluated).Any()
+            .Where(x=>x.EStatus == (int)EAttemptStatus.Present || x.EStatus == (int)EAttemptStatus.Evaluated).Any()
             ? ExamDetails.examAttemptList.ExamAttempts
-                .Where(x=>x.EStatus == EAttemptStatus.Present || x.EStatus == EAttemptStatus.Evaluated).Max(x => x.Id)
+                .Where(x=>x.EStatus == (int)EAttemptStatus.Present || x.EStatus == (int)EAttemptStatus.Evaluated).Max(x => x.Id)
             : 0;
         var accessToken = (await _authTokenProvider.GetAccessTokenAsync()).ToString();
         int userId = Convert.ToInt32(await _settingsService.GetItem("UserId"));
@@ -76,9 +71,9 @@ public partial class ShowMCQExamPageModel : ObservableObject
             // learner resumes the earliest open attempt; 0 means none is open and no address is
             // built.
             examattemptId = ExamDetails.examAttemptList.ExamAttempts
-                .Where(x=>x.EStatus != EAttemptStatus.Evaluated && x.EStatus != EAttemptStatus.Absent).Any()
+                .Where(x=>x.EStatus != (int)EAttemptStatus.Evaluated && x.EStatus != (int)EAttemptStatus.Absent).Any()
                 ? ExamDetails.examAttemptList.ExamAttempts
-                    .Where(x=>x.EStatus != EAttemptStatus.Evaluated && x.EStatus != EAttemptStatus.Absent).Min(x => x.Id)
+                    .Where(x=>x.EStatus != (int)EAttemptStatus.Evaluated && x.EStatus != (int)EAttemptStatus.Absent).Min(x => x.Id)
                 : 0;
 
             if(examattemptId != 0){
@@ -109,24 +104,5 @@ public partial class ShowMCQExamPageModel : ObservableObject
         {
             return bccrypt.AESEncryption(value, Confkey(), false);
         }
-
-  public class CustomDialog
-{
-    public static Task ShowAsync(string message, string caption)
-    {
-        var tcs = new TaskCompletionSource<bool>();
-
-        // Invoke blocks until the box is closed, so the returned task is already complete when
-        // handed back.
-        Application.Current.Dispatcher.Invoke(() =>
-        {
-            MessageBox.Show(message, caption, MessageBoxButton.OK);
-            tcs.SetResult(true); // Set the task completion status
-        });
-
-        return tcs.Task; // Return the task
-    }
-}
-
 
 }

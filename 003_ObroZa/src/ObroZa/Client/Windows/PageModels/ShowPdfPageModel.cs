@@ -4,6 +4,7 @@ using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.PageDtos;
 using ObroZa.Shared.Localization;
+using ObroZa.Shared.Resources;
 using ObroZa.Shared.Services.Contracts;
 
 namespace ObroZa.Client.Windows.PageModels;
@@ -208,8 +209,7 @@ public partial class ShowPdfPageModel : ObservableObject
         }
     }
     /// <summary>
-    /// The stream is closed before the container. cleanFiles false leaves the container's files in
-    /// place.
+    /// The stream is closed before the container, without forcing it.
     /// </summary>
     private void Close()
     {
@@ -222,6 +222,6 @@ public partial class ShowPdfPageModel : ObservableObject
         var iContainerService = storageSService;
         if (iContainerService is null) return;
 
-        iContainerService.Close(cleanFiles: false);
+        iContainerService.Close(force: false);
     }
 }

@@ -6,7 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Core;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
-using ObroZa.Client.Shared.Components;
+using ObroZa.Client.Core.Components.Pages.Zoom;
 using ObroZa.Client.Windows.PageModels;
 using ObroZa.Client.Windows.Services;
 using ObroZa.Shared.Services;
@@ -117,7 +117,7 @@ public partial class ZoomWindow : Window
         ComponentHost.Parameters = new Dictionary<string, object?>
         {
             {
-                nameof(PlayWithZalriTiaWindowKalturaPlayer.MeetingRequest), ViewModel.MeetingRequest
+                nameof(ZoomPage.ZoomMeetingRequest), ViewModel.MeetingRequest
             }
         };
     }
