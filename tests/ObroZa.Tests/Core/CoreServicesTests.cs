@@ -101,6 +101,19 @@ public class CoreServicesTests
     }
 
     [Fact]
+    public async Task A_download_handler_saves_the_content_file()
+    {
+        var content = Enumerable.Range(0, 300_000).Select(i => (byte)i).ToArray();
+        await using var host = await CoreHost.StartAsync(app => app.MapGet("/files/lesson.mp4", () => Results.Bytes(content, "video/mp4")));
+        var target = Path.Combine(host.DataDirectory, "lesson.mp4");
+
+        var handler = new ObroZa.Client.Core.Utils.DownloadHandler(3, 5);
+        await handler.DownloadFile(new ObroZa.Client.Core.Utils.DownloadItem { Url = AppConstants.BaseUrl + "/files/lesson.mp4", FileName = target });
+
+        Assert.Equal(content, await File.ReadAllBytesAsync(target));
+    }
+
+    [Fact]
     public async Task Published_messages_reach_subscribers_until_they_unsubscribe()
     {
         await using var host = await CoreHost.StartAsync(_ => { });

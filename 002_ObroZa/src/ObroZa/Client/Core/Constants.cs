@@ -153,9 +153,10 @@ public static class ConstantStrings
     public const string ReaderMode = nameof(ReaderMode);
     public const string EpubReaderMode = "Epub";
     public const string DocReaderMode = "Doc";
-    public const string PdfPlayer = nameof(PdfPlayer);
+    // The header opens a picked file in the Windows host's windows through these topics.
+    public const string PdfPlayer = Services.PubSubMessages.EventShowPageInWindow;
     public const string VideoPlayer = nameof(VideoPlayer);
-    public const string RioMediaPlayer = nameof(RioMediaPlayer);
+    public const string RioMediaPlayer = Services.PubSubMessages.EventPlayHtmlPage;
     public const string VideoContentType = "video";
     public const string AudioContentType = "audio";
     public const string MobilePlatform = "Maui";
