@@ -5,11 +5,10 @@ using Microsoft.AspNetCore.Components.Web;
 
 namespace Bit.BlazorUI;
 
-/// <summary>A &lt;button&gt;: Icon (a CSS class) and IconName before ChildContent or Text.</summary>
+/// <summary>A &lt;button&gt;: Icon (a CSS class) and IconName before ChildContent.</summary>
 public class BitButton : ComponentBase
 {
     [Parameter] public RenderFragment? ChildContent { get; set; }
-    [Parameter] public string? Text { get; set; }
     [Parameter] public string? Class { get; set; }
     [Parameter] public string? Style { get; set; }
     [Parameter] public string? Icon { get; set; }
@@ -33,9 +32,8 @@ public class BitButton : ComponentBase
             b.AddAttribute(6, "class", Icon);
             b.CloseElement();
         }
-        b.AddContent(7, BitCss.Icon(IconName, ChildContent is null && string.IsNullOrEmpty(Text)));
-        if (ChildContent is not null) b.AddContent(11, ChildContent);
-        else b.AddContent(12, Text);
+        b.AddContent(7, BitCss.Icon(IconName, ChildContent is null));
+        b.AddContent(11, ChildContent);
         b.CloseElement();
     }
 }

@@ -8,7 +8,7 @@ namespace Bit.BlazorUI;
 /// <summary>
 /// While IsOpen: an overlay (unless IsModeless; a click on it closes unless IsBlocking) and a box with
 /// Title, Subtitle, Message, ChildContent, an OK button (OnOk) and, when OnCancel is given and not
-/// IsAlert, a Cancel button. Every way out closes it: IsOpen false, IsOpenChanged, then OnClose.
+/// IsAlert, a Cancel button. Every way out closes it: IsOpen false, then IsOpenChanged.
 /// </summary>
 public class BitDialog : ComponentBase
 {
@@ -27,7 +27,6 @@ public class BitDialog : ComponentBase
     [Parameter] public bool ShowCloseButton { get; set; }
     [Parameter] public EventCallback<MouseEventArgs> OnOk { get; set; }
     [Parameter] public EventCallback<MouseEventArgs> OnCancel { get; set; }
-    [Parameter] public EventCallback<MouseEventArgs> OnClose { get; set; }
 
     protected override void OnInitialized() => _attached = true;
 
@@ -37,7 +36,6 @@ public class BitDialog : ComponentBase
         if (!IsOpen) return;
         IsOpen = false;
         await IsOpenChanged.InvokeAsync(false);
-        await OnClose.InvokeAsync(new MouseEventArgs());
         if (_attached) StateHasChanged();
     }
 

@@ -10,7 +10,6 @@ public class BitTextField : ComponentBase
 {
     [Parameter] public string? Label { get; set; }
     [Parameter] public string? DisplayName { get; set; }
-    [Parameter] public string? Placeholder { get; set; }
     [Parameter] public BitInputType? InputType { get; set; }
     [Parameter] public bool Required { get; set; }
     [Parameter] public string? Value { get; set; }
@@ -37,7 +36,6 @@ public class BitTextField : ComponentBase
         b.AddAttribute(5, "type", InputType switch { BitInputType.Password => "password", BitInputType.Email => "email", _ => "text" });
         b.AddAttribute(6, "value", Value);
         b.AddAttribute(7, "required", Required);
-        b.AddAttribute(8, "placeholder", Placeholder);
         b.AddAttribute(9, "aria-label", DisplayName);
         b.AddAttribute(10, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, SetAsync));
         b.CloseElement();
