@@ -25,7 +25,6 @@ public static class AccountRoutes
             ? Results.Json(new SignInResponseDto { AccessToken = tokens.Issue(u) })
             : Results.Json(new { }, statusCode: StatusCodes.Status401Unauthorized);
         open.MapPost("api/identity/account/generate-token-21", SignIn);
-        open.MapPost("Api/Account/GenerateToken21", SignIn);
 
         RetrieveResponse<UserDto> UserData(HttpContext http) => new() { Entity = Dto(http.Me()) };
         auth.MapPost("api/identity/account/get-login-user-data-21", UserData);
@@ -101,7 +100,6 @@ public static class AccountRoutes
             return Results.Json(new ServiceResponse());
         }
         open.MapPost("api/V1/Identity/Accounts/ResetPassword", Reset);
-        open.MapPost("Account/ResetPasswordViaResetCode", Reset);
 
         // Account deletion: the user is marked deleted, so sign-in and every token of theirs are refused from now on.
         IResult Delete(HttpContext http)
@@ -111,7 +109,6 @@ public static class AccountRoutes
             return Results.Json(new UserInactiveLogResponseDto { EntityId = s.NextId() });
         }
         auth.MapPost("api/UserInactive/Create", (SaveRequest<UserInactiveLogRequestDto> _, HttpContext http) => Delete(http));
-        auth.MapPost("Api/Services/Workspace/UserInactiveLog/Create", (SaveRequest<UserInactiveLogRequestDto> _, HttpContext http) => Delete(http));
 
         // Shop backend: a customer guid (or the user name / email) stands for a seeded user.
         User? Customer(string? key) => (Guid.TryParse(key, out var g) ? s.Seed.Users.FirstOrDefault(u => u.CustomerGuid == g) : s.FindUser(key)) is { IsDeleted: false } u ? u : null;

@@ -206,7 +206,6 @@ public static class LearningRoutes
             return new ListResponse<RioNotification> { Entities = Api.Page(rows, r).ToList(), TotalCount = rows.Count };
         }
         auth.MapPost("api/rio/notification/queued-push-message/list", Notifications);
-        auth.MapPost("Api/Services/Common/QueuedPushMessages/List", Notifications);
 
         open.MapPost("Api/Services/Workspace/AppVersions/List", () =>
             new ListResponse<MinSupportVersion> { Entities = s.Seed.AppVersions, TotalCount = s.Seed.AppVersions.Count });

@@ -7,10 +7,6 @@ public class BabelLicenseException : Exception
     public BabelLicenseException(string message) : base(message)
     {
     }
-
-    public BabelLicenseException(string message, Exception innerException) : base(message, innerException)
-    {
-    }
 }
 
 /// <summary>

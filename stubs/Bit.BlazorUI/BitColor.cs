@@ -9,7 +9,6 @@ public enum BitColor
     Info,
     Success,
     Warning,
-    SevereWarning,
     Error,
     SharedError
 }

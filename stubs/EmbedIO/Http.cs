@@ -2,7 +2,6 @@
 using System.Collections.Specialized;
 using System.Net;
 using System.Text;
-using System.Text.Json;
 
 namespace EmbedIO;
 
@@ -10,13 +9,8 @@ public enum HttpVerbs { Any, Delete, Get, Head, Options, Patch, Post, Put }
 
 public interface IHttpRequest
 {
-    Uri Url { get; }
-    string HttpMethod { get; }
     HttpVerbs HttpVerb { get; }
     NameValueCollection Headers { get; }
-    NameValueCollection QueryString { get; }
-    string? ContentType { get; }
-    Stream InputStream { get; }
 }
 
 public interface IHttpResponse
@@ -24,7 +18,6 @@ public interface IHttpResponse
     int StatusCode { get; set; }
     string? ContentType { get; set; }
     long ContentLength64 { get; set; }
-    bool SendChunked { get; set; }
     WebHeaderCollection Headers { get; }
     Stream OutputStream { get; }
 }
@@ -45,9 +38,7 @@ public class HttpException : Exception
 {
     public HttpException(int statusCode, string? message = null) : base(message ?? $"HTTP {statusCode}") { StatusCode = statusCode; }
     public int StatusCode { get; }
-    public static HttpException NotFound(string? message = null) => new(404, message);
-    public static HttpException BadRequest(string? message = null) => new(400, message);
-    public static HttpException Forbidden(string? message = null) => new(403, message);
+    public static HttpException NotFound() => new(404);
 }
 
 public static class HttpContextExtensions
@@ -61,34 +52,24 @@ public static class HttpContextExtensions
         await context.Response.OutputStream.WriteAsync(bytes, context.CancellationToken);
         context.SetHandled();
     }
-
-    /// <summary>Writes <paramref name="data"/> serialized with System.Text.Json (default options) as application/json.</summary>
-    public static Task SendDataAsync(this IHttpContext context, object? data)
-        => context.SendStringAsync(JsonSerializer.Serialize(data), "application/json", Encoding.UTF8);
 }
 
-internal sealed class HttpContextImpl(HttpListenerContext inner, CancellationToken ct) : IHttpContext, IHttpRequest, IHttpResponse
+internal sealed class HttpContextImpl(HttpListenerContext inner) : IHttpContext, IHttpRequest, IHttpResponse
 {
     public string RequestedPath { get; set; } = "/";
     public string FullPath { get; } = Uri.UnescapeDataString(inner.Request.Url!.AbsolutePath);
     public IHttpRequest Request => this;
     public IHttpResponse Response => this;
-    public CancellationToken CancellationToken => ct;
+    public CancellationToken CancellationToken => CancellationToken.None;
     public bool IsHandled { get; private set; }
     public void SetHandled() => IsHandled = true;
 
-    Uri IHttpRequest.Url => inner.Request.Url!;
-    public string HttpMethod => inner.Request.HttpMethod;
-    public HttpVerbs HttpVerb => Enum.TryParse<HttpVerbs>(HttpMethod, true, out var v) ? v : HttpVerbs.Any;
+    public HttpVerbs HttpVerb => Enum.TryParse<HttpVerbs>(inner.Request.HttpMethod, true, out var v) ? v : HttpVerbs.Any;
     NameValueCollection IHttpRequest.Headers => inner.Request.Headers;
-    public NameValueCollection QueryString => inner.Request.QueryString;
-    string? IHttpRequest.ContentType => inner.Request.ContentType;
-    public Stream InputStream => inner.Request.InputStream;
 
     public int StatusCode { get => inner.Response.StatusCode; set => inner.Response.StatusCode = value; }
     string? IHttpResponse.ContentType { get => inner.Response.ContentType; set => inner.Response.ContentType = value; }
     public long ContentLength64 { get => inner.Response.ContentLength64; set => inner.Response.ContentLength64 = value; }
-    public bool SendChunked { get => inner.Response.SendChunked; set => inner.Response.SendChunked = value; }
     WebHeaderCollection IHttpResponse.Headers => inner.Response.Headers;
     public Stream OutputStream => inner.Response.OutputStream;
 

@@ -4,8 +4,8 @@ using System.Text;
 
 namespace EmbedIO;
 
-/// <summary>Kept for source compatibility: both values use System.Net.HttpListener here.</summary>
-public enum HttpListenerMode { EmbedIO, Microsoft }
+/// <summary>Kept for source compatibility: the server uses System.Net.HttpListener.</summary>
+public enum HttpListenerMode { EmbedIO }
 
 public interface IWebModule
 {
@@ -46,26 +46,23 @@ public sealed class WebServer : IDisposable
         foreach (var prefix in prefixes) _listener.Prefixes.Add(prefix);
     }
 
-    public IReadOnlyList<IWebModule> Modules => _modules;
-
     internal void AddModule(IWebModule module)
     {
         ArgumentNullException.ThrowIfNull(module);
         _modules.Add(module);
     }
 
-    /// <summary>Listens until <paramref name="cancellationToken"/> is cancelled or the server is disposed; then completes normally.</summary>
-    public async Task RunAsync(CancellationToken cancellationToken = default)
+    /// <summary>Listens until the server is disposed; then completes normally.</summary>
+    public async Task RunAsync()
     {
         ObjectDisposedException.ThrowIf(_disposed, this);
         _listener.Start();
-        using var reg = cancellationToken.Register(() => { try { _listener.Stop(); } catch (ObjectDisposedException) { } });
-        while (!cancellationToken.IsCancellationRequested && _listener.IsListening)
+        while (_listener.IsListening)
         {
             HttpListenerContext ctx;
             try { ctx = await _listener.GetContextAsync().ConfigureAwait(false); }
             catch (Exception e) when (e is HttpListenerException or ObjectDisposedException or InvalidOperationException) { break; }
-            _ = Task.Run(() => HandleAsync(new HttpContextImpl(ctx, cancellationToken)));
+            _ = Task.Run(() => HandleAsync(new HttpContextImpl(ctx)));
         }
     }
 

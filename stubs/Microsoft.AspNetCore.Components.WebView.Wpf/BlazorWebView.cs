@@ -47,10 +47,7 @@ public class BlazorWebView : Control, IAsyncDisposable
     /// Raised when a link is about to load. Never raised by this stand-in, which has no
     /// Blazor navigation to intercept.
     /// </summary>
-    public event EventHandler<UrlLoadingEventArgs>? UrlLoading;
-
-    /// <summary>Lets a subclass raise <see cref="UrlLoading"/>; the stand-in itself never does.</summary>
-    protected virtual void OnUrlLoading(UrlLoadingEventArgs args) => UrlLoading?.Invoke(this, args);
+    public event EventHandler<UrlLoadingEventArgs>? UrlLoading { add { } remove { } }
 
     protected override int VisualChildrenCount => 1;
 

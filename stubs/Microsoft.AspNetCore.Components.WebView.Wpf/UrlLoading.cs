@@ -4,14 +4,8 @@ namespace Microsoft.AspNetCore.Components.WebView;
 /// <summary>How a link that is about to load should be opened.</summary>
 public enum UrlLoadingStrategy
 {
-    /// <summary>Open the URL in the system's default application (browser).</summary>
-    OpenExternally,
-
     /// <summary>Open the URL inside the web view.</summary>
     OpenInWebView,
-
-    /// <summary>Do not load the URL.</summary>
-    CancelLoad,
 }
 
 /// <summary>Arguments of <c>BlazorWebView.UrlLoading</c>.</summary>

@@ -1,6 +1,4 @@
 // Stand-in for Microsoft.AspNetCore.Components.WebView.Wpf (not served here): the DI registration AddWpfBlazorWebView.
-using Microsoft.AspNetCore.Components.WebView.Wpf;
-
 namespace Microsoft.Extensions.DependencyInjection;
 
 /// <summary>Registers the services a WPF BlazorWebView needs.</summary>
@@ -11,15 +9,9 @@ public static class WpfBlazorWebViewServiceCollectionExtensions
     /// package). The stand-in control never starts a renderer, so those services are registered
     /// but not driven.
     /// </summary>
-    public static IWpfBlazorWebViewBuilder AddWpfBlazorWebView(this IServiceCollection services)
+    public static IServiceCollection AddWpfBlazorWebView(this IServiceCollection services)
     {
         ArgumentNullException.ThrowIfNull(services);
-        services.AddBlazorWebView();
-        return new WpfBlazorWebViewBuilder(services);
-    }
-
-    private sealed class WpfBlazorWebViewBuilder(IServiceCollection services) : IWpfBlazorWebViewBuilder
-    {
-        public IServiceCollection Services { get; } = services;
+        return services.AddBlazorWebView();
     }
 }

@@ -10,8 +10,5 @@ public class PdfLoadedDocument
     public PdfLoadedDocument(Stream file)
     {
         ArgumentNullException.ThrowIfNull(file);
-        Stream = file;
     }
-
-    internal Stream Stream { get; }
 }

@@ -13,11 +13,11 @@ namespace callback.CBFSVault;
 public class CBFSVaultStream : Stream
 {
     /// <summary>modeRead opens an existing vault or file; modeCreate creates it anew (truncating one
-    /// that exists); modeOpenOrCreate opens it, or creates it when missing.</summary>
-    public enum OPENMODE { modeRead = 0, modeCreate = 1, modeOpenOrCreate = 2 }
+    /// that exists).</summary>
+    public enum OPENMODE { modeRead = 0, modeCreate = 1 }
 
     /// <summary>The same modes, taken by OpenFileEx.</summary>
-    public enum OPENEXMODE { modeRead = 0, modeCreate = 1, modeOpenOrCreate = 2 }
+    public enum OPENEXMODE { modeRead = 0, modeCreate = 1 }
 
     private readonly FileStream? _file;
     private readonly long _start, _length;

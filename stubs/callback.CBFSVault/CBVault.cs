@@ -56,7 +56,7 @@ public class CBVault : IDisposable
         if (_open) throw new CBFSVaultException("The vault is already open.");
         if (string.IsNullOrEmpty(VaultFile)) throw new CBFSVaultException("VaultFile is not set.");
         bool exists = File.Exists(VaultFile);
-        if (openMode == CBFSVaultStream.OPENMODE.modeCreate || (openMode == CBFSVaultStream.OPENMODE.modeOpenOrCreate && !exists))
+        if (openMode == CBFSVaultStream.OPENMODE.modeCreate)
             Create();
         else if (!exists)
             throw new CBFSVaultException($"The vault file '{VaultFile}' does not exist.");
@@ -129,7 +129,6 @@ public class CBVault : IDisposable
     public void SetFileTagAsString(string fileName, string tagName, string value) => SetTag(fileName, tagName, "string", value ?? "");
     public void SetFileTagAsNumber(string fileName, string tagName, long value) => SetTag(fileName, tagName, "number", value.ToString(CultureInfo.InvariantCulture));
     public void SetFileTagAsBoolean(string fileName, string tagName, bool value) => SetTag(fileName, tagName, "boolean", value ? "true" : "false");
-    public void SetFileTagAsDateTime(string fileName, string tagName, DateTime value) => SetTag(fileName, tagName, "datetime", value.ToString("o", CultureInfo.InvariantCulture));
 
     private CBFSVaultStream Open(string fileName, int mode, bool readEnabled, bool writeEnabled)
     {
@@ -138,7 +137,7 @@ public class CBVault : IDisposable
         var entries = Directory();
         string name = Normalize(fileName);
         entries.TryGetValue(name, out var entry);
-        bool create = mode == (int)CBFSVaultStream.OPENMODE.modeCreate || (mode == (int)CBFSVaultStream.OPENMODE.modeOpenOrCreate && entry == null);
+        bool create = mode == (int)CBFSVaultStream.OPENMODE.modeCreate;
         if (entry == null && !create) throw new CBFSVaultException($"File '{fileName}' not found in the vault.");
         if (create)
         {

@@ -26,9 +26,7 @@ public class WebContainerService : IContainerService
     private Dictionary<string, JsonElement> info = [];
     private int libVer = 2022;
 
-    public string? Key { get; private set; }
-
-    public void Init(string key) => Key = key;
+    public void Init(string key) { }
     public int GetLibVer() => libVer;
     public void SetLibVer(int libVer) => this.libVer = libVer;
 

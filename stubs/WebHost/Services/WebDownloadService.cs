@@ -119,7 +119,7 @@ public class WebDownloadService : IDownloadService
 
     private static string LocalPath(RioContentDto content) => Utility.GetFilePathAndName(content.ContentUrl!)[0];
 
-    /// <summary>A new handler for the content, registered in place of any older one; null (reported) when the Core cannot make one.</summary>
+    /// <summary>A new handler for the content, registered in place of any older one.</summary>
     private DownloadHandler NewHandler(RioContentDto content, EvtaBexDto product)
     {
         var handler = new DownloadHandler(content.Id, product.Id);
@@ -156,11 +156,11 @@ public class WebDownloadService : IDownloadService
         return lastHandler = handler;
     }
 
-    private void Report(RioContentDto content, string message, Exception? inner = null)
+    private void Report(RioContentDto content, string message)
     {
         content.DownloadStatus = DownloadStatus.Failed.ToString();
         content.Description = message;
-        exceptionHandler.Handle(inner is null ? new ContentManagementException(message) : new ContentManagementException(message, inner));
+        exceptionHandler.Handle(new ContentManagementException(message));
     }
 
     /// <summary>Writes the content's download state to its stored row(s); a content with no stored row is left unstored.</summary>

@@ -18,7 +18,6 @@ public static class WebHostServiceCollectionExtensions
         services.AddScoped<IFilePlayerService, WebFilePlayerService>();
         services.AddScoped<IFilePickerService>(sp => new WebFilePickerService(Path.Combine(dataDirectory, "files")));
         services.AddScoped<IDownloadService>(sp => ActivatorUtilities.CreateInstance<WebDownloadService>(sp, Path.Combine(dataDirectory, "downloads")));
-        services.AddScoped<IPlayerJSService, WebPlayerJSService>();
 
         return services;
     }

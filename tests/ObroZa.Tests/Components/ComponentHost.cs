@@ -42,7 +42,6 @@ public abstract class ComponentHost : BunitContext
         Services.AddSingleton(Substitute.For<IFilePickerService>());
         Services.AddSingleton(Substitute.For<IDownloadService>());
         Services.AddSingleton(Substitute.For<IScreenService>());
-        Services.AddSingleton(Substitute.For<IPlayerJSService>());
     }
 
     /// <summary>
