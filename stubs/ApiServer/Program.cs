@@ -1,4 +1,5 @@
 // Stand-in for the backend API (and the shop backend's sign-in): host on 127.0.0.1, JSON settings, bearer check, helpers.
+using System.Buffers.Text;
 using System.Globalization;
 using System.Net;
 using System.Security.Claims;
@@ -119,9 +120,9 @@ namespace ObroZa.ApiServer
                 [ClaimTypes.Role] = u.Roles.FirstOrDefault() ?? "Student", ["stamp"] = u.Stamp, ["iss"] = "ObroZa.ApiServer",
                 ["iat"] = now.ToUnixTimeSeconds(), ["nbf"] = now.ToUnixTimeSeconds(), ["exp"] = now.Add(lifetime).ToUnixTimeSeconds(),
             };
-            var head = B64(JsonSerializer.SerializeToUtf8Bytes(new { alg = "HS256", typ = "JWT" }));
-            var body = B64(JsonSerializer.SerializeToUtf8Bytes(payload));
-            return $"{head}.{body}.{B64(HMACSHA256.HashData(_key, Encoding.ASCII.GetBytes($"{head}.{body}")))}";
+            var head = Base64Url.EncodeToString(JsonSerializer.SerializeToUtf8Bytes(new { alg = "HS256", typ = "JWT" }));
+            var body = Base64Url.EncodeToString(JsonSerializer.SerializeToUtf8Bytes(payload));
+            return $"{head}.{body}.{Base64Url.EncodeToString(HMACSHA256.HashData(_key, Encoding.ASCII.GetBytes($"{head}.{body}")))}";
         }
 
         /// <summary>The signed-in user of a request (Authorization: Bearer, or ?access_token=), or null.</summary>
@@ -134,22 +135,14 @@ namespace ObroZa.ApiServer
             try
             {
                 var expected = HMACSHA256.HashData(_key, Encoding.ASCII.GetBytes($"{parts[0]}.{parts[1]}"));
-                if (!CryptographicOperations.FixedTimeEquals(expected, Unb64(parts[2]))) return null;
-                var claims = JsonNode.Parse(Unb64(parts[1]))!.AsObject();
+                if (!CryptographicOperations.FixedTimeEquals(expected, Base64Url.DecodeFromChars(parts[2]))) return null;
+                var claims = JsonNode.Parse(Base64Url.DecodeFromChars(parts[1]))!.AsObject();
                 if (Api.Int(claims["exp"]) is not { } exp || DateTimeOffset.FromUnixTimeSeconds(exp) < DateTimeOffset.UtcNow) return null;
                 var id = Api.Int(claims[ClaimTypes.NameIdentifier]);
                 var stamp = claims["stamp"]?.GetValue<string>();
                 return store.Seed.Users.FirstOrDefault(u => u.UserId == id && u.Stamp == stamp && !u.IsDeleted);
             }
             catch (Exception e) when (e is FormatException or JsonException or InvalidOperationException) { return null; }
-        }
-
-        private static string B64(byte[] data) => Convert.ToBase64String(data).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-
-        private static byte[] Unb64(string s)
-        {
-            s = s.Replace('-', '+').Replace('_', '/');
-            return Convert.FromBase64String(s + new string('=', (4 - s.Length % 4) % 4));
         }
     }
 }
