@@ -1,4 +1,7 @@
 // Stand-in for Serenity.Services (not served on NuGet): the request and response envelopes the project sends and reads.
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
 namespace Serenity.Services;
 
 public class ServiceRequest
@@ -64,5 +67,22 @@ public class SaveRequest<T> : ServiceRequest
 
 public class SaveResponse : ServiceResponse
 {
+    /// <summary>Read as a plain number or string, which its callers convert.</summary>
+    [JsonConverter(typeof(PlainValueConverter))]
     public object? EntityId { get; set; }
+}
+
+/// <summary>Reads a JSON number, string or boolean as the plain .NET value; anything else as a JsonElement.</summary>
+public sealed class PlainValueConverter : JsonConverter<object>
+{
+    public override object? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => reader.TokenType switch
+    {
+        JsonTokenType.Number => reader.TryGetInt64(out var whole) ? whole : reader.GetDouble(),
+        JsonTokenType.String => reader.GetString(),
+        JsonTokenType.True or JsonTokenType.False => reader.GetBoolean(),
+        _ => JsonElement.ParseValue(ref reader),
+    };
+
+    public override void Write(Utf8JsonWriter writer, object value, JsonSerializerOptions options)
+        => JsonSerializer.Serialize(writer, value, value.GetType(), options);
 }

@@ -38,7 +38,7 @@ public partial class CouponCodeActivation : AppComponentBase
             responseMessage = null;
             var dto = new ActivateCouponCodeDto
             {
-                CouponCode = context!.CouponCode
+                CouponCode = model.CouponCode
             };
             var token = await authToken.GetAccessTokenAsync();
             var result = await productActivationService.ActivateCouponCode(dto, token!);

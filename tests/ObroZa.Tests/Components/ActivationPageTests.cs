@@ -1,0 +1,81 @@
+extern alias ApiServer;
+
+using Bunit;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using ObroZa.Client.Core.Components.Pages;
+using ObroZa.Client.Core.Services;
+using ObroZa.Shared.Dtos;
+using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Resources;
+
+namespace ObroZa.Tests.Components;
+
+/// <summary>
+/// The activation pages through the Core's registration, signed in as the seeded student against the
+/// API stand-in on loopback.
+/// </summary>
+public sealed class ActivationPageTests : ComponentHost, IAsyncLifetime
+{
+    private readonly WebApplicationFactory<ApiServer::Program> api = new WebApplicationFactory<ApiServer::Program>()
+        .WithWebHostBuilder(builder => builder.UseSetting("urls", "http://127.0.0.1:0"));
+
+    public async Task InitializeAsync()
+    {
+        api.UseKestrel();
+        api.StartServer();
+        AppConstants.BaseUrl = api.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First();
+        JSInterop.Setup<bool>("BitButil.navigator.isOnLine").SetResult(true);
+        await Services.GetRequiredService<AuthenticationManager>().SignInObroZa2021(new SignInRequestDto { UserName = "student", Password = "Passw0rd!" });
+    }
+
+    public async Task DisposeAsync() => await api.DisposeAsync();
+
+    private static void Activate(IRenderedComponent<SerialKeyActivationPage> page, string key)
+    {
+        page.Find("input").Change(key);
+        page.Find("button.auth-button").Click();
+    }
+
+    [Fact]
+    public void A_seeded_serial_key_activates_and_shows_the_success_popup()
+    {
+        var page = Render<SerialKeyActivationPage>();
+
+        Activate(page, "51234567890");
+
+        page.WaitForAssertion(() => Assert.Contains(AppStrings.ActivationSerialKeySuccess, page.Find(".bit-dialog-message").TextContent), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void A_seeded_coupon_code_activates()
+    {
+        var page = Render<CouponCodeActivation>();
+
+        page.Find("#coupon-code").Change("WELCOME2025");
+        page.Find("form").Submit();
+
+        page.WaitForAssertion(() => Assert.Contains(AppStrings.CouponCodeActivationSucceeded, page.Find(".message-success").TextContent), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void The_pages_refuse_an_empty_key_a_short_key_and_an_expired_coupon()
+    {
+        var page = Render<SerialKeyActivationPage>();
+
+        Activate(page, "");
+        Assert.Contains(AppStrings.InvalidSerialKey, page.Find(".message-error").TextContent);
+        page.Find(".bit-dialog-ok").Click();
+
+        Activate(page, "1234");
+        Assert.Contains(AppStrings.PleaseEnter11DigitSerialKey, page.Find(".message-error").TextContent);
+
+        var coupon = Render<CouponCodeActivation>();
+        coupon.Find("#coupon-code").Change("SPRING2020");
+        coupon.Find("form").Submit();
+        coupon.WaitForAssertion(() => Assert.Contains(AppStrings.CouponCodeExpire, coupon.Find(".message-warning").TextContent), TimeSpan.FromSeconds(10));
+    }
+}
