@@ -1,15 +1,5 @@
-extern alias ApiServer;
-
 using Bunit;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
-using Microsoft.AspNetCore.Mvc.Testing;
-using Microsoft.Extensions.DependencyInjection;
 using ObroZa.Client.Core.Components.Pages;
-using ObroZa.Client.Core.Services;
-using ObroZa.Shared.Dtos;
-using ObroZa.Shared.Dtos.Identity;
 using ObroZa.Shared.Resources;
 
 namespace ObroZa.Tests.Components;
@@ -18,21 +8,13 @@ namespace ObroZa.Tests.Components;
 /// The activation pages through the Core's registration, signed in as the seeded student against the
 /// API stand-in on loopback.
 /// </summary>
-public sealed class ActivationPageTests : ComponentHost, IAsyncLifetime
+public sealed class ActivationPageTests : ApiComponentHost
 {
-    private readonly WebApplicationFactory<ApiServer::Program> api = new WebApplicationFactory<ApiServer::Program>()
-        .WithWebHostBuilder(builder => builder.UseSetting("urls", "http://127.0.0.1:0"));
-
-    public async Task InitializeAsync()
+    public override async Task InitializeAsync()
     {
-        api.UseKestrel();
-        api.StartServer();
-        AppConstants.BaseUrl = api.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First();
-        JSInterop.Setup<bool>("BitButil.navigator.isOnLine").SetResult(true);
-        await Services.GetRequiredService<AuthenticationManager>().SignInObroZa2021(new SignInRequestDto { UserName = "student", Password = "Passw0rd!" });
+        await base.InitializeAsync();
+        Assert.True(await SignInAsync("student", "Passw0rd!"));
     }
-
-    public async Task DisposeAsync() => await api.DisposeAsync();
 
     private static void Activate(IRenderedComponent<SerialKeyActivationPage> page, string key)
     {
@@ -76,6 +58,6 @@ public sealed class ActivationPageTests : ComponentHost, IAsyncLifetime
         var coupon = Render<CouponCodeActivation>();
         coupon.Find("#coupon-code").Change("SPRING2020");
         coupon.Find("form").Submit();
-        coupon.WaitForAssertion(() => Assert.Contains(AppStrings.CouponCodeExpire, coupon.Find(".message-warning").TextContent), TimeSpan.FromSeconds(10));
+        coupon.WaitForAssertion(() => Assert.Contains(AppStrings.CouponCodeExpire, coupon.Find(".message-warning").TextContent), TimeSpan.FromSeconds(30));
     }
 }

@@ -48,6 +48,8 @@ __httpRequest.Options.TryAdd(ObroZa.Client.Core.ApiClient.RequestKeys.ModuleType
 __httpRequest.Options.TryAdd(ObroZa.Client.Core.ApiClient.RequestKeys.ArgumentsTypes, new Dictionary<string, Type>() { { "resetPasswordDto", typeof(ObroZa.Shared.Dtos.Identity.ResetPasswordDto) } });
 
                 using HttpResponseMessage __httpResponse = await httpClient.SendAsync(__httpRequest, HttpCompletionOption.ResponseHeadersRead);
+                // ExceptionDelegatingHandler hands failures on, so a refused code is thrown here.
+                __httpResponse.EnsureSuccessStatusCode();
 
                 // The reply body is never read, so the call completes once the headers arrive and
                 // the using disposes the response.
