@@ -127,7 +127,7 @@ public partial class VideoPlayerPage : AppComponentBase
             if (e.Equals(PlayerEventMessages.PLAYING))
             {
                 // PLAYING events carry the playback speed in data.
-                trackingService.Speed = Convert.ToDouble(data);
+                trackingService.Speed = Convert.ToDouble(data.ToString());
             }
 
             if (e.Equals(PlayerEventMessages.SCREEN_CONFLICT))

@@ -114,7 +114,7 @@ public partial class VodPlayer : AppComponentBase
             {
                 // A value that does not convert to a double throws and is caught below, leaving
                 // Speed unchanged.
-                TrackingService.Speed = Convert.ToDouble(data);
+                TrackingService.Speed = Convert.ToDouble(data.ToString());
             }
 
             if (e.Equals("enterpictureinpicture"))
@@ -190,7 +190,7 @@ public partial class VodPlayer : AppComponentBase
         builder.OpenElement(0, "div");
         builder.AddAttribute(1, "class", "player-container");
         builder.AddAttribute(2, "data-player");
-        builder.AddMarkupContent(3, "<div id=\"player\"></div>");
+        builder.AddMarkupContent(3, "<div id=\"vidstack\"></div>");
         builder.OpenComponent<BitDialog>(4);
         builder.AddComponentParameter(5, "Title", ProductNameConfig);
         builder.AddComponentParameter(6, "Message", _dialogContent);

@@ -1,0 +1,62 @@
+using System.Text.Json;
+using Bunit;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using ObroZa.Client.Core;
+using ObroZa.Client.Core.Components.Pages.Players;
+using ObroZa.Client.Core.Data;
+using ObroZa.Shared.Dtos;
+
+namespace ObroZa.Tests.Components;
+
+/// <summary>The video player page over a client store holding one activated course and its video.</summary>
+public class PlayerPageTests : ComponentHost
+{
+    private async Task SeedAsync()
+    {
+        await SignInAsync();
+        await Services.PrepareClientStoresAsync();
+        await using var db = await Services.GetRequiredService<IDbContextFactory<ClientAppDbContext>>().CreateDbContextAsync();
+        db.EvtaBexs.Add(new EvtaBexDto
+        {
+            Id = 5, ProductId = 2, UserId = 7, TenantId = 101, ProductTitle = "Physics", SerialKeyOpens = 10, SerialKeyWatchTime = 2,
+            SerialKeyEWatchTimeType = 1, ValidFrom = DateTimeOffset.Now, ValidTo = DateTimeOffset.Now.AddDays(30)
+        });
+        db.RioContents.Add(new RioContentDto { Id = 3, ProductId = 2, LocalUserId = 7, Title = "Newton's laws", EContentType = 1, DurationInSeconds = 600 });
+        await db.SaveChangesAsync();
+    }
+
+    private static JsonElement Data(string value) => JsonSerializer.SerializeToElement(value);
+
+    [Fact]
+    public async Task A_play_then_a_pause_stores_the_watch_time_of_the_content()
+    {
+        await SeedAsync();
+        var page = Render<VideoPlayerPage>(parameters => parameters.Add(p => p.ProductId, 5).Add(p => p.ContentId, 3).Add(p => p.IsVod, false));
+        page.WaitForAssertion(() => JSInterop.VerifyInvoke("PLAYERJS.Init"), TimeSpan.FromSeconds(10));
+
+        page.Instance.PlayerjsEvents("play", "playerjs-video", Data("0"));
+        await Task.Delay(TimeSpan.FromSeconds(31));
+        page.Instance.PlayerjsEvents("pause", "playerjs-video", Data("31"));
+
+        var factory = Services.GetRequiredService<IDbContextFactory<ClientAppDbContext>>();
+        page.WaitForAssertion(() =>
+        {
+            using var db = factory.CreateDbContext();
+            var details = Assert.Single(db.RioAnalyticsDetails21.ToList());
+            Assert.Equal((3, 30L, 1L), (details.ContentId, details.WatchTimeInSecondsDetails, details.OpensDetails));
+            Assert.Equal(30, Assert.Single(db.RioAnalyticsLogforweek21.ToList()).WatchDurationInSeconds);
+        }, TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public async Task An_unknown_content_id_is_handed_to_the_exception_handler()
+    {
+        await SeedAsync();
+
+        var page = Render<VideoPlayerPage>(parameters => parameters.Add(p => p.ProductId, 5).Add(p => p.ContentId, 99).Add(p => p.IsVod, false));
+
+        page.WaitForAssertion(() => ExceptionHandler.Received().Handle(Arg.Any<InvalidOperationException>()), TimeSpan.FromSeconds(10));
+    }
+}
