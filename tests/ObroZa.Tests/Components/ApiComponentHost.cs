@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using ObroZa.Client.Core.Services;
+using ObroZa.Client.Core.Services.NopServices;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Identity;
 
@@ -35,7 +36,7 @@ public abstract class ApiComponentHost : ComponentHost, IAsyncLifetime
     {
         api.UseKestrel();
         api.StartServer();
-        AppConstants.BaseUrl = api.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First();
+        AppConstants.BaseUrl = NopSettings.ShopBackendUrl = api.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First();
         JSInterop.Setup<bool>("BitButil.navigator.isOnLine").SetResult(true);
         return Task.CompletedTask;
     }
