@@ -273,7 +273,7 @@ public partial class MainWindow2 : Window
 
     showHtmlPageModel.MeetingRequest = item;
 
-    new ZoomMeetingWindow(showHtmlPageModel).Show();
+    new ZoomMeetingWindow(showHtmlPageModel, WebView.Services.GetRequiredService<IBitDeviceCoordinator>()).Show();
   }
 
   #region Handle Open window

@@ -27,6 +27,8 @@ public static class Program
         services.AddSingleton<IStorageService, WindowsStorageService>();
         services.AddSingleton<IBitDeviceCoordinator, WindowsBitDeviceCoordinator>();
         services.AddSingleton<IExceptionHandler, WindowsExceptionHandler>();
+        // One instance for MainWindow2's subscriptions and the BlazorWebView's scoped components.
+        services.AddSingleton<IPubSubService, PubSubService>();
         services.AddSingleton<IWindowEventsService, WindowsEventsService>();
         services.AddSingleton<IScreenService, WindowsScreenService>();
         services.AddSingleton<IFilePlayerService, WindowsFilePlayerService>();

@@ -7,13 +7,14 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Threading;
 using Microsoft.Extensions.DependencyInjection;
+using ObroZa.Client.Core;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Files;
 using ObroZa.Shared.Services.Contracts;
 namespace ObroZa.Client.Windows.Services;
 
-public class WindowsFilePickerService : IFilePickerService
+public partial class WindowsFilePickerService : IFilePickerService
 {
 
     [AutoInject] IStorageService storageService;
@@ -24,7 +25,7 @@ public class WindowsFilePickerService : IFilePickerService
         {
             // A stored library folder takes priority; when none is stored, the dialog opens in the
             // user's Documents folder.
-            var libraryFolderPath = await storageService.GetItem("LibraryFolderPath");
+            var libraryFolderPath = await storageService.GetItem(ConstantStrings.PreviousFolderName);
             string lastDir;
             if(libraryFolderPath is not null)
             {

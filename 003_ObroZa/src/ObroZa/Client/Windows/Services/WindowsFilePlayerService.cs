@@ -6,6 +6,7 @@ using EmbedIO;
 using Microsoft.Win32.SafeHandles;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Windows.Helpers;
+using ObroZa.Shared.Dtos;
 
 namespace ObroZa.Client.Windows.Services
 {
@@ -77,9 +78,9 @@ namespace ObroZa.Client.Windows.Services
 
             MemoryStream memoryStream;
             // The file is opened read-only in the container before its stream is read.
-            containerService.Open(filePath, Encoding.UTF8.GetString(Convert.FromBase64String("QElOQVJZ")), false);
+            containerService.Open(filePath, AppConstants.SECRET_KEY, false);
             var mFile = containerService.filename;
-            Stream src = containerService.OpenFileEx(mFile, Encoding.UTF8.GetString(Convert.FromBase64String("QElOQVJZ")));
+            Stream src = containerService.OpenFileEx(mFile, AppConstants.SECRET_KEY);
             // The whole file is buffered in memory and then Base64-encoded, so a 3 MB PDF becomes
             // about a 4 MB string.
             memoryStream = new MemoryStream();

@@ -17,6 +17,7 @@ public partial class MainLayout : LayoutComponentBase, IDisposable
     private BitDir? dir;
     private string currentPageAddress = string.Empty;
     private Action? _unSubscriber;
+    private ConfirmMessageBox messageBox = default!;
 
     [CascadingParameter] public Task<AuthenticationState>? AuthenticationStateTask { get; set; }
 
@@ -42,6 +43,8 @@ public partial class MainLayout : LayoutComponentBase, IDisposable
 
             PubSubService.Subscribe(ClientConstants.PubSubMessages.NAVIGATE_TO, NavigateTo);
 
+            PubSubService.Subscribe(ClientPubSubMessages.DISPLAY_MESSAGE_BOX, ShowMessageBox);
+
             await base.OnInitializedAsync();
         }
         catch (Exception exp)
@@ -56,6 +59,17 @@ public partial class MainLayout : LayoutComponentBase, IDisposable
         // Subscribed last, after the first layout pass; Dispose removes this handler along with
         // the sign-in handler.
         NavigationManager.LocationChanged += Navigation_LocationChanged;
+    }
+
+    /// <summary>
+    /// Shows a MessageBoxService message in the layout's box and completes its caller once the box
+    /// is closed.
+    /// </summary>
+    private async Task ShowMessageBox(dynamic payload)
+    {
+        var (message, title, tcs) = ((string, string, TaskCompletionSource<object>))payload;
+        await InvokeAsync(() => messageBox.Show(message, title));
+        tcs.TrySetResult(true);
     }
 
     private void Navigation_LocationChanged(object? sender, LocationChangedEventArgs e)
