@@ -14,7 +14,7 @@ namespace ObroZa.Tests.Components;
 public sealed class IdentityPageTests : ApiComponentHost
 {
     [Fact]
-    public void Sign_up_creates_the_user_and_a_taken_user_name_is_refused()
+    public async Task Sign_up_creates_the_user_and_a_taken_user_name_is_refused()
     {
         var snacks = new List<string>();
         Services.GetRequiredService<IPubSubService>().Subscribe(PubSubMessages.SHOW_SNACK, payload =>
@@ -25,18 +25,19 @@ public sealed class IdentityPageTests : ApiComponentHost
         });
         var page = Render<SignUpPage>();
 
-        void SignUp()
+        // Each form is found and filled on the renderer's dispatcher, so no re-render comes between.
+        Task SignUp() => page.InvokeAsync(() =>
         {
             page.Find("#display-name").Change("Ada Lovelace");
             page.Find("#email").Change("ada@example.com");
             page.Find("#mobile-number").Change("7700900123");
             page.Find("form").Submit();
-        }
+        });
 
-        SignUp();
+        await SignUp();
         page.WaitForAssertion(() => Assert.Equal("Success: Now you need verfication.", Assert.Single(snacks)), TimeSpan.FromSeconds(10));
 
-        SignUp();
+        await SignUp();
         page.WaitForAssertion(() => Assert.Equal("Error: This email is already registered.", snacks.Last()), TimeSpan.FromSeconds(30));
     }
 
@@ -49,21 +50,19 @@ public sealed class IdentityPageTests : ApiComponentHost
         Services.GetRequiredService<NavigationManager>().NavigateTo("/reset-password?email=student@example.com");
         var page = Render<ResetPassword>();
 
-        void Reset(string resetCode)
+        Task Reset(string resetCode) => page.InvokeAsync(() =>
         {
-            var fields = page.FindAll("input");
-            fields[0].Change("student@example.com");
-            fields[1].Change("N3w-secret");
-            fields[2].Change("N3w-secret");
-            fields[3].Change(resetCode);
+            string[] values = ["student@example.com", "N3w-secret", "N3w-secret", resetCode];
+            for (var i = 0; i < values.Length; i++)
+                page.FindAll("input")[i].Change(values[i]);
             page.FindAll("button").First(b => b.TextContent.Contains(ObroZa.Shared.Resources.AppStrings.Send)).Click();
-        }
+        });
 
-        Reset(code == "123456" ? "654321" : "123456");
+        await Reset(code == "123456" ? "654321" : "123456");
         page.WaitForAssertion(() => Assert.Contains("Password Reset Failed", page.Markup), TimeSpan.FromSeconds(30));
         Assert.True(await SignInAsync("student", "Passw0rd!"));
 
-        Reset(code);
+        await Reset(code);
         page.WaitForAssertion(() => Assert.EndsWith("/sign-in", Services.GetRequiredService<NavigationManager>().Uri), TimeSpan.FromSeconds(10));
         Assert.False(await SignInAsync("student", "Passw0rd!"));
         Assert.True(await SignInAsync("student", "N3w-secret"));
