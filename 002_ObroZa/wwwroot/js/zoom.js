@@ -5,7 +5,7 @@
 
     window.initZoomMeetingWithUrl = async (joinUrl, userName, signature, userEmail) => {
         client = ZoomMtgEmbedded.createClient();
-        await client.init({ zoomAppRoot: document.getElementById('meetingSDKElement'), language: 'en-US' });
+        await client.init({ zoomAppRoot: document.getElementById('meetingSDKElement') });
         await client.join({ joinUrl, userName, signature, userEmail });
     };
 
