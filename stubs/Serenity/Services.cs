@@ -72,14 +72,13 @@ public class SaveResponse : ServiceResponse
     public object? EntityId { get; set; }
 }
 
-/// <summary>Reads a JSON number, string or boolean as the plain .NET value; anything else as a JsonElement.</summary>
+/// <summary>Reads a JSON number or string as the plain .NET value; anything else as a JsonElement.</summary>
 public sealed class PlainValueConverter : JsonConverter<object>
 {
     public override object? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => reader.TokenType switch
     {
         JsonTokenType.Number => reader.TryGetInt64(out var whole) ? whole : reader.GetDouble(),
         JsonTokenType.String => reader.GetString(),
-        JsonTokenType.True or JsonTokenType.False => reader.GetBoolean(),
         _ => JsonElement.ParseValue(ref reader),
     };
 

@@ -70,8 +70,7 @@
     // OpenVideoPlayerPage: "ready" once the video can play, "error" when it cannot.
     window.playerInstance = {
         playPlaylist: (dotnetRef, id, src, autoplay, watermark) => create(dotnetRef, id, src, autoplay, watermark, [
-            ['canplay', 'ready', time, true], ['play', 'play', time], ['pause', 'pause', time],
-            ['ended', 'ended', time], ['error', 'error', time]]),
+            ['canplay', 'ready', time, true], ['error', 'error', time]]),
         stop: () => any().forEach(v => v.pause()),
         Destroy: () => Object.keys(players).forEach(destroy)
     };
