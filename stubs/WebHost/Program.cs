@@ -1,5 +1,6 @@
 // Stand-in for the WPF program's start (App, Program.ConfigureServices, MainWindow2): hosts the
 // Core in ASP.NET Core with interactive server rendering instead of a BlazorWebView.
+using Microsoft.AspNetCore.Http.HttpResults;
 using ObroZa.Client.Core;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
@@ -45,6 +46,9 @@ app.MapRazorComponents<App>()
     .AddAdditionalAssemblies(typeof(Routes).Assembly)
     .AllowAnonymous();
 app.MapLocalFiles();
+// The BlazorWebView serves its host page for every address without a file extension, so a full
+// load of an address that no page declares starts the Core there and its Router shows NotFound.
+app.MapFallback(() => new RazorComponentResult<App>()).AllowAnonymous();
 
 app.Run();
 
