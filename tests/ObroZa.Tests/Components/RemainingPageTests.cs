@@ -1,10 +1,14 @@
 using Bunit;
 using Microsoft.AspNetCore.Components;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using ObroZa.Client.Core;
 using ObroZa.Client.Core.Components.Pages;
 using ObroZa.Client.Core.Components.Pages.Zoom;
+using ObroZa.Client.Core.Data;
+using ObroZa.Client.Core.Services;
+using ObroZa.Shared.Dtos;
 
 namespace ObroZa.Tests.Components;
 
@@ -32,21 +36,26 @@ public class MeetingAndUpdatePageTests : ComponentHost
 public class EarlierDashboardTests : ApiComponentHost
 {
     [Fact]
-    public async Task The_earlier_dashboard_shows_the_users_phone_and_counts_and_hands_on_the_failed_customer_lookup()
+    public async Task The_earlier_dashboard_counts_the_signed_in_users_products_and_shows_the_shops_customer()
     {
         Assert.True(await SignInAsync("student", "Passw0rd!"));
+        await Services.GetRequiredService<AuthenticationManager>().GetUserData();
         await Services.PrepareClientStoresAsync();
+        await using (var db = await Services.GetRequiredService<IDbContextFactory<ClientAppDbContext>>().CreateDbContextAsync())
+        {
+            db.EvtaBexs.Add(new EvtaBexDto { Id = 5, ProductId = 11, UserId = 7, ProductTitle = "Audit Basics", ValidFrom = DateTimeOffset.Now, ValidTo = DateTimeOffset.Now.AddDays(30) });
+            db.EvtaBexs.Add(new EvtaBexDto { Id = 6, ProductId = 11, UserId = 8, ProductTitle = "Audit Basics", ValidFrom = DateTimeOffset.Now, ValidTo = DateTimeOffset.Now.AddDays(30) });
+            await db.SaveChangesAsync();
+        }
         Services.GetRequiredService<NavigationManager>().NavigateTo("/component");
 
         var root = Render<Routes>();
 
         root.WaitForAssertion(() =>
         {
-            Assert.Contains("+10000000007", root.Find(".profile-card").TextContent);
-            Assert.Contains("0 courses", root.Find(".product-counts").TextContent);
+            Assert.Contains("1 courses", root.Find(".product-counts").TextContent);
+            Assert.Equal(["Sara Student", "student", "student@example.com", "+10000000007"], root.FindAll(".profile-card > *").Select(e => e.TextContent));
         }, TimeSpan.FromSeconds(30));
-        // "sessionid1", the key it reads the user and customer from, is written by nothing, so the
-        // shop finds no customer and the lookup's null ends in the exception handler.
-        ExceptionHandler.Received().Handle(Arg.Any<NullReferenceException>());
+        Assert.Empty(ExceptionHandler.ReceivedCalls());
     }
 }

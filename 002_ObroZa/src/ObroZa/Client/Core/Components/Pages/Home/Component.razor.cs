@@ -142,12 +142,12 @@ public partial class Component : AppComponentBase
 
         // Must run before line 160, because the exam lookup filters on loggedInUserId. Until this
         // line the field is still 0.
-        loggedInUserId = Convert.ToInt32(await StorageService.GetItem("sessionid1"));
+        loggedInUserId = Convert.ToInt32(await StorageService.GetItem("UserId"));
 
         userImage = new UserDto
         {
             Email = await StorageService.GetItem("email"),
-            Username = await StorageService.GetItem("username"),
+            Username = await StorageService.GetItem("userName"),
             DisplayName = await StorageService.GetItem("displayName")
         };
 
@@ -236,7 +236,7 @@ public partial class Component : AppComponentBase
 
         MobilePhoneNumber = response.Entity.MobilePhoneNumber;
 
-        var userId2 = await storageService.GetItem("sessionid1");
+        var userId2 = await storageService.GetItem("userName");
         var customer = await nopAuthService.GetCustomerInfo(userId2);
         Username = customer.Username;
 
@@ -257,7 +257,7 @@ public partial class Component : AppComponentBase
         {
             // The authentication state is awaited, but its result is discarded.
             _ = (await AuthenticationStateProvider.GetAuthenticationStateAsync()).User;
-            var userId = Convert.ToInt32(await storageService.GetItem("sessionid1"));
+            var userId = Convert.ToInt32(await storageService.GetItem("UserId"));
             var dbContext = await AppDbContextFactory.CreateDbContextAsync();
 
             _dailyPageNumberCounter = await dbContext.EvtaBexs.CountAsync(x => x.UserId == userId && x.GroupId == 0);
@@ -440,7 +440,7 @@ public partial class Component : AppComponentBase
         // The cutoff is in UTC and exactly seven days back from now. Records can therefore reach
         // into an eighth calendar day, which the bar chart then ignores.
         var startDate = DateTimeOffset.UtcNow.AddDays(-7);
-        var userId = Convert.ToInt32(await StorageService.GetItem("sessionid1"));
+        var userId = Convert.ToInt32(await StorageService.GetItem("UserId"));
         var dbContext = await AppDbContextFactory.CreateDbContextAsync();
 
         // Sum the watch duration per user, product and day
@@ -541,7 +541,7 @@ public partial class Component : AppComponentBase
             // today. Older rows are dropped by the index check at line 532.
             var startDate = DateTimeOffset.Now.AddDays(-7);
             var endDate = DateTimeOffset.Now;
-            var currentUserId = Convert.ToInt32(await StorageService.GetItem("sessionid1"));
+            var currentUserId = Convert.ToInt32(await StorageService.GetItem("UserId"));
             var dbContext = await AppDbContextFactory.CreateDbContextAsync();
 
             // Sum the watch time per day and product in minutes
