@@ -48,7 +48,7 @@ app.MapRazorComponents<App>()
 app.MapLocalFiles();
 // The BlazorWebView serves its host page for every address without a file extension, so a full
 // load of an address that no page declares starts the Core there and its Router shows NotFound.
-app.MapFallback(() => new RazorComponentResult<App>()).AllowAnonymous();
+app.MapFallback(() => new RazorComponentResult<App>());
 
 app.Run();
 
