@@ -42,7 +42,7 @@ namespace Microsoft.Extensions.DependencyInjection
 
                     // Serializing through the type info from the shared options keeps the body's
                     // format matched to the server's DTO contract.
-                    __httpRequestMessage.Content = JsonContent.Create(request, options: jsonSerializerOptions.GetTypeInfo<Serenity.Services.SaveRequest<ObroZa.Shared.Dtos.UserInactiveLogRequestDto>>());
+                    __httpRequestMessage.Content = JsonContent.Create(request, jsonSerializerOptions.GetTypeInfo<Serenity.Services.SaveRequest<ObroZa.Shared.Dtos.UserInactiveLogRequestDto>>());
                     using HttpResponseMessage __httpResponseMessage = await httpClient.SendAsync(__httpRequestMessage, HttpCompletionOption.ResponseHeadersRead);
                     // The body must be read here, before the using disposes the response. A JSON
                     // null body comes back as null.
