@@ -28,9 +28,9 @@ public static partial class IHttpClientServiceCollectionExtensions
         public async Task<System.Text.Json.JsonElement> MinimalApiSample(string routeParameter, string queryStringParameter, CancellationToken cancellationToken = default)
         {
             {
-                // Route and query values are joined into the URL unescaped, so reserved characters
-                // in them change the path or query.
-                var __url = StringTable.juv(30594) + routeParameter + StringTable.juv(30714) + queryStringParameter;
+                // Route and query values are escaped before they are joined into the URL, so reserved
+                // characters in them stay part of the value.
+                var __url = StringTable.juv(30594) + Uri.EscapeDataString(routeParameter ?? string.Empty) + StringTable.juv(30714) + Uri.EscapeDataString(queryStringParameter ?? string.Empty);
                 // Extra query values from the base class are appended after the sample query
                 // value, with their own separator.
                 var __queryString = BuildQueryString();
