@@ -125,6 +125,10 @@ namespace Microsoft.Extensions.DependencyInjection
                     __request.Options.TryAdd("BitBlazorUIAllowedArgTypes", new global::System.Collections.Generic.Dictionary<string, global::System.Type>
                     {
                     });
+                    __request.Content = new global::System.Net.Http.MultipartFormDataContent
+                    {
+                        { new global::System.Net.Http.StreamContent(global::System.IO.File.OpenRead(filePath)), "file", global::System.IO.Path.GetFileName(filePath) }
+                    };
                     using var __responseMessage = await this.httpClient.SendAsync(__request, global::System.Net.Http.HttpCompletionOption.ResponseHeadersRead);
                     return await __responseMessage.Content.ReadAsStringAsync();
                 });
