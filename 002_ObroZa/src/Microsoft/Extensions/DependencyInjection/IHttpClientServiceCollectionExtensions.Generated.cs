@@ -108,7 +108,7 @@ namespace Microsoft.Extensions.DependencyInjection
                 var __context = new DeviceInstallationIdContext();
                 __context.deviceInstallationId = deviceInstallationId;
                 __context.Client = this;
-                __context.Url = "api/Account/Push/GetUserCount/{deviceInstallationId}";
+                __context.Url = $"api/Account/Push/GetUserCount/{Uri.EscapeDataString(deviceInstallationId)}";
 
                 var __queryString = BuildQueryString();
                 if (__queryString != null)
