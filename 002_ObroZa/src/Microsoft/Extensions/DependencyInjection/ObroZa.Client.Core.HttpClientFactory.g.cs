@@ -52,7 +52,7 @@ public static partial class IHttpClientServiceCollectionExtensions
 
                 __request.Options.TryAdd("TResult", typeof(bool));
 
-                __request.Content = JsonContent.Create(token, jsonOptions.GetTypeInfo<string>());
+                __request.Content = JsonContent.Create(analyticsLogs, jsonOptions.GetTypeInfo<System.Collections.Generic.List<ObroZa.Shared.Dtos.AnalyticsLog21>>());
 
                 using var __response = await httpClient.SendAsync(__request, HttpCompletionOption.ResponseHeadersRead);
                 return await __response.Content.ReadFromJsonAsync(jsonOptions.GetTypeInfo<bool>());
