@@ -193,14 +193,15 @@ public partial class Header : AppComponentBase, IDisposable
     }
     
     /// <summary>
-    /// The disposed flag makes repeat calls do nothing; only the menu subscription is released
-    /// here.
+    /// The disposed flag makes repeat calls do nothing; the menu subscription and the location
+    /// handler are released here.
     /// </summary>
     protected virtual void Dispose(bool disposing)
     {
         if (disposed || !disposing) return;
 
         unsubscribeToggleMenu?.Invoke();
+        this.NavigationManager.LocationChanged -= OnLocationChanged;
 
         disposed = true;
     }
