@@ -77,11 +77,10 @@ public partial class CoursePage : AppComponentBase, IDisposable
         var db = await clientDbContextFactory.CreateDbContextAsync();
 
         // The module is skipped when it already has an entry covering at least the current content
-        // count; otherwise the entry is added with the old total plus this count. If the key
-        // already exists, TryAdd fails and the method returns without recalculating.
-        if (!Product.ContentsDict.TryGetValue(moduleId, out var alreadyTotal) || alreadyTotal >= contents.Count)
-            if (!Product.ContentsDict.TryAdd(moduleId, alreadyTotal + contents.Count))
-                return;
+        // count; otherwise the entry is set to this count.
+        if (Product.ContentsDict.TryGetValue(moduleId, out var alreadyTotal) && alreadyTotal >= contents.Count)
+            return;
+        Product.ContentsDict[moduleId] = contents.Count;
 
         foreach (var item in contents)
         {
