@@ -193,8 +193,15 @@ public partial class CoursePage : IDisposable
         ApplyFilters();
     }
 
+    private List<RioContentDto>? allContents;
+    private List<RioContentDto>? filteredContents;
+
     void ApplyFilters()
     {
+        // Filters always start from the full list; a list replaced elsewhere becomes the new full list.
+        if (allContents is null || !ReferenceEquals(contents, filteredContents))
+            allContents = contents.ToList();
+        contents = allContents.ToList();
         // The type filter ignores case.
         if (!string.IsNullOrEmpty(pageTitle))
             contents = contents
@@ -214,5 +221,6 @@ public partial class CoursePage : IDisposable
             RioSortKeyStatic.Progress => contents.OrderBy(content => content.CoursePercentage).ToList(),
             _ => contents,
         };
+        filteredContents = contents;
     }
 }
