@@ -62,6 +62,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
                 holder.Content4.IsPaused = stored.IsPaused;
                 holder.Content4.DownloadButtonVisibility = stored.DownloadButtonVisibility;
                 holder.Content4.IsDownloadedfile = stored.IsDownloadedfile;
+                holder.Content4.ContentIcon = stored.ContentIcon;
                 return;
             }
 
