@@ -132,10 +132,9 @@ public partial class CoursePage : IDisposable
     {
         try
         {
-            // The item is matched by comparing its DownloadUrl with the package's first URL; an
-            // item that was started from ContentUrl has no match, and the Content! dereference
-            // then throws into the catch.
-            RioContentDto? Content = contents.Find((Item) => Item.DownloadUrl == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
+            // The item is matched by comparing the URL it was downloaded from (DownloadUrl, or
+            // ContentUrl when DownloadUrl is blank) with the package's first URL.
+            RioContentDto? Content = contents.Find((Item) => (string.IsNullOrWhiteSpace(Item.DownloadUrl) ? Item.ContentUrl : Item.DownloadUrl) == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
 
             Content!.DownloadButtonVisibility = false;
 
@@ -159,7 +158,7 @@ public partial class CoursePage : IDisposable
     {
         try
         {
-            RioContentDto? Content = contents.Find((Item) => Item.DownloadUrl == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
+            RioContentDto? Content = contents.Find((Item) => (string.IsNullOrWhiteSpace(Item.DownloadUrl) ? Item.ContentUrl : Item.DownloadUrl) == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
 
             if (e.Cancelled is true)
             {
@@ -241,7 +240,7 @@ public partial class CoursePage : IDisposable
     {
         try
         {
-            RioContentDto? Content = contents.Find((Item) => Item.DownloadUrl == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
+            RioContentDto? Content = contents.Find((Item) => (string.IsNullOrWhiteSpace(Item.DownloadUrl) ? Item.ContentUrl : Item.DownloadUrl) == (sender as AbstractDownloadService)?.Package?.Urls?.FirstOrDefault());
 
             var progressPercentage = (int)e.ProgressPercentage;
 
