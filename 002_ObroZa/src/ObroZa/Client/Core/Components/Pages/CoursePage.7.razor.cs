@@ -66,7 +66,7 @@ public partial class CoursePage
                 breadcrumbs.Add(item: new BitBreadcrumbItem
                 {
                     Text = Product.ProductTitle,
-                    Key = $"course/{ProductId}",
+                    Key = $"product/{ProductId}",
                     OnClick = async (item) =>
                     {
                         await Task.Delay(100); // Wait for a bit so that the Bit Breadcrumb itself can finish and gives the screen back to the UI, then we navigate and prevent brain freeze.
