@@ -88,9 +88,8 @@ public partial class CoursePage
             }
             else
             {
-                // The lookup matches on exam id alone, not on UserId, so with rows for several
-                // users sharing an id this throws and the catch below shows the dialog.
-                exam = dbContext.Exams.SingleOrDefault(e => e.Id == currentContent.ExamId);
+                // The lookup matches on both UserId and exam id, so each user gets their own row.
+                exam = dbContext.Exams.SingleOrDefault(e => e.UserId == currentIndex && e.Id == currentContent.ExamId);
             }
 
             NavigationManager.NavigateTo($"/exam/{exam.Id}");
@@ -104,8 +103,7 @@ public partial class CoursePage
     }
 
     /// <summary>
-    /// async void: exceptions that escape the try, such as from the token call above it, are not
-    /// observed by any caller.
+    /// async void: exceptions that escape the try are not observed by any caller.
     /// </summary>
     private async void FetchContent()
     {
@@ -117,12 +115,12 @@ public partial class CoursePage
         };
 
 
-        // The token is requested before the content call so the request carries a current access
-        // token; its result is not used here.
-        await authTokenProvider.GetAccessTokenAsync();
-
         try
         {
+            // The token is requested before the content call so the request carries a current access
+            // token; its result is not used here.
+            await authTokenProvider.GetAccessTokenAsync();
+
             Source = await contentController.Retrieve2(vodReq);
             // An empty source is treated as content not uploaded yet rather than as an error.
             if (!string.IsNullOrEmpty(Source))
