@@ -26,12 +26,15 @@ public partial class CoursePage : AppComponentBase, IDisposable
             if (!string.IsNullOrEmpty(Product.ProductModuleS3FilePath))
             {
                 var modules = await productService.GetModulesAsync(Product.ProductModuleS3FilePath);
-                // Stored modules for this product are removed and saved before the new ones are
-                // added, so a refresh replaces the list instead of adding to it.
-                dbContext.RioModules.RemoveRange(dbContext.RioModules.Where(i => i.ProductId == Product.ProductId));
-                await dbContext.SaveChangesAsync();
-                await dbContext.AddRangeAsync(modules);
-                await dbContext.SaveChangesAsync();
+                if (modules != null)
+                {
+                    // Stored modules for this product are removed and saved before the new ones are
+                    // added, so a refresh replaces the list instead of adding to it.
+                    dbContext.RioModules.RemoveRange(dbContext.RioModules.Where(i => i.ProductId == Product.ProductId));
+                    await dbContext.SaveChangesAsync();
+                    await dbContext.AddRangeAsync(modules);
+                    await dbContext.SaveChangesAsync();
+                }
                 this.modules = await dbContext.RioModules.Where(item => item.ProductId == ProductId && item.ParentId == ParentModuleId && (string.IsNullOrEmpty(searchText) || item.Title.ToLower().Contains(searchText.ToLower()))).ToListAsync();
             }
 
@@ -58,12 +61,15 @@ public partial class CoursePage : AppComponentBase, IDisposable
                         }
                     }
 
-                    // ExecuteDeleteAsync runs at once, deleting only this user's contents for the
-                    // product.
-                    await dbContext.RioContents.Where(i => i.ProductId == Product.ProductId && i.LocalUserId == currentIndex).ExecuteDeleteAsync();
-                    await dbContext.SaveChangesAsync();
-                    await dbContext.RioContents.AddRangeAsync(contents);
-                    await dbContext.SaveChangesAsync();
+                    if (contents != null)
+                    {
+                        // ExecuteDeleteAsync runs at once, deleting only this user's contents for the
+                        // product.
+                        await dbContext.RioContents.Where(i => i.ProductId == Product.ProductId && i.LocalUserId == currentIndex).ExecuteDeleteAsync();
+                        await dbContext.SaveChangesAsync();
+                        await dbContext.RioContents.AddRangeAsync(contents);
+                        await dbContext.SaveChangesAsync();
+                    }
                     contents = null;
                 }
 
