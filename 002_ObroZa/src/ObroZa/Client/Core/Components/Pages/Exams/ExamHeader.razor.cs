@@ -6,7 +6,7 @@ public partial class ExamHeader : AppComponentBase
 
     private TimeSpan timeSpan;
 
-    private static System.Timers.Timer? aTimer;
+    private System.Timers.Timer? aTimer;
 
     [Parameter]
     public string ExamDisplayName { get; set; } = string.Empty;
