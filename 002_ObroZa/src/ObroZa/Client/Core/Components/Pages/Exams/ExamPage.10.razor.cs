@@ -41,10 +41,9 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 var exactExamDuration = examDurationSeconds - elapsedTimeSeconds;
 
                 Attempts.DurationInSeconds = exactExamDuration;
-                CurrentMcqExam.DurationInSeconds = Convert.ToInt32(exactExamDuration);
 
                 var dbContext = ExamDbContextFactory.CreateDbContext();
-                dbContext?.Update(CurrentMcqExam);
+                dbContext?.Update(Attempts);
                 dbContext?.SaveChanges();
             }
             catch (Exception)
