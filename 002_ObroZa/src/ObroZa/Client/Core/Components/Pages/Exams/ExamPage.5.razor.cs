@@ -19,7 +19,7 @@ public partial class ExamPage : AppComponentBase
     private async Task ShowNextQuestion()
     {
         // currentIndex + 1 must stay within the valid range.
-        if (currentIndex > CurrentQuestionIndex - 1) return;
+        if (currentIndex >= CurrentQuestionIndex - 1) return;
 
         await ApplyQuestionOperationAsync(currentIndex + 1, LiteralLookup.juv(78729));
     }
