@@ -51,6 +51,7 @@ public partial class ExamPage : AppComponentBase
                 await SetQuestionStatusAsync(CurrentSet.ExamSetId, QuestionAttemptStatus.NotAttempted);
 
                 SelectedOptionIndex = 0;
+                flaggedCount = 0;
 
                 return;
             }
@@ -87,7 +88,7 @@ public partial class ExamPage : AppComponentBase
             // Skip(questionIndex) takes the zero-based position, so an index of 2 yields the third
             // exam set.
             var examSet = await _examDbContext.ExamSets.Where(c => c.ExamId == ExamId && c.UserId == pendingCount)
-                    .OrderBy(c => questionIndex).Skip(questionIndex).FirstOrDefaultAsync();
+                    .OrderBy(c => c.QuestionIndex).Skip(questionIndex).FirstOrDefaultAsync();
 
             CurrentSet = examSet;
 
