@@ -96,13 +96,22 @@ public partial class ExamPage : AppComponentBase
         }
 
         // Uploads only if the user confirms; the attempt is still saved locally either way.
+        var uploaded = false;
         if (await ConfirmExitAsync())
         {
-            await productService.UploadExamData(new UploadExamData<Entity>
+            try
             {
-                EntityId = CurrentAttemptId,
-                Entity = entity,
-            }, await tokenProvider.GetAccessTokenAsync());
+                await productService.UploadExamData(new UploadExamData<Entity>
+                {
+                    EntityId = CurrentAttemptId,
+                    Entity = entity,
+                }, await tokenProvider.GetAccessTokenAsync());
+                uploaded = true;
+            }
+            catch (Exception)
+            {
+                // ignored
+            }
         }
 
         var _dbContext = await ClientDbContextFactory.CreateDbContextAsync();
@@ -124,7 +133,7 @@ public partial class ExamPage : AppComponentBase
             isFinished = false;
             Attempts.EStatus = 8;
             DialogMessage = LiteralLookup.juv(73197);
-            if (await ConfirmExitAsync())
+            if (uploaded)
             {
 
                 DialogTitle = BitColor.Success.ToString();
