@@ -27,12 +27,17 @@ public partial class ExamPage : AppComponentBase
         else
         {
             // Picks the first attempt whose status is not 8; if none exists, Attempts is null and
-            // setting EStatus below throws.
+            // no attempt is started.
             var _attempte = await query
                             .Include(t => t.ExamAttemptQuestions)
                             .Include(t => t.ExamAttemptSection)
                             .FirstOrDefaultAsync(t => (t.EStatus ?? 0) != 8);
             Attempts = _attempte;
+            if (Attempts is null)
+            {
+                CurrentAttemptId = 0;
+                return;
+            }
             Attempts.EStatus = 2;
             Attempts.StartedAt = DateTimeOffset.Now.ToString();
 
