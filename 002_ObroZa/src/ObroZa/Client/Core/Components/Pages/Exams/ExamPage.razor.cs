@@ -98,10 +98,9 @@ public partial class ExamPage : AppComponentBase
 
     private string FormatOptionLabel(QuestionOptionsDto item)
     {
-        // Pre-increment writes QuestionId + 1 back into the option's own QuestionId, so the DTO
-        // changes each time a label is formatted; every re-render shifts it again. A
-        // side-effect-free version would use QuestionId + 1.
-        return $"{++item.QuestionId}{LiteralLookup.juv(93399)}";
+        // Shows QuestionId + 1 without writing back into the option's own QuestionId, so the DTO
+        // stays the same each time a label is formatted and every re-render shows the same label.
+        return $"{item.QuestionId + 1}{LiteralLookup.juv(93399)}";
     }
 
     void TogglePanel()
