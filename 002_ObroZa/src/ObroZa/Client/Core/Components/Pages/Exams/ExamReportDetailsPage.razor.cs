@@ -91,9 +91,8 @@ public partial class ExamReportDetailsPage : AppComponentBase
         if (selectedOption is not null)
             if (item.Id == (selectedOption.SelectedOptions))
                 item.BorderColor = "red";
-        // Pre-increments QuestionId on the option itself, so each render changes the shown number
-        // and the stored value.
-        return $"{++item.QuestionId}. &nbsp;&nbsp;";
+        // Shows QuestionId plus one without changing the value stored on the option.
+        return $"{item.QuestionId + 1}. &nbsp;&nbsp;";
     }
 
     private async Task OnBackToHome()
