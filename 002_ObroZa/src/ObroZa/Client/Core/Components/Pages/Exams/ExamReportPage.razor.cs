@@ -56,7 +56,7 @@ public partial class ExamReportPage : AppComponentBase
             examAttempt = context.ExamAttempts.Where(x => x.ExamId == ExamId && x.UserId == Convert.ToInt32(userId) && x.EStatus == (int)ExamStatus.Submitted)
                 .OrderByDescending(x => x.EndedAt).Include(x => x.ExamAttemptQuestions).FirstOrDefault();
             Theory = context.Exams.Where(x => x.Id == ExamId).OfType<TheoryExam>().FirstOrDefault();
-            foreach (ExamAttemptQuestionsDto? item in examAttempt.ExamAttemptQuestions)
+            foreach (ExamAttemptQuestionsDto? item in examAttempt?.ExamAttemptQuestions ?? Enumerable.Empty<ExamAttemptQuestionsDto>())
             {
                 // Theory rows carry only marks and the examiner comment, since there are no
                 // options to show for written questions.
@@ -108,26 +108,26 @@ public partial class ExamReportPage : AppComponentBase
                     Marks = question.Marks,
                     MarksObtained = attemptedQuestion?.MarksObtained,
                     Icon = style,
-                    SelectedAnswer = correctOptionText,
-                    CorrectAnswer = chosenOptionText
+                    SelectedAnswer = chosenOptionText,
+                    CorrectAnswer = correctOptionText
                 });
             }
         }
 
         // The subject title comes from the client database, matched on the product of the chosen
         // attempt.
-        EvtaBexDto? evtaBex = dbContext.EvtaBexs.FirstOrDefault(x => x.ProductId == examAttempt.ProductId);
+        EvtaBexDto? evtaBex = examAttempt == null ? null : dbContext.EvtaBexs.FirstOrDefault(x => x.ProductId == examAttempt.ProductId);
 
         values = new()
         {
             { "User ID", await storageService.GetItem(StorageKeys.UserName) },
             { "Test Name", (IsTheoryExam ? Theory.Name : exam.ExamName) },
-            { "Subject Name", evtaBex.ProductTitle },
-            { "Exam Start Time", DateTimeOffset.Parse(examAttempt.StartedAt).ToString("dd/MM/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture) },
+            { "Subject Name", evtaBex?.ProductTitle ?? "" },
+            { "Exam Start Time", examAttempt == null ? "" : DateTimeOffset.Parse(examAttempt.StartedAt).ToString("dd/MM/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture) },
             { "Exam Duration", IsTheoryExam ? Theory.Duration : ObroZa.Shared.Dtos.Helpers.Utility.FormatTime(exam.DurationInSeconds) },
-            { "Candidate Time Spent", ObroZa.Shared.Dtos.Helpers.Utility.FormatTime(Convert.ToInt32(examAttempt.DurationInSeconds)) },
+            { "Candidate Time Spent", ObroZa.Shared.Dtos.Helpers.Utility.FormatTime(Convert.ToInt32(examAttempt?.DurationInSeconds)) },
             { "Score/Total Score", $"{examAttempt?.MarksObtained}/{(IsTheoryExam ? Theory.TotalMarks : exam.MaxMarks)}" },
-            { "Total Questions", (IsTheoryExam ? examAttempt.ExamAttemptQuestions.Count : exam?.Questions?.Count).ToString() ?? "" },
+            { "Total Questions", (IsTheoryExam ? examAttempt?.ExamAttemptQuestions?.Count : exam?.Questions?.Count).ToString() ?? "" },
             { "Attempted Questions", examAttempt?.ExamAttemptQuestions?.Count().ToString() ?? "" },
             { "Correct Questions", examAttempt?.ExamAttemptQuestions?.Count(q => q.MarksObtained != 0).ToString() ?? "" }
         };
