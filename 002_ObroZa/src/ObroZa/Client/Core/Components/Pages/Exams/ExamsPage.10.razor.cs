@@ -37,9 +37,9 @@ public partial class ExamsPage
             {
           
            
-                // Confirmation always uses the first attempt in the list, which need not be the
-                // unfinished one picked for the upload further down.
-                var response = await productService.ConfirmAnswerSheetUpload(exam[0].Id, accessToken) as ExamSyncResponse;
+                // Confirmation uses the first attempt still below Done, the same one picked for the
+                // upload further down.
+                var response = await productService.ConfirmAnswerSheetUpload(exam.First(ea => ea.EStatus < (int)EStatus.Done).Id, accessToken) as ExamSyncResponse;
                 if (response is not null && response.EntityId.HasValue)
                 {
                     var response2 = await productService.GetTheoryExamResponse<TheoryExamResponse>(response.EntityId.GetValueOrDefault(), accessToken) as EntityObjectDto<TheoryExamResponse>;
