@@ -57,7 +57,7 @@ public partial class ExamsPage : AppComponentBase
 
         await using var dbContext = await _IdbContextFactory.CreateDbContextAsync();
 
-        allActivatedProducts.ForEach(async p =>
+        foreach (var p in allActivatedProducts)
         {
            // Only content rows tied to an exam are read, grouped by test series and description;
            // each dictionary key holds both, so key.Item1 is the test series id.
@@ -111,7 +111,7 @@ public partial class ExamsPage : AppComponentBase
 
             }
 
-        });
+        }
 
         await using var serverDbContext = await _SdbContextFactory.CreateDbContextAsync();
 
@@ -120,7 +120,7 @@ public partial class ExamsPage : AppComponentBase
         var examStatusList = (await serverDbContext.DrateTos.ToListAsync())
             .Where(ea => ea.UserId == currentPage && _theoryExams.Any(te => te.Id == ea.ExamId)).ToList();
 
-        examStatusList.ForEach(async ea =>
+        foreach (var ea in examStatusList)
         {
             // Matches on content id and user, so te is null when no written exam has that content
             // id.
@@ -158,7 +158,7 @@ public partial class ExamsPage : AppComponentBase
                     }
                 }
             }
-            else if (ea.EStatus == 6)
+            else if (ea.EStatus == 6 && te != null)
             {
                 te.ButtonName = "Enroll";
                 te.DeleteButtonVisibility = false;
@@ -172,7 +172,7 @@ public partial class ExamsPage : AppComponentBase
                 serverDbContext.Update(te);
                 await serverDbContext.SaveChangesAsync();
             }
-        });
+        }
 
     }
 }
