@@ -44,9 +44,9 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                         if (examAttempts.Any(ea => ea.EStatus == (int)EStatus.CheckingCompleted))
                         {
                             theoryExam.ReortButtonVisibility = true;
-                            // The teacher sheet is taken from the first attempt in the list,
-                            // whichever attempt has the completed status.
-                            theoryExam.CheckedAnswerPaper = examAttempts[0].TeacherSheet;
+                            // The teacher sheet is taken from the first attempt in the list
+                            // that has the completed status.
+                            theoryExam.CheckedAnswerPaper = examAttempts.First(ea => ea.EStatus == (int)EStatus.CheckingCompleted).TeacherSheet;
                             theoryExam.Status = EStatus.CheckingCompleted.ToString();
                             theoryExam.UploadButtonVisibility = false;
                             theoryExam.DeleteButtonVisibility = false;
@@ -54,9 +54,9 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                             examDbContext.Update(theoryExam);
                         }
                         await examDbContext.SaveChangesAsync();
+                        examDbContext.AddRange(examAttempts);
+                        await examDbContext.SaveChangesAsync();
                     }
-                    examDbContext.AddRange(examAttempts);
-                    await examDbContext.SaveChangesAsync();
                 }
                 examAttempts = null;
             }
@@ -75,13 +75,13 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 var evtaBexs = dbContext.EvtaBexs.Where(p => p.DeviceKey == deviceKey && p.UserId == (int?)currentPage)
                 .ToList();
 
-                evtaBexs.FindAll(p => p.IsExpired == false).ForEach(async p =>
+                foreach (var p in evtaBexs.FindAll(e => e.IsExpired == false))
                 {
                     var productContents = await dbContext.RioContents
                 .Where(c => c.ProductId == p.ProductId && c.ParentId == 0 && !c.Isdeleted)
                 .ToListAsync();
                     contentsDict.Add(new(p.Id, p.DeviceKey), productContents);
-                });
+                }
             }
             catch (Exception ex)
             {
