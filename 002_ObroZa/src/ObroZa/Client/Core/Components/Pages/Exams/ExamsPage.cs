@@ -65,8 +65,8 @@ public partial class ExamsPage : AppComponentBase
                     });
                 });
             }
-            // The database step runs only when at least one practical exam was returned.
-            if (_exams.Count > 0)
+            // The database step runs only when at least one practical or theory exam was returned.
+            if (_exams.Count > 0 || _theoryExams.Count > 0)
             {
                 var ctx = await ExamDbContextFactory.CreateDbContextAsync();
                 if (ctx.Exams.Any())
