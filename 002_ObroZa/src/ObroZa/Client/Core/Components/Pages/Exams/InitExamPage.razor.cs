@@ -126,9 +126,9 @@ else
         bool hasOpenAttempt = false;
         var clientContext = await ClientDbContextFactory.CreateDbContextAsync();
         RioContentDto content;
-        // With no content rows stored, a dialog is shown and the method returns without changing
-        // any status.
-        if (clientContext.RioContents.Any())
+        // With no content row stored for this exam and user, a dialog is shown and the method
+        // returns without changing any status.
+        if (clientContext.RioContents.Any(x => x.Id == examReq.ContentId && x.LocalUserId == LocalUserId))
         {
             content = clientContext.RioContents.SingleOrDefault(x => x.Id == examReq.ContentId && x.LocalUserId == LocalUserId);
         }
@@ -206,14 +206,14 @@ else
             }
 
             mcqExam =await productService.GetExamAsync(this.examReq.ExamS3FilePath);
-            var questionIds = mcqExam.Questions.Select(q => q.QuestionId).ToList()
-            .Concat(mcqExam.QuestionOptions.Select(qo => qo.Id));
+            var questionIds = mcqExam.Questions.Select(q => q.QuestionId).ToList();
+            var optionIds = mcqExam.QuestionOptions.Select(qo => qo.Id).ToList();
 
-            if (questionIds.Any())
+            if (questionIds.Any() || optionIds.Any())
             {
                 // Fetch all question options that match the collected question IDs
                 var matchingOptions = clientContext.QuestionOptions
-                    .Where(qo => questionIds.Contains(qo.QuestionId) || questionIds.Contains(qo.Id))
+                    .Where(qo => questionIds.Contains(qo.QuestionId) || optionIds.Contains(qo.Id))
                     .ToList();
 
                 // If there are matching options, remove them in bulk
