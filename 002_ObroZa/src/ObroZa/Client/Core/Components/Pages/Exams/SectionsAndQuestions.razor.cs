@@ -33,6 +33,7 @@ public partial class SectionsAndQuestions : AppComponentBase
     private Dictionary<int, string> _sectionKeyTime { get; set; }
 
     private int _sectionTimerSet;
+    private int _targetSection;
     private IEnumerable<ExamSetDto> _activeSectionQuestions;
 
     protected override async Task OnInitAsync()
@@ -83,7 +84,7 @@ public partial class SectionsAndQuestions : AppComponentBase
         {
             QuestionSet?.ForEach(s => s.Disable = true);
 
-            var btn = QuestionSet?.SingleOrDefault(s => s.QuestionIndex == q);
+            var btn = QuestionSet?.SingleOrDefault(s => s.QuestionIndex == q - 1);
             if (btn is not null)
                 btn.Disable = false;
         }
@@ -120,12 +121,17 @@ public partial class SectionsAndQuestions : AppComponentBase
                     if (_sectionTimer is not null)
                         _sectionTimer?.Stop();
 
+                    _targetSection = q.ExamSectionId.GetValueOrDefault();
                     StartSectionTimer(sectionChanged: true);
                 }
                 else if (q.ExamSectionId != _currentSection)
                 {
                     if (_sectionTimer is not null)
                         _sectionTimer?.Stop();
+                }
+                else if (_sectionKeyActive.ContainsKey(_currentSection))
+                {
+                    _sectionTimer?.Start();
                 }
                 DisablePanel(questionIndex);
             }
@@ -151,7 +157,7 @@ public partial class SectionsAndQuestions : AppComponentBase
     public int GetCurrentSection()
         => _currentSection;
 
-    private static Timer _sectionTimer { get; set; }
+    private Timer _sectionTimer { get; set; }
     public Timer GetSectionTimer => _sectionTimer;
 
     async void SectionTimer_Elapsed(object? sender, ElapsedEventArgs e)
@@ -247,6 +253,7 @@ public partial class SectionsAndQuestions : AppComponentBase
         {
             currentSection.IsCurrent = 0;
             currentSection.Duration = _sectionTimerSet;
+            examDb.Update(currentSection);
 
             if (DisableSections is true)
             {
@@ -261,7 +268,8 @@ public partial class SectionsAndQuestions : AppComponentBase
             }
             else
             {
-                currentSection = SectionWiseQuestionsCount.Keys.Except([currentSection]).First();
+                currentSection = SectionWiseQuestionsCount.Keys.FirstOrDefault(s => s.Id == _targetSection && s != currentSection)
+                    ?? SectionWiseQuestionsCount.Keys.Except([currentSection]).First();
             }
         }
 
@@ -277,8 +285,8 @@ public partial class SectionsAndQuestions : AppComponentBase
 
         _currentSection = currentSection.Id;
 
-        // A new timer is created on every start. Callers stop the old one first because the field
-        // is static and is shared by all instances.
+        // A new timer is created on every start. Callers stop the old one first because it would
+        // otherwise keep running after being replaced.
         _sectionTimer = new Timer(TimeSpan.FromSeconds(1));
         // A null duration counts as zero seconds, so such a section expires on the first tick.
         _sectionTimerSet = (int)currentSection.Duration.GetValueOrDefault();
