@@ -644,7 +644,7 @@ public partial class Component : AppComponentBase
         {
             // Generate a random color
             Random random = new Random(id);
-            color = $"rgba({random.Next(0, 360)}, 70%, 60%, 1)";
+            color = $"hsla({random.Next(0, 360)}, 70%, 60%, 1)";
             productColors[id] = color;
         }
         return color;
