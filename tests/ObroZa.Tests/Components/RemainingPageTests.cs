@@ -59,3 +59,31 @@ public class EarlierDashboardTests : ApiComponentHost
         Assert.Empty(ExceptionHandler.ReceivedCalls());
     }
 }
+
+public class DashboardChartTests : ApiComponentHost
+{
+    [Fact]
+    public async Task The_dashboards_week_chart_keeps_todays_watch_time_beside_a_usage_from_a_week_ago()
+    {
+        Assert.True(await SignInAsync("student", "Passw0rd!"));
+        await Services.GetRequiredService<AuthenticationManager>().GetUserData();
+        await Services.PrepareClientStoresAsync();
+        await using (var db = await Services.GetRequiredService<IDbContextFactory<ClientAppDbContext>>().CreateDbContextAsync())
+        {
+            db.EvtaBexs.Add(new EvtaBexDto { Id = 5, ProductId = 11, UserId = 7, ProductTitle = "Audit Basics", ValidFrom = DateTimeOffset.Now, ValidTo = DateTimeOffset.Now.AddDays(30) });
+            db.RioAnalyticsLogfordaterange21.Add(new() { UserId = 7, ProductId = 11, UsageDate = DateTimeOffset.UtcNow, WatchTime = 600 });
+            db.RioAnalyticsLogfordaterange21.Add(new() { UserId = 7, ProductId = 11, UsageDate = DateTimeOffset.UtcNow.AddDays(-7).AddMinutes(5), WatchTime = 60 });
+            await db.SaveChangesAsync();
+        }
+        Services.GetRequiredService<NavigationManager>().NavigateTo("/home");
+
+        var root = Render<Routes>();
+
+        root.WaitForAssertion(() =>
+        {
+            var chart = root.Find(".bit-chart--bar");
+            Assert.Equal("Audit Basics", chart.QuerySelectorAll("tr")[0].QuerySelectorAll("th")[1].TextContent);
+            Assert.Equal("10", chart.QuerySelectorAll("tr")[7].QuerySelector("td")!.TextContent);
+        }, TimeSpan.FromSeconds(30));
+    }
+}

@@ -325,7 +325,7 @@ public partial class HomePage : AppComponentBase
 
         // Generate a random color if not already assigned
         Random random = new Random(productId); // Use productId as seed to keep color consistent
-        string randomColor = $"rgb({random.Next(0, 360)}, 70%, 50%)"; // Random HSL color
+        string randomColor = $"hsl({random.Next(0, 360)}, 70%, 50%)"; // Random HSL color
 
         // Store the color for future use
         productColors[productId] = randomColor;
@@ -476,6 +476,10 @@ public partial class HomePage : AppComponentBase
                 // Offset from the local date six days ago. A usage on that date gets 0, and one
                 // dated today gets 6.
                 int dayIndex = (usage.Date - DateTime.Now.AddDays(-6).Date).Days;
+                if (dayIndex < 0 || dayIndex >= CountDays)
+                {
+                    continue;
+                }
                 if (!consumptionDictionary.ContainsKey(usage.ProductId!.Value))
                 {
                     // Seven zeros, so days without usage plot as 0 and each slot lines up with the
