@@ -44,7 +44,8 @@ public partial class ForgetPassword : AppComponentBase
         }
         catch (HttpRequestException e) when (e.StatusCode is HttpStatusCode.NotFound)
         {
-            // ignore, don't leak user email existence to protect users privacy
+            // continue as on success, don't leak user email existence to protect users privacy
+            NavigationManager.NavigateTo(Routes.ResetPasswordTokenInformation + ForgetPasswordDto.Email, replace: false);
         }
         finally
         {
