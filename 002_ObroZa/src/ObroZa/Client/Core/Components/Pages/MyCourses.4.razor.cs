@@ -72,8 +72,8 @@ public partial class MyCourses : AppComponentBase
                         // added, so the save never holds both sets at once.
                         dbContext.EvtaBexs.RemoveRange(dbContext.EvtaBexs.Where(x => x.UserId == userId));
                         // ExecuteDeleteAsync runs straight away and clears key-value pairs for
-                        // every product, not just this user's.
-                        await dbContext.KeyValuePairs.ExecuteDeleteAsync();
+                        // this user's stored products only.
+                        await dbContext.KeyValuePairs.Where(x => dbContext.EvtaBexs.Any(e => e.UserId == userId && e.Id == x.Id)).ExecuteDeleteAsync();
                         await dbContext.SaveChangesAsync();
                         await dbContext.AddRangeAsync(newCourses);
                         await dbContext.SaveChangesAsync();
@@ -113,7 +113,7 @@ public partial class MyCourses : AppComponentBase
                         }
                         else if (item == AppStrings.OtherDevice)
                         {
-                            query = query.Where(x => x.DeviceKey != AppConstants.DeviceKey);
+                            query = query.Where(x => !string.IsNullOrEmpty(x.DeviceKey) && x.DeviceKey != AppConstants.DeviceKey);
                         }
                         else if (item == AppStrings.Deregistered)
                         {
@@ -162,13 +162,13 @@ public partial class MyCourses : AppComponentBase
                         query = query.OrderBy(x => x.TenantName);
                     }
 
-                    query = query.OrderBy(x => x.TenantName); ;
                     products = query.ToList();
                 }
-
-                // Ordering by GroupId here replaces the earlier sort, and the list built above is
-                // overwritten.
-                products = query.OrderBy(x => x.GroupId).ToList();
+                else
+                {
+                    // Without a chosen sort order the list is ordered by GroupId.
+                    products = query.OrderBy(x => x.GroupId).ToList();
+                }
             }
             else
             {
