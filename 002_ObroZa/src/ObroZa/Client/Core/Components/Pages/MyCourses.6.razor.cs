@@ -134,11 +134,11 @@ public partial class MyCourses : AppComponentBase
     {
         foreach (var product in _productList)
         {
-            // AddApiPSP21 is not awaited, so ProductData for each product can be filled in after
-            // this loop and after InitAsync go on.
+            // AddApiPSP21 is awaited, so ProductData for each product is filled in before this
+            // loop and InitAsync go on.
             if (product.ProductServiceUseNIO)
             {
-                AddApiPSP21(product);
+                await AddApiPSP21(product);
             }
         }
     }
