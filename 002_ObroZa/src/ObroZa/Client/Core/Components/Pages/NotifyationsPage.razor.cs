@@ -85,7 +85,7 @@ public partial class NotificationsPage : AppComponentBase
                     client.SetBearerToken(token);
 
 
-                    client.BaseAddress = new Uri("https://shop-backend.example/api/notification/postmanpost");
+                    client.BaseAddress = new Uri("https://shop-backend.example/");
 
                     {
                         var response1 = await client.PostAsJsonAsync("api/notification/push_notif_by_id_obroza", data);
