@@ -63,7 +63,7 @@ public partial class HtmlViewerPage : AppComponentBase
                     SignUp = false;
                     // Runs on a timer thread rather than a render event, so the change must be
                     // signalled explicitly to update the view.
-                    StateHasChanged();
+                    await InvokeAsync(StateHasChanged);
 
                     // Stops the timer and closes playback once more than one screen is active; no
                     // further checks follow.
