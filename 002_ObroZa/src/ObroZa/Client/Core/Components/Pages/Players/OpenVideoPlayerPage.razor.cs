@@ -24,6 +24,7 @@ public partial class OpenVideoPlayerPage : AppComponentBase
     private bool _stoppingPlayer;
     private DotNetObjectReference<OpenVideoPlayerPage> dotNetReference;
     private IDisposable navigationLockHandler;
+    private Action unsubscribeProgress;
 
     private string _htmlContent = "";
     private string _htmlContentTemp = string.Empty;
@@ -60,9 +61,10 @@ public partial class OpenVideoPlayerPage : AppComponentBase
         prod = await context.EvtaBexs.SingleAsync(x => x.Id == ProductId && x.UserId == userId);
         cont = await context.RioContents.SingleAsync(x => x.Id == ContentId && x.LocalUserId == userId);
 
-        PubSubService.Subscribe(AppPubSubMessages.IncreaseProgressVisible, async msg =>
+        unsubscribeProgress = PubSubService.Subscribe(AppPubSubMessages.IncreaseProgressVisible, async msg =>
         {
-            await JSRuntime.InvokeVoidAsync("playerInstance.stop", "");
+            if (msg is true)
+                await JSRuntime.InvokeVoidAsync("playerInstance.stop", "");
         });
         PubSubService.Publish(AppPubSubMessages.IncreaseProgressVisible, true);
 
@@ -228,6 +230,7 @@ public partial class OpenVideoPlayerPage : AppComponentBase
         await base.DisposeAsync(disposing);
 
         navigationLockHandler?.Dispose();
+        unsubscribeProgress?.Invoke();
 
         if (!_stoppingPlayer && disposing)
         {
