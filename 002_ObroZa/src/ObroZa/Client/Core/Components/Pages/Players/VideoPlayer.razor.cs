@@ -1,6 +1,8 @@
 using Bit.BlazorUI;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.JSInterop;
+using System.Globalization;
+using System.Text.Json;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
 using Constants = ObroZa.Shared.Dtos.AppConstants;
@@ -22,13 +24,15 @@ public partial class VideoPlayer : AppComponentBase
     private string ResolutionVis ;
     private bool ResolutionOpen = false;
     private string stateLog = string.Empty;
+    private Action? unsubscribeState;
+    private bool publishingState;
 
     [Parameter] public IContentTrackingService TrackingService { get; set; } = default!;
     protected override async Task OnInitAsync()
     {
         _dotnetRef = DotNetObjectReference.Create(this);
-        // Any playing-state message disposes this page, including the one it publishes itself.
-        PubSubService.Subscribe(ChannelMessages.StateHasChanged, DisposeOnMessage);
+        // Any playing-state message from elsewhere disposes this page; the ones it publishes itself are skipped.
+        unsubscribeState = PubSubService.Subscribe(ChannelMessages.StateHasChanged, DisposeOnMessage);
         TrackingService.SendMessage = OnTrackingMessage;
         await base.OnInitAsync();
     }
@@ -63,7 +67,15 @@ public partial class VideoPlayer : AppComponentBase
     }
     private void PublishPlayingState(bool isPlaying)
     {
-        PubSubService.Publish(ChannelMessages.StateHasChanged, isPlaying);
+        publishingState = true;
+        try
+        {
+            PubSubService.Publish(ChannelMessages.StateHasChanged, isPlaying);
+        }
+        finally
+        {
+            publishingState = false;
+        }
     }
 
     //THIS IS HOW WE INVOKEASYNC FROM JS
@@ -99,11 +111,13 @@ obj: {data}
             }
             if(e.Equals(AppConstants.speed))
             {
-                TrackingService.Speed =  Convert.ToDouble(data);
+                TrackingService.Speed = data is JsonElement json
+                    ? (json.ValueKind == JsonValueKind.Number ? json.GetDouble() : Convert.ToDouble(json.GetString(), CultureInfo.InvariantCulture))
+                    : Convert.ToDouble(data);
             }
             // Only on ready with more than one active screen is quality capped to the lower list;
-            // blocking on Result keeps this check inside the synchronous condition.
-            if (e.Equals(AppConstants.ready) && _deviceCoordinator.GetActiveScreens().Result > 1)
+            // the screen count is only awaited once the event is ready.
+            if (e.Equals(AppConstants.ready) && (await _deviceCoordinator.GetActiveScreens()) > 1)
             {
                 _ = JSRuntime.InvokeVoidAsync("SetQuality", _dotnetRef, "480p, 360p, 240p, 144p, Auto");
             }
@@ -116,6 +130,7 @@ obj: {data}
     }
     private async Task DisposeOnMessage(object msg)
     {       
+        if (publishingState) return;
         Dispose();
     }
     void OnTrackingMessage(string[] messages)
@@ -135,7 +150,15 @@ obj: {data}
     public override void Dispose()
     {
         StopPlayback(true);
+        base.Dispose();
         GC.SuppressFinalize(this);
+    }
+
+    protected override async ValueTask DisposeAsync(bool disposing)
+    {
+        unsubscribeState?.Invoke();
+        _dotnetRef?.Dispose();
+        await base.DisposeAsync(disposing);
     }
     private async void StopPlayback(bool disposing)
     {
