@@ -50,6 +50,10 @@ public class PlayerPageTests : ComponentHost
             Assert.Equal((3, 30L, 1L), (details.ContentId, details.WatchTimeInSecondsDetails, details.OpensDetails));
             Assert.Equal(30, Assert.Single(db.RioAnalyticsLogforweek21.ToList()).WatchDurationInSeconds);
         }, TimeSpan.FromSeconds(10));
+
+        // A playing event carries the speed, which must not replace the saved position.
+        await page.InvokeAsync(() => page.Instance.PlayerjsEvents("playing", "playerjs-video", Data("1")));
+        Assert.Equal(31, Services.GetRequiredService<IContentTrackingService>().CurrentContent!.SeekTo);
     }
 
     [Fact]

@@ -37,6 +37,7 @@ public partial class VideoPlayerPage : AppComponentBase
     [Inject] IScreenService screenService { get; set; } = default!;
     private bool showOverlay = false;
     private IDisposable? _locationHandler;
+    private Action? unsubscribeEndTimer;
 
     protected override async Task OnInitAsync()
     {
@@ -55,7 +56,7 @@ public partial class VideoPlayerPage : AppComponentBase
         // into the page.
         content = await dbContext.RioContents.SingleAsync(x =>
             x.Id == ContentId && x.LocalUserId == userId);
-        PubSubService.Subscribe(PubSubMessages.END_TIMER_AUTO, async msg => { await OnEndTimer(msg); });
+        unsubscribeEndTimer = PubSubService.Subscribe(PubSubMessages.END_TIMER_AUTO, async msg => { await OnEndTimer(msg); });
         trackingService.CurrentProduct = product;
         trackingService.CurrentContent = content;
         PubSubService.Publish("display-navbar", true);
@@ -157,9 +158,10 @@ public partial class VideoPlayerPage : AppComponentBase
 
                 screenService.CheckScreenMirroring();
             }
-            // Every event writes data back as the saved position. Data that cannot be parsed as a
-            // number throws and ends up in the catch block as an error.
-            content.SeekTo = (int)Convert.ToDouble(data.ToString());
+            // Every event except PLAYING writes data back as the saved position. Data that cannot
+            // be parsed as a number throws and ends up in the catch block as an error.
+            if (!e.Equals(PlayerEventMessages.PLAYING))
+                content.SeekTo = (int)Convert.ToDouble(data.ToString());
             StateHasChanged();
         }
         catch (Exception exception)
@@ -205,6 +207,7 @@ public partial class VideoPlayerPage : AppComponentBase
     /// <inheritdoc />
     protected override async ValueTask DisposeAsync(bool disposing)
     {
+        unsubscribeEndTimer?.Invoke();
         // The reference is only released on a disposing call. After that, JS callbacks through it
         // no longer reach this page.
         if (dotnetReference is not null && disposing)
