@@ -14,6 +14,7 @@ public partial class VodPlayer : AppComponentBase
     private bool _initialized;
     private DotNetObjectReference<VodPlayer>? _dotnetRef;
     private string? _lastSource;
+    private bool _firstRenderDone;
     private string? _dialogContent;
     private string? ProductNameConfig;
     private bool ShowDialog;
@@ -57,17 +58,21 @@ public partial class VodPlayer : AppComponentBase
         {
             _lastSource = Source;
 
-            // Get watermark text for browser watermark plugin
-            var watermarkText = await TrackingService.GetWatermarkText();
+            // Before the first render the player element does not exist yet; OnAfterFirstRenderAsync initializes it.
+            if (_firstRenderDone)
+            {
+                // Get watermark text for browser watermark plugin
+                var watermarkText = await TrackingService.GetWatermarkText();
 
-            await JSRuntime.InvokeVoidAsync(
-                "initializePlayer",
-                _dotnetRef,
-                "vidstack",
-                Source,
-                true,
-                watermarkText
-            );
+                await JSRuntime.InvokeVoidAsync(
+                    "initializePlayer",
+                    _dotnetRef,
+                    "vidstack",
+                    Source,
+                    true,
+                    watermarkText
+                );
+            }
 
             await base.OnParamsSetAsync();
         }
@@ -126,7 +131,7 @@ public partial class VodPlayer : AppComponentBase
 
             // Only a "play" event on a product without second-screen permission is checked. With
             // more than one active screen, the player is destroyed and the warning dialog opens.
-            if (TrackingService.CurrentProduct.SerialKeyAllowSecondScreen != true && e.Equals("play") && BitDeviceCoordinator.GetActiveScreens().Result > 1)
+            if (TrackingService.CurrentProduct.SerialKeyAllowSecondScreen != true && e.Equals("play") && (await BitDeviceCoordinator.GetActiveScreens()) > 1)
             {
 
                 await JSRuntime.InvokeVoidAsync("pauseVideo", "");
@@ -177,6 +182,8 @@ public partial class VodPlayer : AppComponentBase
 
     protected override async Task OnAfterFirstRenderAsync()
     {
+        _firstRenderDone = true;
+
         // Get watermark text for browser watermark plugin
         var watermarkText = await TrackingService.GetWatermarkText();
 
