@@ -32,10 +32,10 @@ namespace ObroZa.Client.Core.Components.Pages.Players
             // order.
             MeetingSource = $"""
                 Zoom.WebCLient
-                {ZoomMeetingRequest.MeetingNumber}
-                {ZoomMeetingRequest.MeetingPassword}
-                {ZoomMeetingRequest.MeetingName}
-                {ZoomMeetingRequest.MeetingEmail}
+                {ZoomMeetingRequest?.MeetingNumber}
+                {ZoomMeetingRequest?.MeetingPassword}
+                {ZoomMeetingRequest?.MeetingName}
+                {ZoomMeetingRequest?.MeetingEmail}
                 """;
             await base.OnInitAsync();
         }
