@@ -92,12 +92,13 @@ public partial class SerialKeyActivationPage : AppComponentBase
                     var visitorId = await storageService.GetItem("visitorId");
 
                     var customerInfo = await nopAuthService.GetCustomerInfo(visitorId);
-                    // This exit sets a message but not IsModalVisible, so nothing is shown; _busy
+                    // This exit shows a message asking the user to register; _busy
                     // is still cleared by the finally.
                     if (customerInfo == null)
                     {
                         messageSuccesColor = BitColor.Error;
-                        Message = "RegisterAndSignIn";
+                        Message = Localizer["RegisterAndSignIn"];
+                        IsModalVisible = true;
                         return;
                     }
                     // visitorId must be a valid GUID string here; a malformed or missing value
