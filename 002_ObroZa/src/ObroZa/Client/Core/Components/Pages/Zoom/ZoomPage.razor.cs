@@ -64,7 +64,7 @@ public partial class ZoomPage : AppComponentBase
 
     /// <summary>
     /// Runs on a thread-pool thread and is async void, so every exception must be caught here or it
-    /// would crash the process; the fields it sets are not followed by a re-render.
+    /// would crash the process; a re-render is requested on the renderer after the fields are set.
     /// </summary>
     private async void AppUpdateTimerCallback(object? state)
     {
@@ -81,6 +81,7 @@ public partial class ZoomPage : AppComponentBase
                     _errorTitle = AppStrings.MultiScreenDevice;
                     _errorMessage = AppStrings.MultiScreenErrorDescription;
                     _hasError = true;
+                    await InvokeAsync(StateHasChanged);
                     // Stops the timer and turns off the wake lock once more than one screen is
                     // seen, so the check does not repeat.
                     Dispose();
@@ -92,6 +93,7 @@ public partial class ZoomPage : AppComponentBase
             _errorTitle = AppStrings.FunctionalError;
             _errorMessage = exp.Message;
             _hasError = true;
+            _ = InvokeAsync(StateHasChanged);
         }
     }
 
