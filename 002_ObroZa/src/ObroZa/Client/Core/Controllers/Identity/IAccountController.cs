@@ -10,7 +10,7 @@ namespace ObroZa.Client.Core.Controllers.Identity
     /// Account calls on the client; every method returns the server's DTO rather than a status
     /// code.
     /// </summary>
-    public interface IAccountController : IAppController
+    public partial interface IAccountController : IAppController
     {
         /// <summary>
         /// Returns the same DTO type it takes, filled in with the server's answer about the key.
