@@ -46,6 +46,25 @@ public class LocalStoreTests
         Assert.Equal((false, AppStrings.TitleCopyRightScanConsumeTimeOver), await ValidateAsync(host));
     }
 
+    [Fact]
+    public async Task Moving_the_logs_to_the_week_table_twice_copies_each_log_once_and_keeps_it_for_the_sync()
+    {
+        await using var host = await CoreHost.StartAsync(_ => { });
+        await host.Services.PrepareClientStoresAsync();
+        await using (var db = await host.Get<IDbContextFactory<ClientAppDbContext>>().CreateDbContextAsync())
+        {
+            db.RioAnalyticsLog21.Add(new AnalyticsLog21 { ActivationId = 1, ProductId = 2, ContentId = 3, UserId = 7, StartedAt = DateTimeOffset.UtcNow, WatchDurationInSeconds = 30, DeviceName = "test", DeviceIdeom = "Laptop", DeviceType = "Windows", PublicIpAddress = "" });
+            await db.SaveChangesAsync();
+        }
+
+        await host.Get<IDataService>().MoveAnalyticsLogstoWeekTable();
+        await host.Get<IDataService>().MoveAnalyticsLogstoWeekTable();
+
+        await using var client = await host.Get<IDbContextFactory<ClientAppDbContext>>().CreateDbContextAsync();
+        Assert.Equal(30, (await client.RioAnalyticsLogforweek21.SingleAsync()).WatchDurationInSeconds);
+        Assert.Single(await client.RioAnalyticsLog21.ToListAsync());
+    }
+
     private static async Task<(bool, string?)> ValidateAsync(CoreHost host)
     {
         using var scope = host.Services.CreateScope();

@@ -219,9 +219,11 @@ public partial class DataService : IDataService
     {
         using var context = await AppDbContextFactory.CreateDbContextAsync();
 
-        // Every log row is loaded and copied regardless of age, and the source table is left
-        // unchanged.
-        var LogsOlderThanAMonth = await context.RioAnalyticsLog21.ToListAsync();
+        // Every log row not yet copied (same activation, content and start) is loaded and copied
+        // regardless of age; the source table is left for the sync, which deletes what it sent.
+        var LogsOlderThanAMonth = await context.RioAnalyticsLog21
+            .Where(log => !context.RioAnalyticsLogforweek21.Any(week => week.ActivationId == log.ActivationId && week.ContentId == log.ContentId && week.StartedAt == log.StartedAt))
+            .ToListAsync();
 
         var ArchivedLogsOlderThanAMonth = LogsOlderThanAMonth
             .Select(log => new AnalyticsLogforweek21
