@@ -120,7 +120,7 @@ namespace ObroZa.Client.Core.Services
                 return false;
 
             // بررسی فرمت‌های مختلف UTC
-            return dateString.Contains("Z") &&
+            return dateString.Contains("Z") ||
                    (dateString.Contains("+00:00") ||
                     dateString.Contains("GMT"));
         }
@@ -141,9 +141,10 @@ namespace ObroZa.Client.Core.Services
             // برای فرمت‌های قدیمی، تست-مبدأ تبدیل کن
             if (long.TryParse(dateString, out var ticks))
             {
-                // A numeric text gets the same binary-value reading as the stored values during
-                // migration.
-                var dtLocal = new DateTimeOffset(DateTime.FromBinary(ticks), TimeSpan.Zero);
+                // A numeric text is read as a binary value; a Local-kind value is moved to UTC
+                // first.
+                var binDate = DateTime.FromBinary(ticks);
+                var dtLocal = new DateTimeOffset(binDate.Kind == DateTimeKind.Local ? binDate.ToUniversalTime() : binDate, TimeSpan.Zero);
                 return dtLocal.ToUniversalTime();
             }
 
