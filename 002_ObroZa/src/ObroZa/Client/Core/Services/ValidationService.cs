@@ -121,10 +121,10 @@ public partial class ValidationService : IValidationService
     {
         using var context = await appDbContextFactory.CreateDbContextAsync();
 
-        // The content cache fills only when it is empty and the subscribed product has a file
-        // path. This relies on SubscribedProduct having been set by the product step, which
-        // returns early when no product is found.
-        if (!context.RioContents.Any() && !string.IsNullOrEmpty(SubscribedProduct!.ProductS3FilePath))
+        // The content cache fills only when it holds no rows for this product and user and the
+        // subscribed product has a file path. This relies on SubscribedProduct having been set by
+        // the product step, which returns early when no product is found.
+        if (!context.RioContents.Any(q => q.ProductId == productId && q.LocalUserId == userId) && !string.IsNullOrEmpty(SubscribedProduct!.ProductS3FilePath))
         {
             var contentList = await productService.GetContentsAsync(SubscribedProduct!.ProductS3FilePath);
 
