@@ -147,7 +147,10 @@ namespace ObroZa.Client.Core.Utils
 
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                downloadItem.DownloadStatus = DownloadStatus.Failed.ToString();
+            }
 
             return DownloadingService;
 
