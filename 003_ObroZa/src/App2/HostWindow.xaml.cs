@@ -65,8 +65,11 @@ public partial class HostWindow : Window
             settings.IsZoomControlEnabled = false;
             settings.AreBrowserAcceleratorKeysEnabled = false;
         }
+        var reloaded = false;
         BlazorView.WebView.NavigationCompleted += async (_, _) =>
         {
+            if (reloaded) return;
+            reloaded = true;
             await BlazorView.WebView.ExecuteScriptAsync("window.location.reload();");
         };
     }
