@@ -292,7 +292,7 @@ public partial class PlayAudioWindow : Window
                                                         ), true);
 
                     // UriKind.Absolute requires a rooted file path, so a relative filePath throws
-                    // here and is swallowed by the catch below.
+                    // here and is reported by the catch below.
                     mediaPlayer.Source = new Uri(TargetVirtualFilePath, UriKind.Absolute);
                     mediaPlayer.Play();
 
@@ -318,7 +318,10 @@ public partial class PlayAudioWindow : Window
                 }
             }
         }
-        catch (Exception) { }
+        catch (Exception ex)
+        {
+            System.Windows.MessageBox.Show(ex.Message);
+        }
     }
 
     protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
