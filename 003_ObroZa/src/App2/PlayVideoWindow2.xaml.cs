@@ -275,8 +275,9 @@ namespace App2
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -358,7 +359,7 @@ namespace App2
         {
             if (mediaPlayer.NaturalDuration.HasTimeSpan)
             {
-                positionText.Text = TimeSpan.FromSeconds(mediaPlayer.NaturalDuration.TimeSpan.Divide(seekSlider.Value).TotalSeconds).ToString("hh\\:mm\\:ss") + "/" + mediaPlayer.NaturalDuration.TimeSpan.ToString("hh\\:mm\\:ss");
+                positionText.Text = SliderPosition(mediaPlayer.NaturalDuration.TimeSpan).ToString("hh\\:mm\\:ss") + "/" + mediaPlayer.NaturalDuration.TimeSpan.ToString("hh\\:mm\\:ss");
             }
         }
 
@@ -493,9 +494,18 @@ namespace App2
         {
             // NaturalDuration.TimeSpan throws if the duration is not yet known, as when the media
             // has not opened.
-            _duration = mediaPlayer.NaturalDuration.TimeSpan;
-            mediaPlayer.Position = TimeSpan.FromSeconds(_duration.Divide(seekSlider.Value).TotalSeconds);
+            if (mediaPlayer.NaturalDuration.HasTimeSpan)
+            {
+                _duration = mediaPlayer.NaturalDuration.TimeSpan;
+                mediaPlayer.Position = SliderPosition(_duration);
+            }
             _isDragging = false;
+        }
+
+        private TimeSpan SliderPosition(TimeSpan duration)
+        {
+            double range = seekSlider.Maximum - seekSlider.Minimum;
+            return range > 0 ? duration.Multiply((seekSlider.Value - seekSlider.Minimum) / range) : TimeSpan.Zero;
         }
 
         private void OnActivated(object sender, EventArgs e)
