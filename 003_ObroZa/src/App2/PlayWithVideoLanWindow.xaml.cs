@@ -282,8 +282,9 @@ namespace App2
                     _wasInitialized = true;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("Error: Failed to load the video because:", ex.Message);
             }
         }
 
@@ -329,6 +330,7 @@ namespace App2
         {
             // Watch time is charged one second per tick only while _isMediaPlaying is set, so
             // pausing stops the charge even though the timer keeps running.
+            _currentPosition = (long)videoPlayer.Position.TotalSeconds;
             if (_isMediaPlaying)
                 await ViewModel.ResetWatchDuration(TimeSpan.FromSeconds(1));
         }
@@ -512,6 +514,7 @@ namespace App2
 
             if (ProgressTimer != null)
                 ProgressTimer.Stop();
+            _timer.Stop();
                 
             ViewModel.Disappearing();
         }
