@@ -59,7 +59,18 @@ public partial class PdfPageWindow : Window
         // LoadAsync's continuation runs LoadPageContent off the UI thread, so every UI access in
         // that method goes through Dispatcher. The viewer stays collapsed until the expiry and
         // opens checks have passed.
-        sfPdfViewer.LoadAsync(loadedDocument).ContinueWith(x => LoadPageContent(showPageRequest));
+        sfPdfViewer.LoadAsync(loadedDocument).ContinueWith(async x =>
+        {
+            try
+            {
+                await x;
+                await LoadPageContent(showPageRequest);
+            }
+            catch (Exception ex)
+            {
+                await Dispatcher.InvokeAsync(() => System.Windows.MessageBox.Show(ex.Message));
+            }
+        });
         // The screen check runs every 5000 ms on a thread-pool thread, so it reaches the UI only
         // through Dispatcher.
         _displayTimer = new System.Timers.Timer(5000);
@@ -92,6 +103,8 @@ public partial class PdfPageWindow : Window
     /// <param name="e"></param>
     protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
     {
+        _displayTimer.Stop();
+        _displayTimer.Dispose();
         // The stream is closed before the container it was opened from.
         if (stream != null)
         {
