@@ -21,6 +21,7 @@ namespace App2
         private int stored = 0;
         private ZoomMeetingPageModel _viewModel;
         private bool isAlertOpen = false;
+        private int _checkRunning = 0;
         // Windows API functions for screenshot protection
         [DllImport("user32.dll")]
         static extern bool SetWindowDisplayAffinity(IntPtr hWnd, DisplayAffinity dwAffinity);
@@ -82,6 +83,7 @@ namespace App2
         public ZoomMeetingWindow(ZoomMeetingPageModel viewModel)
         {
             _viewModel = viewModel;
+            InitializeComponent();
         }
 
         private async Task Initialized()
@@ -155,8 +157,8 @@ namespace App2
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            _timer.Stop();
-            _timer.Enabled = false;
+            _timer?.Stop();
+            if (_timer != null) _timer.Enabled = false;
             base.OnClosing(e);
         }
 
@@ -164,7 +166,18 @@ namespace App2
         {
             // The timer raises Elapsed on a thread-pool thread, so the checks it starts use
             // Dispatcher.Invoke for any message box or Close call.
-            await OnClosing();
+            if (System.Threading.Interlocked.Exchange(ref _checkRunning, 1) == 1)
+            {
+                return;
+            }
+            try
+            {
+                await OnClosing();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref _checkRunning, 0);
+            }
         }
     }
 }
