@@ -80,7 +80,7 @@ public partial class ShowPdfPageModel : ObservableObject
 
     public ShowPdfPageModel()
     {
-        bitDeviceCoordinator.SetSecure("");
+        bitDeviceCoordinator?.SetSecure("");
     }
 
     /// <summary>
