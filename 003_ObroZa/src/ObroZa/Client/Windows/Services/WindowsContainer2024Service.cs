@@ -247,6 +247,7 @@ namespace ObroZa.Client.Windows.Services
             {
                 _m_vault.CloseVault();
                 _m_vault.Dispose();
+                _m_vault = null;
             }
             return m_stream;
         }
