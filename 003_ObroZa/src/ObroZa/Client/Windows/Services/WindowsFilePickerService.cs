@@ -109,9 +109,9 @@ public partial class WindowsFilePickerService : IFilePickerService
                 await Task.Delay(1);
             if (Recursive)
             {
-                // AllDirectories walks every subfolder; an unreadable subfolder makes GetFiles
-                // throw, and the catch below rethrows it to the caller.
-                filenames = Directory.GetFiles(dialog.SelectedPath, "*.*", SearchOption.AllDirectories);
+                // Every subfolder is walked; an unreadable subfolder is skipped so the rest of
+                // the scan still returns its files.
+                filenames = Directory.GetFiles(dialog.SelectedPath, "*.*", new EnumerationOptions { RecurseSubdirectories = true, IgnoreInaccessible = true, AttributesToSkip = 0, MatchType = MatchType.Win32 });
                 // MaxFiles is applied after filtering, so it caps allowed media files, not files
                 // scanned; with MaxFiles 10 and 40 matches, only the first 10 in enumeration order
                 // are returned.
