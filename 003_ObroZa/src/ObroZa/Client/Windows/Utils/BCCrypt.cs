@@ -5,6 +5,7 @@ using Org.BouncyCastle.Security;
 using System.Security.Cryptography;
 using System.Text;
 using Org.BouncyCastle.Crypto.Paddings;
+using Org.BouncyCastle.Utilities.Encoders;
 
 namespace ObroZa.Client.Windows.Utils
 {
@@ -36,7 +37,7 @@ namespace ObroZa.Client.Windows.Utils
 			var secureRandom = new SecureRandom();
 			var pass = new byte[16];
 			secureRandom.NextBytes(pass);
-			return Encoding.UTF8.GetString(pass, 0, pass.Length);
+			return Hex.ToHexString(pass);
 		}
 	}
 }
