@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using System.Text;
 using callback.CBFSVault;
 using ObroZa.Client.Windows.Services;
@@ -58,6 +59,25 @@ public class WindowsContentTests
         Assert.Equal(video[(2 * CBCCache.ChunkSize)..], cache.GetDecryptedChunk(2));
         Assert.Null(cache.GetDecryptedChunk(3));
         cache.Dispose();
+    }
+
+    [Fact]
+    public void The_video_stream_reads_the_bytes_and_writes_their_count_into_four_bytes()
+    {
+        var path = Path.Combine(Directory.CreateTempSubdirectory("obroza-vault").FullName, "lesson.riox");
+        var video = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
+        CreateVault(path, password: "p@ss-2024", video);
+        var stream = new CBCVirtualFileStream(path, new WindowsContainer2024Service());
+        var buffer = new byte[100];
+        var count = Marshal.AllocHGlobal(8);
+        Marshal.WriteInt64(count, -1L);
+
+        stream.Read(buffer, 100, count);
+
+        Assert.Equal(video[..100], buffer);
+        Assert.Equal((100, -1), (Marshal.ReadInt32(count), Marshal.ReadInt32(count, 4)));
+        Marshal.FreeHGlobal(count);
+        stream.Dispose();
     }
 
     private static string? Decrypt(string cipher, string key)

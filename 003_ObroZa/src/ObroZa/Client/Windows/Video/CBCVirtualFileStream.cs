@@ -94,7 +94,7 @@ namespace ObroZa.Client.Windows.Video
 		    }
 		    if (IntPtr.Zero != pcbRead)
 		    {
-                System.Runtime.InteropServices.Marshal.WriteIntPtr(pcbRead, new IntPtr(num));
+                System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, (int)num);
             }
 	    }
 
