@@ -57,7 +57,8 @@ namespace ObroZa.Client.Windows.Video
 
 		/// <summary>
 		/// The bytes of chunk index. The next chunk is read ahead on its own thread, so a stream
-		/// reading the file in order finds it ready. Null when the chunk could not be read.
+		/// reading the file in order finds it ready. Null past the last chunk; a chunk that cannot be
+		/// read throws IOException.
 		/// </summary>
 		public byte[] GetDecryptedChunk(long index)
 		{

@@ -66,8 +66,8 @@ namespace ObroZa.Client.Windows.Video
 					    long num5 = seekPosition / chunkSize;
 					    if (currentChunk != num5)
 					    {
-						    currentChunk = num5;
 						    chunkOfData = cbcCache.GetDecryptedChunk(num5);
+						    currentChunk = num5;
 					    }
 					    int num6 = (int)(seekPosition - currentChunk * chunkSize);
 					    int num7;

@@ -11,11 +11,16 @@ namespace ObroZa.Client.Windows.Video
 		private Thread thread;
 		private long chunkIndex;
 		private byte[] decryptedData;
+		private Exception readError;
 		public byte[] DecryptedData
 		{
 			get
 			{
 				thread.Join();
+				if (readError != null)
+				{
+					throw new IOException("Failed to read video chunk.", readError);
+				}
 				return decryptedData;
 			}
 		}
@@ -38,8 +43,9 @@ namespace ObroZa.Client.Windows.Video
                     decryptedData = Decrypt(array, array.Length);
                 }
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				readError = ex;
 			}
 		}
 		public static byte[] Decrypt(byte[] input, int size)
