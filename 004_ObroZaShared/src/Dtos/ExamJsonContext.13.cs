@@ -282,8 +282,8 @@ namespace ObroZa.Shared.Dtos
 
         /// <summary>
         /// This is the fast-path writer that the metadata points to. It emits the fixed property
-        /// order id, questionId, questionOption, isCorrect, color, independent of the metadata
-        /// array order.
+        /// order id, questionId, questionOption, isCorrect, color, borderColor, independent of the
+        /// metadata array order.
         /// </summary>
         private void QuestionOptionsDtoSerializeHandler(Utf8JsonWriter writer, global::ObroZa.Shared.Dtos.DrateTo.QuestionOptionsDto? value)
         {
@@ -311,6 +311,8 @@ namespace ObroZa.Shared.Dtos
             // Utf8JsonWriter.WriteString with a null string writes a JSON null value rather than
             // an empty string.
             writer.WriteString(PropName_color, value.Color);
+
+            writer.WriteString("borderColor", value.BorderColor);
 
             writer.WriteEndObject();
         }
