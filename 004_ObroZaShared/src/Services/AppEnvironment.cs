@@ -9,8 +9,8 @@ public static class AppEnvironment
     public static string Current { get; private set; } = Development;
 
     public static bool IsDev() => Is("Development");
-    public static bool IsProd() => Is("prod");
-    public static bool IsStaging() => Is("test");
+    public static bool IsProd() => Is(Production);
+    public static bool IsStaging() => Is(Staging);
     /// <summary>
     /// Exact, case-sensitive match against the value last passed to Set. Until Set is called, it is
     /// Development.
