@@ -31,8 +31,10 @@ public class DateTimeProvider : IDateTimeProvider
     }
     public DateTimeOffset ToUtcDateTimeOffset(DateTime dateTime)
     {
-        // The ticks are read as UTC. A Local-kind value throws unless the local offset is zero.
-        return new DateTimeOffset(dateTime, TimeSpan.Zero).ToUniversalTime();
+        // The ticks are read as UTC. A Local-kind value is converted from local time.
+        return dateTime.Kind == DateTimeKind.Local
+            ? new DateTimeOffset(dateTime).ToUniversalTime()
+            : new DateTimeOffset(dateTime, TimeSpan.Zero).ToUniversalTime();
     }
 
     public DateTimeOffset GetDefaultDate()
