@@ -45,7 +45,7 @@ namespace Microsoft.Extensions.DependencyInjection
             {
                 // The deviceId is inserted into the path exactly as passed, so it becomes part of
                 // the route.
-                var __url = $"/api/internal/app/PushNotification/{deviceId}";
+                var __url = $"/api/internal/app/PushNotification/{Uri.EscapeDataString(deviceId)}";
                 var __activeAccessToken = BuildQueryString();
                 if (__activeAccessToken is not null) __url += $"?access_token={__activeAccessToken}";
                 using var __httpRequestMessage = new HttpRequestMessage(HttpMethod.Post, __url);
