@@ -64,9 +64,7 @@ public partial class ShowHtmlPageModel : ObservableObject
 
     public ShowHtmlPageModel()
     {
-        // Runs during construction, so the injected coordinator must already be assigned before
-        // the constructor body executes.
-        bitDeviceCoordinator.SetSecure("");
+        bitDeviceCoordinator?.SetSecure("");
     }
 
     public async Task PageRequestChanged(ShowPageRequest value)
