@@ -2,7 +2,7 @@ namespace Microsoft.Extensions.DependencyInjection;
 
 /// <summary>
 /// The request-option key that the ContentTagsClient copy
-/// (IHttpClientServiceCollectionExtensions.3.cs) names as
+/// (IHttpClientServiceCollectionExtensions.ContentTagsAndCouponCodesClients.cs) names as
 /// IHttpClientBuilderExtensions.ODataClientBuilderExtensions.ControllerTypeHttpRequestOption,
 /// beside its other "Bit.Client.Web.ODataClientBuilderExtensions.*" keys. It only labels the
 /// request for handlers in the HttpClient pipeline; nothing is sent.

@@ -10,8 +10,8 @@ namespace ObroZa.Client.Core.Components.Pages;
 
 /// <summary>
 /// The state of MyCourses, which the other parts use but none declares. The parts name one thing
-/// in several ways: the render (MyCourses.razor.cs) by short names, .2 and .6 by names of other
-/// versions. Each such name is a property over the one field that holds the value.
+/// in several ways: the render (MyCourses.razor.cs) by short names, .Filters and .ProductData by
+/// names of other versions. Each such name is a property over the one field that holds the value.
 /// </summary>
 public partial class MyCourses
 {
@@ -85,13 +85,13 @@ public partial class MyCourses
     private string? tkz => errorDetails;
     private bool tkj { get => showErrorDialog; set => showErrorDialog = value; }
 
-    // The names .2 uses for the filters.
+    // The names .Filters uses for the filters.
     private List<string> doneTags => selectedPublishers;
     private List<string> unDoneTags => selectedDeviceStates;
     private List<string> tabs => selectedFeatures;
     private string? tab { get => selectedSortOrder; set => selectedSortOrder = value; }
 
-    // The names .6 uses for the chips and the filters.
+    // The names .ProductData uses for the chips and the filters.
     private List<EvtaBexDto> _productList => products;
     private List<string> _UserClickTrackingReadList => tags;
     private List<string> _UserClickTrackingBookMarkList => selectedPublishers;
