@@ -278,16 +278,13 @@ public partial class PdfPageWindow : Window
     {
         try
         {
-            // True maps to code 0, which calls DwmEnableComposition(1), the DwmEcEnableComposition
-            // value. False maps to 0, the disable value.
-            int enableCode = enable ? 0 : 1;
-            if (enableCode == 0)
+            if (enable)
             {
-                DwmEnableComposition(1);
+                DwmEnableComposition(DwmEcEnableComposition);
             }
             else
             {
-                DwmEnableComposition(0);
+                DwmEnableComposition(DwmEcDisableComposition);
             }
 
             return true;

@@ -42,7 +42,7 @@ namespace App2
             try
             {
                 // DwmEnableComposition returns an HRESULT, and zero means success.
-                return enable ? DwmEnableComposition(1) == 0 : DwmEnableComposition(0) == 0;
+                return enable ? DwmEnableComposition(DWM_EC_ENABLECOMPOSITION) == 0 : DwmEnableComposition(DWM_EC_DISABLECOMPOSITION) == 0;
             }
             catch
             {

@@ -52,11 +52,10 @@ public partial class ZoomWindow : Window
     {
         try
         {
-            var e = enable ? 1 : 0;
-            if (e == 1)
-                DwmEnableComposition(1); //DWM_EC_ENABLECOMPOSITION
+            if (enable)
+                DwmEnableComposition(DWM_EC_ENABLECOMPOSITION);
             else
-                DwmEnableComposition(0); //DWM_EC_DISABLECOMPOSITION
+                DwmEnableComposition(DWM_EC_DISABLECOMPOSITION);
             return true;
         }
         catch
