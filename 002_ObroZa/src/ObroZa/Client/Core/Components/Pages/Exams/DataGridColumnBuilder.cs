@@ -18,7 +18,7 @@ internal static class DataGridColumnBuilder
         int seqTitle, string title, int seqAlign, BitDataGridAlign align, int seqFilter, RenderFragment filter)
     {
         OpenPropertyColumn<TGridItem, TProp>(builder, seq, key);
-        builder.AddComponentParameter(seqSortable, "Sortable", (bool?)sortable);
+        builder.AddComponentParameter(seqSortable, "Sortable", sortable);
         builder.AddComponentParameter(seqProperty, "Property", property);
         builder.AddComponentParameter(seqTitle, "Title", title);
         builder.AddComponentParameter(seqAlign, "Align", align);
@@ -86,7 +86,7 @@ internal static class DataGridColumnBuilder
         int seqTitle, string title, int seqAlign, BitDataGridAlign align)
     {
         OpenPropertyColumn<TGridItem, TProp>(builder, seq, key);
-        builder.AddComponentParameter(seqSortable, "Sortable", (bool?)sortable);
+        builder.AddComponentParameter(seqSortable, "Sortable", sortable);
         builder.AddComponentParameter(seqProperty, "Property", property);
         builder.AddComponentParameter(seqTitle, "Title", title);
         builder.AddComponentParameter(seqAlign, "Align", align);
@@ -98,7 +98,7 @@ internal static class DataGridColumnBuilder
         int seqProperty, Expression<Func<TGridItem, TProp>> property, int seqAlign, BitDataGridAlign align)
     {
         OpenPropertyColumn<TGridItem, TProp>(builder, seq, key);
-        builder.AddComponentParameter(seqSortable, "Sortable", (bool?)sortable);
+        builder.AddComponentParameter(seqSortable, "Sortable", sortable);
         builder.AddComponentParameter(seqTitle, "Title", title);
         builder.AddComponentParameter(seqProperty, "Property", property);
         builder.AddComponentParameter(seqAlign, "Align", align);

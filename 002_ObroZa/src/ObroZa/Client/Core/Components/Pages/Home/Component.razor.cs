@@ -236,8 +236,8 @@ public partial class Component : AppComponentBase
 
         MobilePhoneNumber = response.Entity.MobilePhoneNumber;
 
-        var userId2 = await storageService.GetItem("userName");
-        var customer = await nopAuthService.GetCustomerInfo(userId2);
+        var username = await storageService.GetItem("userName");
+        var customer = await nopAuthService.GetCustomerInfo(username);
         Username = customer.Username;
 
         Email = customer.Email;

@@ -172,13 +172,12 @@ public partial class HomePage : AppComponentBase
     private async Task LastTheoryExamReport()
     {
         var dbContext = await ExamDbContextFactory.CreateDbContextAsync();
-        var examAttempt = dbContext.ExamAttempts.Where(x => x.UserId == Convert.ToInt32(currentUserId) && x.EStatus == (int)Exams.ExamStatus.Submitted).OrderByDescending(x => x.EndedAt).FirstOrDefault();
+        var examAttempt = dbContext.ExamAttempts.Where(x => x.UserId == currentUserId && x.EStatus == (int)Exams.ExamStatus.Submitted).OrderByDescending(x => x.EndedAt).FirstOrDefault();
         if (examAttempt != null) // check whether any exam was attempted
         {
             var examAttemptId = examAttempt.Id;
             // Null when no MCQExam row matches the attempt's ExamId.
-            var examID = dbContext.MCQExam.Where(m => m.Id == examAttempt.ExamId).Select(m => m.ExamName).FirstOrDefault();
-            lastExamName = examID;
+            lastExamName = dbContext.MCQExam.Where(m => m.Id == examAttempt.ExamId).Select(m => m.ExamName).FirstOrDefault();
             var questions = dbContext.ExamAttemptQuestions.Where(q => q.ExamAttemptId == examAttemptId).ToList();
             int totalQuestions = questions.Count;
             // A question counts as attempted once MarksObtained has any value, zero included.

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Text.Json;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Shared.Dtos;
-using Constants = ObroZa.Shared.Dtos.AppConstants;
 
 namespace ObroZa.Client.Core.Components.Pages.Players;
 
@@ -48,9 +47,9 @@ public partial class VideoPlayer : AppComponentBase
 
         // Only reinitialise when the stored path changed; otherwise every parameter update would
         // restart the player.
-        if (currentFolderPath != Constants.LocalFilePath)
+        if (currentFolderPath != AppConstants.LocalFilePath)
         {
-            currentFolderPath = Constants.LocalFilePath;
+            currentFolderPath = AppConstants.LocalFilePath;
             // A previous url means a player already exists and must be reset before a new one is
             // started.
             if (videoUrl != null)
@@ -58,7 +57,7 @@ public partial class VideoPlayer : AppComponentBase
                 await JSRuntime.InvokeVoidAsync("ResetPlayer", "");
             }
             _containerService.Close(false);
-            videoUrl = await _fpService.GetVideoUrl(Constants.LocalFilePath, _containerService);
+            videoUrl = await _fpService.GetVideoUrl(AppConstants.LocalFilePath, _containerService);
             await JSRuntime.InvokeVoidAsync("InitPlayer", _dotnetRef, nameof(PlayerjsEvents), videoUrl);
             await base.OnParamsSetAsync();
         }
