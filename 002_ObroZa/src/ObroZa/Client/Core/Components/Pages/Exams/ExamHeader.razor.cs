@@ -26,7 +26,7 @@ public partial class ExamHeader : AppComponentBase
     [Parameter]
     public EventCallback OnSubmitButtonClick { get; set; }
 
-    private string _elapsedTime = string.Empty;
+    private string _remainingTimeText = string.Empty;
 
     int remainingTime = 60;
     protected override Task OnInitAsync()
@@ -38,7 +38,7 @@ public partial class ExamHeader : AppComponentBase
 
         StartTimer();
 
-        _elapsedTime = string.Format("{0:hh\\:mm\\:ss\\:fff}", timeSpan);
+        _remainingTimeText = string.Format("{0:hh\\:mm\\:ss\\:fff}", timeSpan);
 
         return base.OnInitAsync();
     }
@@ -68,9 +68,9 @@ public partial class ExamHeader : AppComponentBase
     }
 
     /// <summary>
-    /// Returns the seconds still remaining, not the seconds elapsed.
+    /// Returns the seconds still remaining.
     /// </summary>
-    public int GetElapsedTime()
+    public int GetRemainingSeconds()
     {
         return remainingTime;
     }
@@ -109,7 +109,7 @@ public partial class ExamHeader : AppComponentBase
         // count is whole seconds.
         timeSpan = TimeSpan.FromSeconds(remainingTime);
 
-        _elapsedTime = String.Format("{0:hh\\:mm\\:ss\\:fff}", timeSpan);
+        _remainingTimeText = String.Format("{0:hh\\:mm\\:ss\\:fff}", timeSpan);
 
         InvokeAsync(() =>
         {

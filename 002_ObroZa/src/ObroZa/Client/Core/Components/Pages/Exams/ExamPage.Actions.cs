@@ -61,8 +61,8 @@ public partial class ExamPage
         // The question on screen also drops its selection, so moving on does not save it again.
         if (examSet.QuestionId == CurrentQuestion.QuestionId)
         {
-            SelectedOptionIndex = 0;
-            flaggedCount = 0;
+            SelectedOptionId = 0;
+            savedOptionId = 0;
         }
     }
 
@@ -98,15 +98,15 @@ public partial class ExamPage
         => ConfirmBox.Show(Localizer[AppStrings.LeavingExamMessage], Localizer[AppStrings.LeavingExamTitle]);
 
     /// <summary>
-    /// countdownTimer's callback, run each second on a thread-pool thread: while the app runs in a
-    /// virtual machine or remote session, the blocking notice dialog (IsPanelOpen) is shown.
+    /// remoteCheckTimer's callback, run each second on a thread-pool thread: while the app runs in a
+    /// virtual machine or remote session, the blocking notice dialog (IsBlockingNoticeOpen) is shown.
     /// </summary>
     private async void CheckIsRemoteControlled(object? state)
     {
         try
         {
             if (await deviceCoordinator.IsRunningOnVirtualEnvironment())
-                await InvokeAsync(MarkChangedAndRender);
+                await InvokeAsync(ShowBlockingNotice);
         }
         catch (Exception exp)
         {

@@ -9,12 +9,12 @@ namespace ObroZa.Client.Core.Components.Pages.Exams;
 public partial class ExamPage : AppComponentBase
 {
     /// <summary>
-    /// Finalizes the attempt only while isFinished is set; it is cleared at the end so a second
+    /// Finalizes the attempt only while isExamRunning is set; it is cleared at the end so a second
     /// call does nothing until the flag is raised again.
     /// </summary>
     private async Task UpdateDbContext()
     {
-        if (!isFinished) return;
+        if (!isExamRunning) return;
         if (header is not null)
         {
             var timer = header.GetTimer;
@@ -29,8 +29,8 @@ public partial class ExamPage : AppComponentBase
         var examEndResult = await dbContext.ExamAttempts.Include(e => e.ExamAttemptQuestions)
             .SingleOrDefaultAsync(e =>
                 e.ExamId == ExamId &&
-                e.UserId == pendingCount &&
-                (e.EStatus ?? 0) == 2);
+                e.UserId == userId &&
+                (e.EStatus ?? 0) == (int)ExamStatus.InProgress);
         Attempts = examEndResult;
         if (Attempts is null) return;
         var entity = new Entity();
@@ -39,11 +39,11 @@ public partial class ExamPage : AppComponentBase
 
         entity.StartedAt = Attempts.StartedAt;
 
-        // Elapsed time subtracted from the exam length, e.g. 3600 - 600 = 3000 seconds; null when
+        // Remaining time subtracted from the exam length, e.g. 3600 - 600 = 3000 seconds; null when
         // there is no header.
-        Attempts.DurationInSeconds = CurrentMcqExam.DurationInSeconds - header?.GetElapsedTime();
+        Attempts.DurationInSeconds = CurrentMcqExam.DurationInSeconds - header?.GetRemainingSeconds();
         entity.DurationInSeconds = Convert.ToInt32(Attempts.DurationInSeconds);
-        entity.DurationRemainedInSeconds = Attempts.DurationRemainedInSeconds = header?.GetElapsedTime();
+        entity.DurationRemainedInSeconds = Attempts.DurationRemainedInSeconds = header?.GetRemainingSeconds();
 
         // A value outside 0..exam length is reset to the full length with nothing remaining, so
         // the upload never carries a negative or oversized duration.
@@ -54,7 +54,7 @@ public partial class ExamPage : AppComponentBase
         }
 
         // A suspended attempt keeps its stored status; otherwise it is sent as 8.
-        entity.EStatus = suspendExam ? Attempts.EStatus : 8;
+        entity.EStatus = suspendExam ? Attempts.EStatus : (int)ExamStatus.Submitted;
 
 
         var answered = Attempts.ExamAttemptQuestions.Where(aq => aq.SelectedOptions.HasValue);
@@ -120,7 +120,7 @@ public partial class ExamPage : AppComponentBase
         // Matches the course item by content, local user and product; if none matches, no play
         // date is written.
         var dbContent = _dbContext.RioContents.FirstOrDefault(x =>
-            x.Id == Attempts.ContentId && x.LocalUserId == pendingCount && x.ProductId == Attempts.ProductId);
+            x.Id == Attempts.ContentId && x.LocalUserId == userId && x.ProductId == Attempts.ProductId);
         if (dbContent is not null)
         {
             dbContent.ExamPlayedDate = Attempts.EndedAt.GetValueOrDefault();
@@ -130,8 +130,8 @@ public partial class ExamPage : AppComponentBase
 
         if (!suspendExam)
         {
-            isFinished = false;
-            Attempts.EStatus = 8;
+            isExamRunning = false;
+            Attempts.EStatus = (int)ExamStatus.Submitted;
             DialogMessage = LiteralLookup.juv(73197);
             if (uploaded)
             {
@@ -154,7 +154,7 @@ public partial class ExamPage : AppComponentBase
 
         dbContext.Update(Attempts);
         dbContext.SaveChanges();
-        isFinished = false;
+        isExamRunning = false;
     }
 
     private Task FinishExamAsync() => UpdateDbContext();

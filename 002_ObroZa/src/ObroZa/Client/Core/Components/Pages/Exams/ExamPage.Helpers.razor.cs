@@ -10,12 +10,12 @@ namespace ObroZa.Client.Core.Components.Pages.Exams;
 
 public partial class ExamPage : AppComponentBase
 {
-    private void MarkChangedAndRender()
+    private void ShowBlockingNotice()
     {
-        IsPanelOpen = true;
+        IsBlockingNoticeOpen = true;
         StateHasChanged();
     }
-    private void RunInitialization()
+    private void OpenSummaryDialog()
     {
         SummaryTitle = "";
         BodyText = "";
@@ -41,12 +41,12 @@ public partial class ExamPage : AppComponentBase
     {
         if (!await CanSubmitAsync())
         {
-            await InvokeAsync(MarkChangedAndRender);
+            await InvokeAsync(ShowBlockingNotice);
         }
     }
     private bool IsCurrentSection(ExamSetDto s)
     {
-        return s.SectionIndex == activeSectionId2;
+        return s.SectionIndex == furthestSectionIndex;
     }
     private void Refresh()
     {
@@ -55,15 +55,15 @@ public partial class ExamPage : AppComponentBase
     protected override async ValueTask DisposeAsync(bool disposing)
     {
         await base.DisposeAsync(disposing);
-        // isBusy is set after the first pass, so the listener, leave-page warning, subscription
+        // isDisposed is set after the first pass, so the listener, leave-page warning, subscription
         // and countdown timer are released only once even if disposal runs again.
-        if (!isBusy && disposing)
+        if (!isDisposed && disposing)
         {
-            countdownTimer?.Dispose();
+            remoteCheckTimer?.Dispose();
             keyListener?.DisposeAsync();
             browserWindow.RemoveBeforeUnload();
             subscription?.Dispose();
-            isBusy = true;
+            isDisposed = true;
         }
     }
     /// <summary>
@@ -77,7 +77,7 @@ public partial class ExamPage : AppComponentBase
         {
             return true;
         }
-        await InvokeAsync(RunInitialization);
+        await InvokeAsync(OpenSummaryDialog);
         await Task.Delay(1000);
         if (await deviceCoordinator.GetActiveScreens() > 1)
         {

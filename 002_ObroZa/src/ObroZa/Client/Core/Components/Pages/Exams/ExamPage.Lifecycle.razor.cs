@@ -24,7 +24,7 @@ public partial class ExamPage : AppComponentBase
     {
         subscription = NavigationManager.RegisterLocationChangingHandler(HandleLocationChangingAsync);
 
-        windowEvents.WindowClosed += OnWindowFocusChanged;
+        windowEvents.WindowClosed += OnWindowClosed;
 
         var authState = await AuthenticationManager.GetAuthenticationStateAsync();
 
@@ -34,7 +34,7 @@ public partial class ExamPage : AppComponentBase
         }
 
         // The stored value must parse as an integer; a missing item converts to 0.
-        pendingCount = Convert.ToInt32(await storage.GetItem(LocalStorageKeys.Password));
+        userId = Convert.ToInt32(await storage.GetItem(LocalStorageKeys.Password));
 
         var examReady = await CanSubmitAsync();
 
@@ -48,7 +48,7 @@ public partial class ExamPage : AppComponentBase
 
         // The timer fires every second, starting one second after creation, on a thread-pool
         // thread rather than the render thread.
-        countdownTimer = new Timer(CheckIsRemoteControlled, null, TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(1));
+        remoteCheckTimer = new Timer(CheckIsRemoteControlled, null, TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(1));
 
         PublishSuspendState(true);
 
@@ -56,7 +56,7 @@ public partial class ExamPage : AppComponentBase
         await AssignAttempt();
 
         // Set only after setup completes, so navigation during loading is never intercepted.
-        isFinished = true;
+        isExamRunning = true;
 
         await browserWindow.AddBeforeUnload();
         await base.OnInitializedAsync();
@@ -64,7 +64,7 @@ public partial class ExamPage : AppComponentBase
 
     private async ValueTask HandleLocationChangingAsync(LocationChangingContext context)
     {
-        if (isFinished is false)
+        if (isExamRunning is false)
         {
             return;
         }
@@ -102,12 +102,12 @@ public partial class ExamPage : AppComponentBase
             if (currentIndex == 0)
             {
                 activeSectionId = CurrentSet?.ExamSectionId;
-                activeSectionId2 = CurrentSet?.SectionIndex;
+                furthestSectionIndex = CurrentSet?.SectionIndex;
 
                 footer.SetPrevButton(false);
             }
 
-            if (currentIndex == CurrentQuestionIndex - 1)
+            if (currentIndex == TotalQuestions - 1)
             {
                 footer.SetNextButton(false);
             }

@@ -27,22 +27,22 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 }
 
                 ExamTitle = CurrentMcqExam.ExamName;
-                CurrentSectionId = Attempts.DurationRemainedInSeconds ?? CurrentMcqExam.DurationInSeconds ?? 0;
+                ExamDurationInSeconds = Attempts.DurationRemainedInSeconds ?? CurrentMcqExam.DurationInSeconds ?? 0;
 
-                CurrentQuestionIndex = CurrentMcqExam.Questions.Count;
+                TotalQuestions = CurrentMcqExam.Questions.Count;
 
                 // Calculate total questions by section
                 foreach (var section in CurrentMcqExam.ExamSection)
                 {
                     int questionCount = CurrentMcqExam.Questions.Count(q => q.ExamSectionId == section.Id);
-                    SectionMarks.Add(section, questionCount);
+                    SectionQuestionCounts.Add(section, questionCount);
 
-                    IsReviewMode = true;
+                    HasSections = true;
                 }
 
                 // Initialize ExamSet
                 var existingExamSet = await context.ExamSets
-                    .FirstOrDefaultAsync(es => es.ExamId == ExamId && es.UserId == pendingCount);
+                    .FirstOrDefaultAsync(es => es.ExamId == ExamId && es.UserId == userId);
 
                 // The ordered question set is built only on the first load for this exam and user.
                 // Later loads reuse the stored rows, so the order stays fixed across sessions.
@@ -78,7 +78,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                             SectionIndex = sectionIndex,
                             QuestionIndex = i,
                             AttemptedStatus = QuestionAttemptStatus.NotAttempted,
-                            UserId = pendingCount
+                            UserId = userId
                         });
                     }
 
@@ -93,18 +93,18 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 // შევამოწმოთ სრული გადასვლის ნებართვა
                 if (CurrentMcqExam.ENavigation.HasValue && CurrentMcqExam.ENavigation == 2)
                 {
-                    IsLoading = true;
+                    IsSectionNavigationRestricted = true;
                 }
 
                 // შევამოწმოთ კითხვიდან კითხვაზე გადასვლის შეზღუდვის მდგომარეობა
                 if (CurrentMcqExam.QuestionNavigation.HasValue && CurrentMcqExam.QuestionNavigation == 2)
                 {
-                    IsTimerRunning = true;
+                    IsQuestionNavigationRestricted = true;
                 }
 
                 // მივიღოთ კითხვებისა და ხელმისაწვდომის კითხვების სიები
                 var examSetData = await context.ExamSets
-                    .Where(es => es.ExamId == ExamId && es.UserId == pendingCount)
+                    .Where(es => es.ExamId == ExamId && es.UserId == userId)
                     .OrderBy(es => es.QuestionIndex)
                     .ToListAsync();
 

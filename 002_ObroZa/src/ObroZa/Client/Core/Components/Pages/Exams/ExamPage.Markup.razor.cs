@@ -13,7 +13,7 @@ public partial class ExamPage : AppComponentBase
 
     private string ExamTitle = string.Empty;
 
-    private Dictionary<ExamSection, int> SectionMarks = new();
+    private Dictionary<ExamSection, int> SectionQuestionCounts = new();
 
     private QuestionsDto CurrentQuestion = new();
 
@@ -55,9 +55,9 @@ public partial class ExamPage : AppComponentBase
         builder.OpenComponent<ExamHeader>(6);
         builder.AddComponentParameter(7, LiteralLookup.juv(91102), EventCallback.Factory.Create(this, TogglePanel));
         builder.AddComponentParameter(8, LiteralLookup.juv(91083), DisplayQuestionNumber);
-        builder.AddComponentParameter(9, LiteralLookup.juv(91135), CurrentQuestionIndex);
+        builder.AddComponentParameter(9, LiteralLookup.juv(91135), TotalQuestions);
         builder.AddComponentParameter(10, LiteralLookup.juv(91118), ExamTitle);
-        builder.AddComponentParameter(11, LiteralLookup.juv(90648), CurrentSectionId);
+        builder.AddComponentParameter(11, LiteralLookup.juv(90648), ExamDurationInSeconds);
         builder.AddComponentParameter(12, LiteralLookup.juv(90697), EventCallback.Factory.Create(this, FinishExamAsync));
         builder.AddComponentReferenceCapture(13, value => header = (ExamHeader)value);
         builder.CloseComponent();
@@ -129,16 +129,16 @@ public partial class ExamPage : AppComponentBase
         nameSelectors.Value.Name = LiteralLookup.juv(90487);
         nameSelectors.Index = LiteralLookup.juv(90466);
 
-        // SelectedOptionIndex serves as the initial value, the default and the getter, so all
+        // SelectedOptionId serves as the initial value, the default and the getter, so all
         // three always reflect the same field. The callback writes the chosen value straight back
         // into that field.
         ChoiceGroupRenderer.BuildChoiceGroupWithDefault<QuestionOptionsDto, int>(builder, 51,
             52, nameSelectors,
             53, Options,
-            54, SelectedOptionIndex,
-            55, SelectedOptionIndex,
-            56, EventCallback.Factory.Create<int>(this, value => SelectedOptionIndex = value),
-            57, () => SelectedOptionIndex,
+            54, SelectedOptionId,
+            55, SelectedOptionId,
+            56, EventCallback.Factory.Create<int>(this, value => SelectedOptionId = value),
+            57, () => SelectedOptionId,
             58, item => childBuilder =>
             {
                 // The label next to each option comes from FormatOptionLabel. The option body
@@ -161,16 +161,16 @@ public partial class ExamPage : AppComponentBase
         builder.AddAttribute(65, LiteralLookup.juv(90912), LiteralLookup.juv(91732));
         builder.AddAttribute(66, LiteralLookup.juv(93260));
 
-        // This inline question list receives the timer and loading flags. The copy inside the
+        // This inline question list receives the navigation restrictions. The copy inside the
         // panel further down does not.
         builder.OpenComponent<SectionsAndQuestions>(67);
         builder.AddComponentParameter(68, LiteralLookup.juv(92084), EventCallback.Factory.Create<int>(this, NavigateToQuestionAsync));
-        builder.AddComponentParameter(69, LiteralLookup.juv(92067), CurrentQuestionIndex);
-        builder.AddComponentParameter(70, LiteralLookup.juv(91895), SectionMarks);
+        builder.AddComponentParameter(69, LiteralLookup.juv(92067), TotalQuestions);
+        builder.AddComponentParameter(70, LiteralLookup.juv(91895), SectionQuestionCounts);
         builder.AddComponentParameter(71, LiteralLookup.juv(91857), ExamSets);
-        builder.AddComponentParameter(72, LiteralLookup.juv(91869), IsReviewMode);
-        builder.AddComponentParameter(73, LiteralLookup.juv(91913), IsTimerRunning);
-        builder.AddComponentParameter(74, LiteralLookup.juv(91986), IsLoading);
+        builder.AddComponentParameter(72, LiteralLookup.juv(91869), HasSections);
+        builder.AddComponentParameter(73, LiteralLookup.juv(91913), IsQuestionNavigationRestricted);
+        builder.AddComponentParameter(74, LiteralLookup.juv(91986), IsSectionNavigationRestricted);
         // The reference capture keeps sectionsView pointed at this inline instance only. The copy
         // inside the panel is never captured.
         builder.AddComponentReferenceCapture(75, value => sectionsView = (SectionsAndQuestions)value);
@@ -182,10 +182,10 @@ public partial class ExamPage : AppComponentBase
         builder.AddComponentParameter(78, LiteralLookup.juv(91975), LiteralLookup.juv(91325));
         builder.AddComponentParameter(79, LiteralLookup.juv(91267), LiteralLookup.juv(91376));
         builder.AddComponentParameter(80, LiteralLookup.juv(92120), LiteralLookup.juv(92111));
-        // Panel visibility is two-way bound to IsSecondaryDialogVisible, so closing the panel from
+        // Panel visibility is two-way bound to IsMenuPanelOpen, so closing the panel from
         // inside it clears the field.
-        builder.AddComponentParameter(81, LiteralLookup.juv(91837), IsSecondaryDialogVisible);
-        builder.AddComponentParameter(82, LiteralLookup.juv(91812), EventCallback.Factory.Create<bool>(this, value => IsSecondaryDialogVisible = value));
+        builder.AddComponentParameter(81, LiteralLookup.juv(91837), IsMenuPanelOpen);
+        builder.AddComponentParameter(82, LiteralLookup.juv(91812), EventCallback.Factory.Create<bool>(this, value => IsMenuPanelOpen = value));
         builder.AddAttribute(83, LiteralLookup.juv(90901), (RenderFragment)(childBuilder =>
         {
             childBuilder.AddMarkupContent(84, LiteralLookup.juv(94304));
@@ -194,10 +194,10 @@ public partial class ExamPage : AppComponentBase
             // lookup keys.
             childBuilder.OpenComponent<SectionsAndQuestions>(85);
             childBuilder.AddComponentParameter(86, LiteralLookup.juv(85237), EventCallback.Factory.Create<int>(this, NavigateToQuestionAsync));
-            childBuilder.AddComponentParameter(87, LiteralLookup.juv(84436), CurrentQuestionIndex);
-            childBuilder.AddComponentParameter(88, LiteralLookup.juv(86001), SectionMarks);
+            childBuilder.AddComponentParameter(87, LiteralLookup.juv(84436), TotalQuestions);
+            childBuilder.AddComponentParameter(88, LiteralLookup.juv(86001), SectionQuestionCounts);
             childBuilder.AddComponentParameter(89, LiteralLookup.juv(85888), ExamSets);
-            childBuilder.AddComponentParameter(90, LiteralLookup.juv(85935), IsReviewMode);
+            childBuilder.AddComponentParameter(90, LiteralLookup.juv(85935), HasSections);
             childBuilder.CloseComponent();
         }));
         builder.CloseComponent();
@@ -276,10 +276,10 @@ public partial class ExamPage : AppComponentBase
         builder.AddComponentParameter(128, LiteralLookup.juv(91678), true);
         builder.AddComponentParameter(129, LiteralLookup.juv(91794), false);
         builder.AddComponentParameter(130, LiteralLookup.juv(90445), false);
-        // The last dialog's visibility follows IsPanelOpen. Its body is a fixed markup fragment
+        // The last dialog's visibility follows IsBlockingNoticeOpen. Its body is a fixed markup fragment
         // with no bound data.
-        builder.AddComponentParameter(131, LiteralLookup.juv(91837), IsPanelOpen);
-        builder.AddComponentParameter(132, LiteralLookup.juv(91812), EventCallback.Factory.Create<bool>(this, value => IsPanelOpen = value));
+        builder.AddComponentParameter(131, LiteralLookup.juv(91837), IsBlockingNoticeOpen);
+        builder.AddComponentParameter(132, LiteralLookup.juv(91812), EventCallback.Factory.Create<bool>(this, value => IsBlockingNoticeOpen = value));
         builder.AddAttribute(133, LiteralLookup.juv(90901), (RenderFragment)(childBuilder =>
         {
             childBuilder.AddMarkupContent(134, LiteralLookup.juv(81018));

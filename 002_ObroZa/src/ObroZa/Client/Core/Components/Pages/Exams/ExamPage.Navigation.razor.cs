@@ -19,7 +19,7 @@ public partial class ExamPage : AppComponentBase
     private async Task ShowNextQuestion()
     {
         // currentIndex + 1 must stay within the valid range.
-        if (currentIndex >= CurrentQuestionIndex - 1) return;
+        if (currentIndex >= TotalQuestions - 1) return;
 
         await ApplyQuestionOperationAsync(currentIndex + 1, LiteralLookup.juv(78729));
     }
@@ -35,23 +35,23 @@ public partial class ExamPage : AppComponentBase
         // it with 0-based positions.
         questionIndex--;
 
-        if (questionIndex >= 0 && questionIndex < CurrentQuestionIndex)
+        if (questionIndex >= 0 && questionIndex < TotalQuestions)
         {
             await ApplyQuestionOperationAsync(questionIndex, "");
         }
 
-        // In review mode, once loading ends with no timer, the earliest reachable section only
-        // moves forward, and Previous stays off for earlier sections or the first question of that
-        // section.
-        if (IsReviewMode && IsLoading && IsTimerRunning is false)
+        // With sections whose navigation is restricted and free question navigation, the earliest
+        // reachable section only moves forward, and Previous stays off for earlier sections or the
+        // first question of that section.
+        if (HasSections && IsSectionNavigationRestricted && IsQuestionNavigationRestricted is false)
         {
-            if (CurrentSet.SectionIndex > activeSectionId2)
+            if (CurrentSet.SectionIndex > furthestSectionIndex)
             {
-                activeSectionId2 = CurrentSet.SectionIndex;
+                furthestSectionIndex = CurrentSet.SectionIndex;
             }
 
-            if (CurrentSet.SectionIndex < activeSectionId2
-                  || ExamSets.Where(s => s.SectionIndex == activeSectionId2).Min(s => s.QuestionIndex) == questionIndex)
+            if (CurrentSet.SectionIndex < furthestSectionIndex
+                  || ExamSets.Where(s => s.SectionIndex == furthestSectionIndex).Min(s => s.QuestionIndex) == questionIndex)
             {
                 footer.SetPrevButton(false);
             }
@@ -60,12 +60,12 @@ public partial class ExamPage : AppComponentBase
                 footer.SetPrevButton(true);
             }
         }
-        else if (IsTimerRunning)
+        else if (IsQuestionNavigationRestricted)
         {
             footer.SetPrevButton(false);
         }
 
-        if (questionIndex == CurrentQuestionIndex - 1)
+        if (questionIndex == TotalQuestions - 1)
         {
             footer.SetNextButton(false);
         }

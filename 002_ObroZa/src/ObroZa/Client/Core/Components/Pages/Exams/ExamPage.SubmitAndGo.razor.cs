@@ -24,7 +24,7 @@ public partial class ExamPage : AppComponentBase
         {
             // Looked up in the options of the question being left, before Options is replaced
             // further down, so the marks are scored against the right question.
-            var questionOptions = Options.SingleOrDefault(o => o.Id == SelectedOptionIndex);
+            var questionOptions = Options.SingleOrDefault(o => o.Id == SelectedOptionId);
 
             // "Submit" here clears the stored answer and marks and resets the status to
             // NotAttempted, then returns without moving to another question.
@@ -50,15 +50,15 @@ public partial class ExamPage : AppComponentBase
 
                 await SetQuestionStatusAsync(CurrentSet.ExamSetId, QuestionAttemptStatus.NotAttempted);
 
-                SelectedOptionIndex = 0;
-                flaggedCount = 0;
+                SelectedOptionId = 0;
+                savedOptionId = 0;
 
                 return;
             }
 
             // The answer is saved only when an option is chosen and it differs from the value
             // recorded when this question was loaded.
-            if (SelectedOptionIndex != 0 && SelectedOptionIndex != flaggedCount)
+            if (SelectedOptionId != 0 && SelectedOptionId != savedOptionId)
             {
 
                 await SetQuestionStatusAsync(CurrentSet.ExamSetId, QuestionAttemptStatus.Answered);
@@ -75,7 +75,7 @@ public partial class ExamPage : AppComponentBase
                 // or 0.
                 var marksObtained = Convert.ToBoolean(questionOptions.IsCorrect) ? CurrentQuestion.Marks : 0;
                 currQn.MarksObtained = marksObtained;
-                currQn.SelectedOptions = SelectedOptionIndex;
+                currQn.SelectedOptions = SelectedOptionId;
                 currQn.IsActive = 1;
                 currQn.EStatus = 1;
                 _examDbContext.ExamAttemptQuestions.Update(currQn);
@@ -87,7 +87,7 @@ public partial class ExamPage : AppComponentBase
 
             // Skip(questionIndex) takes the zero-based position, so an index of 2 yields the third
             // exam set.
-            var examSet = await _examDbContext.ExamSets.Where(c => c.ExamId == ExamId && c.UserId == pendingCount)
+            var examSet = await _examDbContext.ExamSets.Where(c => c.ExamId == ExamId && c.UserId == userId)
                     .OrderBy(c => c.QuestionIndex).Skip(questionIndex).FirstOrDefaultAsync();
 
             CurrentSet = examSet;
@@ -115,20 +115,20 @@ public partial class ExamPage : AppComponentBase
             {
                 if (questionOptions != null)
                 {
-                    SelectedOptionIndex = questionOptions.Id;
+                    SelectedOptionId = questionOptions.Id;
                     await SetQuestionStatusAsync(CurrentSet.ExamSetId, QuestionAttemptStatus.Answered);
                 }
                 // The stored selection always wins over the option looked up above.
-                SelectedOptionIndex = Convert.ToInt32(attemptQuestions.SelectedOptions);
+                SelectedOptionId = Convert.ToInt32(attemptQuestions.SelectedOptions);
             }
             else
             {
-                SelectedOptionIndex = 0;
+                SelectedOptionId = 0;
                 await SetQuestionStatusAsync(CurrentSet.ExamSetId, QuestionAttemptStatus.NotVisited);
             }
             // Records the restored selection so an unchanged answer is not saved again on the next
             // move.
-            flaggedCount = SelectedOptionIndex;
+            savedOptionId = SelectedOptionId;
 
         }
 

@@ -54,8 +54,8 @@ public partial class ExamPage
     /// </summary>
     private async Task ShowSectionInstructionsAsync()
     {
-        // Instructions are shown only in review mode; otherwise the timers keep running.
-        if (!IsReviewMode)
+        // Instructions are shown only for an exam with sections; otherwise the timers keep running.
+        if (!HasSections)
             return;
 
         // Skip when the section is unchanged or has already been worked on

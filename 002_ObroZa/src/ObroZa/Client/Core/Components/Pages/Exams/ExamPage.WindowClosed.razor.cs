@@ -14,31 +14,31 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         /// <summary>
         /// As async void, any exception escapes the caller; the empty catch swallows all of them.
         /// </summary>
-        private async void ExitFullscreenIfLastExam()
+        private async void SuspendExamOnWindowClosed()
         {
             try
             {
                 // Returns early once a review has started, so a second call never pauses, disposes
                 // or saves twice.
-                if (isReviewing)
+                if (isWindowCloseHandled)
                 {
                     return;
                 }
                 // Pauses only when no attempt is loaded or its EStatus is not 8, so an attempt
                 // already at status 8 is not paused again.
-                if (Attempts is null or { EStatus: not 8 })
+                if (Attempts is null or { EStatus: not (int)ExamStatus.Submitted })
                 {
                     await PauseExamAsync(true);
                 }
                 sectionsView?.Dispose();
-                isReviewing = true;
+                isWindowCloseHandled = true;
 
                 // Update the exam attempt with exact duration
                 var examDurationSeconds = CurrentMcqExam.DurationInSeconds;
-                var elapsedTimeSeconds = header?.GetElapsedTime();
-                // If header is null the elapsed time is null and the result is null too;
+                var remainingSeconds = header?.GetRemainingSeconds();
+                // If header is null the remaining time is null and the result is null too;
                 // Convert.ToInt32 then yields 0.
-                var exactExamDuration = examDurationSeconds - elapsedTimeSeconds;
+                var exactExamDuration = examDurationSeconds - remainingSeconds;
 
                 Attempts.DurationInSeconds = exactExamDuration;
 
@@ -51,6 +51,6 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             }
         }
 
-        private void OnWindowFocusChanged(object? sender, EventArgs e) => ExitFullscreenIfLastExam();
+        private void OnWindowClosed(object? sender, EventArgs e) => SuspendExamOnWindowClosed();
     }
 }

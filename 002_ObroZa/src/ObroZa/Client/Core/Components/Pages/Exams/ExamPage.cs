@@ -13,16 +13,16 @@ public partial class ExamPage : AppComponentBase
         await using var _dbContext = await ExamDbContextFactory.CreateDbContextAsync();
         // Start Assigning their Attempt in the database
         var query = _dbContext.ExamAttempts
-                            .Where(t => t.ExamId == ExamId && t.UserId == pendingCount);
+                            .Where(t => t.ExamId == ExamId && t.UserId == userId);
 
         // EStatus 2 marks an attempt in progress; a null status counts as 0, so an attempt already
         // in progress is resumed rather than a new one started.
-        if (query.Any(t => (t.EStatus ?? 0) == 2))
+        if (query.Any(t => (t.EStatus ?? 0) == (int)ExamStatus.InProgress))
         {
             Attempts = await query
                             .Include(t => t.ExamAttemptQuestions)
                             .Include(t => t.ExamAttemptSection)
-                            .FirstOrDefaultAsync(t => (t.EStatus ?? 0) == 2);
+                            .FirstOrDefaultAsync(t => (t.EStatus ?? 0) == (int)ExamStatus.InProgress);
         }
         else
         {
@@ -31,24 +31,24 @@ public partial class ExamPage : AppComponentBase
             var _attempte = await query
                             .Include(t => t.ExamAttemptQuestions)
                             .Include(t => t.ExamAttemptSection)
-                            .FirstOrDefaultAsync(t => (t.EStatus ?? 0) != 8);
+                            .FirstOrDefaultAsync(t => (t.EStatus ?? 0) != (int)ExamStatus.Submitted);
             Attempts = _attempte;
             if (Attempts is null)
             {
                 CurrentAttemptId = 0;
                 return;
             }
-            Attempts.EStatus = 2;
+            Attempts.EStatus = (int)ExamStatus.InProgress;
             Attempts.StartedAt = DateTimeOffset.Now.ToString();
 
             // Old question sets for this exam and user are deleted so the started attempt builds
             // fresh ones.
-            if (_dbContext.ExamSets.Any(t => t.ExamId == ExamId && t.UserId == pendingCount))
+            if (_dbContext.ExamSets.Any(t => t.ExamId == ExamId && t.UserId == userId))
             {
                 // ExecuteDeleteAsync runs at once, before SaveChangesAsync, and is not part of
                 // that save.
                 await _dbContext.ExamSets
-                    .Where(t => t.ExamId == ExamId && t.UserId == pendingCount)
+                    .Where(t => t.ExamId == ExamId && t.UserId == userId)
                     .ExecuteDeleteAsync();
             }
 

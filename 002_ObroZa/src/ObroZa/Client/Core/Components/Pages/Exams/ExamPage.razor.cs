@@ -16,21 +16,21 @@ namespace ObroZa.Client.Core.Components.Pages.Exams;
 [Authorize, Route("/exam/{ExamId:int}")]
 public partial class ExamPage : AppComponentBase
 {
-    bool isBusy;
-    bool isReviewing;
-    bool IsSecondaryDialogVisible;
+    bool isDisposed;
+    bool isWindowCloseHandled;
+    bool IsMenuPanelOpen;
     bool isSubmitted;
-    bool isFinished;
+    bool isExamRunning;
     IDisposable? subscription;
     ConfirmMessageBox ConfirmBox = default!;
-    int CurrentSectionId;
-    bool IsReviewMode;
-    int CurrentQuestionIndex;
+    int ExamDurationInSeconds;
+    bool HasSections;
+    int TotalQuestions;
     int currentIndex;
-    int SelectedOptionIndex;
-    int flaggedCount;
+    int SelectedOptionId;
+    int savedOptionId;
     int attemptCount;
-    int pendingCount;
+    int userId;
 
     [AutoInject] Window browserWindow = default!;
     [AutoInject] Keyboard keyListener = default!;
@@ -47,8 +47,8 @@ public partial class ExamPage : AppComponentBase
     [AutoInject]
     public IDbContextFactory<ClientAppDbContext> ClientDbContextFactory { get; set; } = default!;
 
-    bool IsLoading;
-    bool IsTimerRunning;
+    bool IsSectionNavigationRestricted;
+    bool IsQuestionNavigationRestricted;
     ExamHeader header = default!;
     ExamFooter footer = default!;
 
@@ -60,7 +60,7 @@ public partial class ExamPage : AppComponentBase
     public int CurrentAttemptId { get; set; }
 
     int? activeSectionId;
-    int? activeSectionId2;
+    int? furthestSectionIndex;
     
     BitDialog? dialog;
     string? DialogTitle;
@@ -68,8 +68,8 @@ public partial class ExamPage : AppComponentBase
 
     string? notes;
     bool IsConfirmDialogOpen;
-    bool IsPanelOpen;
-    System.Threading.Timer? countdownTimer;
+    bool IsBlockingNoticeOpen;
+    System.Threading.Timer? remoteCheckTimer;
     bool IsSummaryDialogOpen;
 
     /// <summary>
@@ -105,7 +105,7 @@ public partial class ExamPage : AppComponentBase
 
     void TogglePanel()
     {
-        IsSecondaryDialogVisible = !IsSecondaryDialogVisible;
+        IsMenuPanelOpen = !IsMenuPanelOpen;
     }
 
     /// <summary>

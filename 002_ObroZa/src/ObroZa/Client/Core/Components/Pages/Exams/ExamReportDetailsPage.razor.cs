@@ -41,7 +41,7 @@ public partial class ExamReportDetailsPage : AppComponentBase
                                         .Where(m => 
                                                         m.ExamId == ExamId 
                                                             && m.UserId == Convert.ToInt32(userId) 
-                                                            && m.EStatus == 8)
+                                                            && m.EStatus == (int)ExamStatus.Submitted)
                                         .OrderByDescending(m => m.EndedAt)
                                         .Include(m => m.ExamAttemptQuestions.Where(m => m.SelectedOptions != default(int?)))
                                         .FirstOrDefault();

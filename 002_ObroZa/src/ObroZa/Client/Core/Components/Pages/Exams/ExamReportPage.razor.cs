@@ -20,7 +20,7 @@ public partial class ExamReportPage : AppComponentBase
     [AutoInject] public IDbContextFactory<ClientAppDbContext> ClientDbContextFactory { get; set; } = default!;
     private BitDataGrid<ReportRow> dataGrid;
     public int index = 1;
-    private bool loadning;
+    private bool isLoading;
     private BitDataGridPaginationState pagination { get; set; } = new() { ItemsPerPage = 10 };
     private BitDataGridItemsProvider<ReportRow>? itemsProvider;
     [Parameter] public bool IsTheoryExam { get; set; }
@@ -137,7 +137,7 @@ public partial class ExamReportPage : AppComponentBase
         {
             try
             {
-                loadning = true;
+                isLoading = true;
                 return ValueTask.FromResult(BitDataGridItemsProviderResult.From(
                     items: dataList
                     .Skip(req.StartIndex)
@@ -154,7 +154,7 @@ public partial class ExamReportPage : AppComponentBase
             }
             finally
             {
-                loadning = false;
+                isLoading = false;
                 // The grid calls this provider outside the normal render cycle, so a re-render is
                 // requested once the page is served.
                 StateHasChanged();

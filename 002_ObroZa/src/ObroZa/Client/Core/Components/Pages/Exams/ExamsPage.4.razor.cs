@@ -86,7 +86,7 @@ public partial class ExamsPage : AppComponentBase
                         TotalMarks = exam.ExamMaxMarks,
                         Duration = Utility.FormatTime(exam.ExamDurationInSeconds),
                         Description = key.Item2,
-                        UserId = currentPage
+                        UserId = userId
                     }));
                 }
                 else
@@ -102,7 +102,7 @@ public partial class ExamsPage : AppComponentBase
                         TotalMarks = tExam.ExamMaxMarks,
                         Duration = Utility.FormatTime(tExam.ExamDurationInSeconds),
                         Description = key.Item2,
-                        UserId = currentPage,
+                        UserId = userId,
                         QuestionPaper = tExam.ExamQuestionPaperFile,
                         ModelAnswerPaper = tExam.ExamModelAnswerFile,
                         EndDate = tExam.EndDate
@@ -118,7 +118,7 @@ public partial class ExamsPage : AppComponentBase
         // Every server exam row is loaded, then filtered in memory to the current user and to
         // exams already in the written-exam list.
         var examStatusList = (await serverDbContext.DrateTos.ToListAsync())
-            .Where(ea => ea.UserId == currentPage && _theoryExams.Any(te => te.Id == ea.ExamId)).ToList();
+            .Where(ea => ea.UserId == userId && _theoryExams.Any(te => te.Id == ea.ExamId)).ToList();
 
         foreach (var ea in examStatusList)
         {

@@ -26,9 +26,9 @@ public partial class ExamsPage
     {
         var examDbContext = await ExamDbContextFactory.CreateDbContextAsync();
         var accessToken = await authTokenProvider.GetAccessTokenAsync();
-        // Attempts are matched on the exam id and on currentPage as the user id, so the list can
+        // Attempts are matched on the exam id and on userId as the user id, so the list can
         // be empty or hold several rows.
-        var exam = examDbContext.ExamAttempts.Where(a => a.ExamId == theoryExam.Id && a.UserId == currentPage).ToList();
+        var exam = examDbContext.ExamAttempts.Where(a => a.ExamId == theoryExam.Id && a.UserId == userId).ToList();
         // Any unfinished attempt unlocks both flows; when every attempt is Done, or there are
         // none, the else branch shows the dialog.
         if (exam.Any(ea => ea.EStatus < (int)EStatus.Done))
@@ -122,7 +122,7 @@ public partial class ExamsPage
 
                             dialogMessage = "فایل پاسخ برگ با موفقیت آپلود گردید";
                             dialogTitle = "بارگذاری پاسخ برگ";
-                            isBusy = true;
+                            isDialogOpen = true;
 
                             theoryExam.DeleteButtonVisibility = true;
                             theoryExam.ViewButtonVisibility = true;
@@ -143,7 +143,7 @@ public partial class ExamsPage
                 {
                     dialogMessage = "بروز خطایی در ارسال فایل رخ داده است";
                     dialogTitle = "بارگذاری پاسخ برگ لغو شد";
-                    isBusy = true;
+                    isDialogOpen = true;
                 }
 
 
@@ -154,7 +154,7 @@ public partial class ExamsPage
         {
             dialogMessage = RespondTheoryExamCommentsHandler.GeneralDefaultComment;
             dialogTitle = "هر آزمون تنها یکبار قابل دریافت می باشد";
-            isBusy = true;
+            isDialogOpen = true;
         }
 
 

@@ -31,26 +31,26 @@ public partial class ExamsPage
 
     private sealed class TitleCellScope
     {
-        public ExamsPage hpz = default!;
+        public ExamsPage Page = default!;
         public TheoryExam theoryExam = default!;
 
-        public void hqa(RenderTreeBuilder builder) => hpz.BuildTheoryExamButtons(theoryExam)(builder);
+        public void BuildContent(RenderTreeBuilder builder) => Page.BuildTheoryExamButtons(theoryExam)(builder);
     }
 
     private sealed class StatusCellScope
     {
-        public ExamsPage hqf = default!;
+        public ExamsPage Page = default!;
         public TheoryExam theoryExam = default!;
 
-        public void hqg(RenderTreeBuilder builder) => hqf.BuildTheoryExamActionButton(theoryExam)(builder);
+        public void BuildContent(RenderTreeBuilder builder) => Page.BuildTheoryExamActionButton(theoryExam)(builder);
     }
 
     private sealed class ActionsCellScope
     {
-        public ExamsPage hqj = default!;
+        public ExamsPage Page = default!;
         public TheoryExam theoryExam = default!;
 
-        public void hqk(RenderTreeBuilder builder) => hqj.BuildReportButton(theoryExam)(builder);
+        public void BuildContent(RenderTreeBuilder builder) => Page.BuildReportButton(theoryExam)(builder);
     }
 
     /// <summary>

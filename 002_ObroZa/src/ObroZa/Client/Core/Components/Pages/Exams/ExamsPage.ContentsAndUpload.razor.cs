@@ -24,7 +24,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
 
         /// <summary>
         /// Loads only contents of type 10 whose exam type is 1 or 2, scoped to this product and to
-        /// the local user matched against currentPage.
+        /// the local user matched against userId.
         /// </summary>
         private async Task LoadContents(EvtaBexDto p)
         {
@@ -32,7 +32,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             // واکشی محتوا فقط برای این p
             var listContents = await dbContext.RioContents
                 .Where(c => c.ProductId == p.ProductId
-                         && c.LocalUserId == currentPage
+                         && c.LocalUserId == userId
                          && (int)c.EContentType == 10
                          && (c.ExamEExamType == 1
                           || c.ExamEExamType == 2))
@@ -75,16 +75,16 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 // A missing result or an EntityId of 0 both count as failure.
                 dialogMessage = "Upload failed.";
                 dialogTitle = "Error";
-                // Both branches set isBusy to true, so the flag does not tell success from
+                // Both branches set isDialogOpen to true, so the flag does not tell success from
                 // failure.
-                isBusy = true;
+                isDialogOpen = true;
             }
             else
             {
                 // موفقیت‌آمیز
                 dialogMessage = "Upload completed.";
                 dialogTitle = "Success";
-                isBusy = true;
+                isDialogOpen = true;
             }
             // ذخیره در SQLite
             theoryExam.ViewButtonVisibility = false;

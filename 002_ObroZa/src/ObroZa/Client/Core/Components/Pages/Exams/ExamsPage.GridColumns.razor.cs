@@ -89,18 +89,18 @@ public partial class ExamsPage : AppComponentBase
             // Each row gets its own scope object holding the page and that row's exam. The cell
             // fragment then renders that row, not whichever exam a shared variable last held.
             var scope = new TitleCellScope();
-            scope.hpz = this;
+            scope.Page = this;
             scope.theoryExam = theoryExam;
-            return new RenderFragment(scope.hqa);
+            return new RenderFragment(scope.BuildContent);
         });
         builder.AddMarkupContent(182, LiteralLookup.juv(97270));
         DataGridColumnBuilder.AddTemplateColumnWithHeader<TheoryExam>(builder, 183, null, 184, LiteralLookup.juv(97066), 185, BitDataGridAlign.Center, 186, theoryExam =>
         {
             // Same per-row capture as the title cell, so the status cell reads this row's exam.
             var scope = new StatusCellScope();
-            scope.hqf = this;
+            scope.Page = this;
             scope.theoryExam = theoryExam;
-            return new RenderFragment(scope.hqg);
+            return new RenderFragment(scope.BuildContent);
         });
         builder.AddMarkupContent(202, LiteralLookup.juv(97270));
         DataGridColumnBuilder.AddSortablePropertyColumnWithAlign<TheoryExam, string>(builder, 203, null, 204, true, 205, item => item.Status, 206, LiteralLookup.juv(97097), 207, BitDataGridAlign.Left);
@@ -111,9 +111,9 @@ public partial class ExamsPage : AppComponentBase
         {
             // Same per-row capture, so the action buttons in each row act on their own exam.
             var scope = new ActionsCellScope();
-            scope.hqj = this;
+            scope.Page = this;
             scope.theoryExam = theoryExam;
-            return new RenderFragment(scope.hqk);
+            return new RenderFragment(scope.BuildContent);
         });
     }
 

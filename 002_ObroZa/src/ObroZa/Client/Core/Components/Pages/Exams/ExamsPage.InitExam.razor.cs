@@ -35,7 +35,7 @@ public partial class ExamsPage
             // dialog is shown instead of navigating.
             dialogMessage = AppStrings.Failed;
             dialogTitle = AppStrings.ExamNotFoundMessage;
-            isBusy = true;
+            isDialogOpen = true;
         }
     }
 }

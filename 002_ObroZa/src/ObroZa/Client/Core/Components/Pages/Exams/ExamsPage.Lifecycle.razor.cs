@@ -30,15 +30,15 @@ public partial class ExamsPage
         if (authenticationState.User.IsAuthenticated())
         {
             ExamName = isTheoryExam ? Localizer[nameof(AppStrings.TheoryExam)] : Localizer[nameof(AppStrings.PracticalExam)];
-            // The stored "UserId" is held in currentPage and used as the user filter for the exam
+            // The stored "UserId" is held in userId and used as the user filter for the exam
             // queries below.
-            currentPage = Convert.ToInt32(await storageService.GetItem("UserId"));
+            userId = Convert.ToInt32(await storageService.GetItem("UserId"));
             attemptHandlers.token = await authTokenProvider.GetAccessTokenAsync();
             var dbContext = await ExamDbContextFactory.CreateDbContextAsync();
             attemptHandlers.dbContext = dbContext;
-            if (dbContext.Exams.Any() && dbContext.Exams.Where(exam => exam.UserId == currentPage).Any())
+            if (dbContext.Exams.Any() && dbContext.Exams.Where(exam => exam.UserId == userId).Any())
             { 
-                var exam = await dbContext.Exams.Where(exam => exam.UserId == currentPage).ToListAsync();
+                var exam = await dbContext.Exams.Where(exam => exam.UserId == userId).ToListAsync();
                 _theoryExams = exam.OfType<TheoryExam>().ToList();
                 // Practical exams are whatever is not a TheoryExam, so every loaded exam lands in
                 // exactly one of the two lists.

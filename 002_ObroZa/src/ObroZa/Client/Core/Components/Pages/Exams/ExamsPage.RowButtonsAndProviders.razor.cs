@@ -107,11 +107,11 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
 
         /// <summary>
         /// Filtering, sorting and paging run in memory over _theoryExams on every grid request.
-        /// isInitialized is true only while this runs.
+        /// isLoading is true only while this runs.
         /// </summary>
         private async ValueTask<BitDataGridItemsProviderResult<TheoryExam>> TheoryExamProvider(BitDataGridItemsProviderRequest<TheoryExam> req)
         {
-            isInitialized = true;
+            isLoading = true;
             try
             {
                 IEnumerable<TheoryExam> items = _theoryExams;
@@ -136,9 +136,9 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             }
             finally
             {
-                isInitialized = false;
+                isLoading = false;
                 // Runs after both the success and failure paths, so the page re-renders once
-                // isInitialized is back to false.
+                // isLoading is back to false.
                 StateHasChanged();
             }
         }
@@ -149,7 +149,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         /// </summary>
         private async ValueTask<BitDataGridItemsProviderResult<Exam>> ExamProvider(BitDataGridItemsProviderRequest<Exam> req)
         {
-            isInitialized = true;
+            isLoading = true;
             try
             {
                 IEnumerable<Exam> items = _exams;
@@ -166,7 +166,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             }
             finally
             {
-                isInitialized = false;
+                isLoading = false;
                 StateHasChanged();
             }
         }

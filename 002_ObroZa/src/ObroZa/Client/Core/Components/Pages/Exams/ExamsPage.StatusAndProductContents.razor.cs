@@ -72,7 +72,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             try
             {
                 var dbContext = await AppDbContextFactory.CreateDbContextAsync();
-                var evtaBexs = dbContext.EvtaBexs.Where(p => p.DeviceKey == deviceKey && p.UserId == (int?)currentPage)
+                var evtaBexs = dbContext.EvtaBexs.Where(p => p.DeviceKey == deviceKey && p.UserId == (int?)userId)
                 .ToList();
 
                 foreach (var p in evtaBexs.FindAll(e => e.IsExpired == false))
@@ -89,7 +89,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
                 // gathered so far is still returned.
                 dialogMessage = ex.Message;
                 dialogTitle = ex.StackTrace;
-                isBusy = true;
+                isDialogOpen = true;
             }
             return contentsDict;
         }

@@ -21,7 +21,7 @@ public partial class ExamsPage
 
         var token = await authTokenProvider.GetAccessTokenAsync();
         var existingExamAttempt = dbContext.ExamAttempts
-            .Where(ea => ea.ExamId == theoryExam.Id && ea.UserId == currentPage)
+            .Where(ea => ea.ExamId == theoryExam.Id && ea.UserId == userId)
             .ToList();
 
         // EntityId is the first local attempt with EStatus below 4, or null when none matches, in
@@ -46,7 +46,7 @@ public partial class ExamsPage
         }
         theoryExam.ReortButtonVisibility = false;
         dbContext.Update(theoryExam);
-        isBusy = true;
+        isDialogOpen = true;
         theoryExam.Status = EStatus.Synced.ToString();
         dialogMessage = AppStrings.ExamTotalSyncSuccess;
         dialogTitle = "Exam sync";
@@ -77,7 +77,7 @@ public partial class ExamsPage
         {
             dialogMessage = AppStrings.OpenExamAttemptsRecordingError;
             dialogTitle = "ObroZa";
-            isBusy = true;
+            isDialogOpen = true;
         }
     }
 }

@@ -12,7 +12,7 @@ public partial class ExamsPage : AppComponentBase
     {
         // The flag stays set for the whole load and is cleared in the finally block, even when
         // loading fails.
-        isInitialized = true;
+        isLoading = true;
         try
         {
             var accessToken = await authTokenProvider.GetAccessTokenAsync();
@@ -42,7 +42,7 @@ public partial class ExamsPage : AppComponentBase
                         TotalMarks = tExam.ExamMaxMarks,
                         Duration = Utility.FormatTime(tExam.ExamDurationInSeconds),
                         Description = partGroup.Key.Item2,
-                        UserId = currentPage,
+                        UserId = userId,
                         QuestionPaper = tExam.ExamQuestionPaperFile,
                         ModelAnswerPaper = tExam.ExamModelAnswerFile,
                         EndDate = tExam.EndDate
@@ -61,7 +61,7 @@ public partial class ExamsPage : AppComponentBase
                         TotalMarks = exam.ExamMaxMarks,
                         Duration = Utility.FormatTime(exam.ExamDurationInSeconds),
                         Description = partGroup.Key.Item2,
-                        UserId = currentPage
+                        UserId = userId
                     });
                 });
             }
@@ -75,9 +75,9 @@ public partial class ExamsPage : AppComponentBase
                     // Id. This copies the local submission and button state over before the rows
                     // are replaced. SingleOrDefault throws if two fetched theory exams share an
                     // Id, and then nothing is saved.
-                    if (ctx.Exams.Where(e => e.UserId == currentPage).OfType<TheoryExam>().Any())
+                    if (ctx.Exams.Where(e => e.UserId == userId).OfType<TheoryExam>().Any())
                     {
-                        ctx.Exams.Where(e => e.UserId == currentPage).OfType<TheoryExam>().ToList().ForEach(te =>
+                        ctx.Exams.Where(e => e.UserId == userId).OfType<TheoryExam>().ToList().ForEach(te =>
                         {
                             var theoryExam = _theoryExams.SingleOrDefault(e => e.Id == te.Id);
                             if (theoryExam != null)
@@ -99,7 +99,7 @@ public partial class ExamsPage : AppComponentBase
                 }
                 // The delete is committed before the new rows are added, so entities with the same
                 // Ids are not tracked twice in one save.
-                ctx.RemoveRange(ctx.Exams.Where(e=>e.UserId == currentPage));
+                ctx.RemoveRange(ctx.Exams.Where(e=>e.UserId == userId));
                 await ctx.SaveChangesAsync();
                 await ctx.AddRangeAsync(_exams);
                 await ctx.AddRangeAsync(_theoryExams);
@@ -119,7 +119,7 @@ public partial class ExamsPage : AppComponentBase
         }
         finally
         {
-            isInitialized = false;
+            isLoading = false;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             __builder.OpenElement(4, "div");
             __builder.AddAttribute(5, "class", "filters");
             __builder.AddAttribute(6, "role");
-            if (isInitialized)
+            if (isLoading)
             {
                 __builder.OpenElement(7, "div");
                 __builder.AddAttribute(8, "class", "default-list-loading-items");
@@ -104,8 +104,8 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             __builder.OpenComponent<Bit.BlazorUI.BitDialog>(236);
             __builder.AddComponentParameter(237, "Title", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(dialogTitle));
             __builder.AddComponentParameter(238, "Message", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(dialogMessage));
-            __builder.AddComponentParameter(239, "IsOpen", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(isBusy));
-            __builder.AddComponentParameter(240, "IsOpenChanged", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.Boolean>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Boolean>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<System.Boolean>(this, __value => isBusy = __value, isBusy))));
+            __builder.AddComponentParameter(239, "IsOpen", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(isDialogOpen));
+            __builder.AddComponentParameter(240, "IsOpenChanged", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.Boolean>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Boolean>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<System.Boolean>(this, __value => isDialogOpen = __value, isDialogOpen))));
             __builder.CloseComponent();
             __builder.AddMarkupContent(241, "\r\n");
             __builder.OpenComponent<ObroZa.Client.Core.Components.Layout.ConfirmMessageBox>(242);

@@ -24,14 +24,14 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
     [Route("/exams/{isTheoryExam:bool}")]
     public partial class ExamsPage : AppComponentBase
     {
-        private bool isInitialized;
+        private bool isLoading;
         private BitDataGrid<Exam> examsGrid = default!;
         private BitDataGrid<TheoryExam> theoryExamsGrid = default!;
         private ConfirmMessageBox confirmMessageBox = default!;
         private BitDataGridItemsProvider<Exam> examsItemsProvider = default!;
         private BitDataGridItemsProvider<TheoryExam> theoryExamsItemsProvider = default!;
-        private int currentPage;
-        private bool isBusy;
+        private int userId;
+        private bool isDialogOpen;
         private string dialogMessage = default!;
         private string dialogTitle = default!;
 
@@ -63,7 +63,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
             // GetAll method for every grid request.
             CreateExamsItemsProvider();
             CreateTheoryExamsItemsProvider();
-            await AssignModulesThemes();
+            await AssignFileIcons();
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace ObroZa.Client.Core.Components.Pages.Exams
         /// UploadExam pair them: a reviewed exam gets the document icon, one whose sheet was
         /// cleared the PDF icon; any other keeps its own.
         /// </summary>
-        private Task AssignModulesThemes()
+        private Task AssignFileIcons()
         {
             foreach (var theoryExam in _theoryExams)
             {
