@@ -17,9 +17,9 @@ public partial class CoursePage
     private string? model1;
     private bool ShouldContentVisible;
     private bool openLoginSection;
-    private string? sortKey;
+    private string? headerSearchText;
     private AuthenticationState? AuthenticationState;
-    private (RioModuleDto? Module, List<RioContentDto> Contents) Session;
+    private (RioModuleDto? Module, List<RioContentDto> Contents) moduleWithContents;
 
     /// <summary>
     /// The category the content list is filtered by; null shows every content.
@@ -78,14 +78,10 @@ public partial class CoursePage
 
     private Task DownloadContentAsync(RioContentDto content) => DownloadFileHandler(content, content.ContentType);
 
-    private Task SelectContentAsync(RioContentDto content) => PauseOrResumeContent(content);
-
-    private Task ResumeContentAsync(RioContentDto content) => StopDownloadingContentAsync(content);
-
     /// <summary>
     /// The page shows no confirmation, so the file is removed at once.
     /// </summary>
-    private async Task StartDownloadAsync(RioContentDto content)
+    private async Task DeleteDownloadedFileAsync(RioContentDto content)
     {
         await DeleteFileHandler(content);
         await DeleteFileAndUpdate();

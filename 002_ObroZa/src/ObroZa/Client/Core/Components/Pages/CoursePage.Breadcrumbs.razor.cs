@@ -14,7 +14,7 @@ public partial class CoursePage
             isLoading = true;
 
             using var dbContext = await clientDbContextFactory.CreateDbContextAsync();
-            Product = dbContext.EvtaBexs.FirstOrDefault(x => x.Id == id && x.UserId == currentIndex);
+            Product = dbContext.EvtaBexs.FirstOrDefault(x => x.Id == id && x.UserId == userId);
             AuthorName = Product.TenantName;
             Description = Product.LongDescription;
         }
@@ -129,8 +129,8 @@ public partial class CoursePage
         // overflow.
         if (xMove < yMove && yMoveSpeed >= 0.3)
         {
-            isSaving = !isSaving;
-            await JSRuntime.SetBodyOverflow(isSaving);
+            isBodyOverflowHidden = !isBodyOverflowHidden;
+            await JSRuntime.SetBodyOverflow(isBodyOverflowHidden);
         }
     }
     private async Task OnTouchStart(TouchEventArgs t)
@@ -142,7 +142,7 @@ public partial class CoursePage
     }
     private async Task OnCollapseContentsButtonClicked()
     {
-        isCompleted = false;
+        isContentsOpen = false;
         await JSRuntime.SetBodyOverflow(false);
     }
 }

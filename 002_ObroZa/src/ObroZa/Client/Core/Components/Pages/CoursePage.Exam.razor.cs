@@ -64,9 +64,9 @@ public partial class CoursePage : AppComponentBase, IDisposable
         var examAttempts = new List<ExamAttemptsDto>();
         // Locally stored attempts win: the server is asked only when this learner has no attempts
         // for this exam in the database, and only if CheckAccessAsync2 allows it.
-        if (dbContext.ExamAttempts.Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(currentIndex)).Any())
+        if (dbContext.ExamAttempts.Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(userId)).Any())
         {
-            examAttempts = dbContext.ExamAttempts.Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(currentIndex)).ToList();
+            examAttempts = dbContext.ExamAttempts.Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(userId)).ToList();
         }
         else if (await CheckAccessAsync2())
         {
@@ -77,7 +77,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             // Any local rows for this exam and learner are removed before the server list is
             // added, so the stored attempts always match the last download.
             var localAttempts = dbContext.ExamAttempts.AsEnumerable()
-                .Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(currentIndex))
+                .Where(ea => ea.ExamId == content.ExamId && ea.UserId == Convert.ToInt32(userId))
                 .ToList();
             if (localAttempts.Any())
             {

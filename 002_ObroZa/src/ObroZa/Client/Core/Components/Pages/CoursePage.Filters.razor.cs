@@ -161,35 +161,35 @@ public partial class CoursePage : IDisposable
 
     private void ToggleShowHidden()
     {
-        isBusy = !isBusy;
+        isOverviewHidden = !isOverviewHidden;
     }
 
     private async Task LoadModuleAsync(int moduleId)
     {
-        Session = await dataService.GetCourseWithContentsAsync(moduleId);
+        moduleWithContents = await dataService.GetCourseWithContentsAsync(moduleId);
     }
 
     async void SearchAsync(string text)
     {
-        sortKey = text;
+        headerSearchText = text;
         ApplyFilters();
     }
 
-    void SetSearchText(string item)
+    void SetContentTypeFilter(string item)
     {
-        pageTitle = item;
+        contentTypeFilter = item;
         ApplyFilters();
     }
 
     void ToggleDownloadedOnly()
     {
-        hasPendingChanges = !hasPendingChanges;
+        downloadedOnly = !downloadedOnly;
         ApplyFilters();
     }
 
     void SetSortKey(string text)
     {
-        statusMessage = text;
+        selectedSortKey = text;
         ApplyFilters();
     }
 
@@ -203,17 +203,17 @@ public partial class CoursePage : IDisposable
             allContents = contents.ToList();
         contents = allContents.ToList();
         // The type filter ignores case.
-        if (!string.IsNullOrEmpty(pageTitle))
+        if (!string.IsNullOrEmpty(contentTypeFilter))
             contents = contents
-                .Where(content => content.ContentType.Equals(pageTitle, StringComparison.OrdinalIgnoreCase))
+                .Where(content => content.ContentType.Equals(contentTypeFilter, StringComparison.OrdinalIgnoreCase))
                 .ToList();
         // This keeps only lessons whose download has completed.
-        if (hasPendingChanges)
+        if (downloadedOnly)
             contents = contents
                 .Where(content => content.DownloadStatus == RioDownloaderStatics.Completed)
                 .ToList();
         // An unrecognised sort key leaves the current order unchanged.
-        contents = statusMessage switch
+        contents = selectedSortKey switch
         {
             RioSortKeyStatic.TitleDescending => contents.OrderByDescending(content => content.Title).ToList(),
             RioSortKeyStatic.Title => contents.OrderBy(content => content.Title).ToList(),

@@ -35,15 +35,15 @@ public partial class CoursePage : AppComponentBase, IDisposable
         {
             var holder = new ContentHolder();
             holder.Owner = this;
-            holder.Content4 = c;
-            holder.Content4.LocalUserId = Page.currentIndex;
+            holder.Content = c;
+            holder.Content.LocalUserId = Page.userId;
 
             // A local copy is matched on product, local user index and content id together, so the
             // same item stored for another user or product is not reused. No match gives null.
             var stored = await dbContext.RioContents
                 .Where(x => x.ProductId == Page.Product.ProductId &&
-                            x.LocalUserId == Page.currentIndex &&
-                            x.Id == holder.Content4.Id)
+                            x.LocalUserId == Page.userId &&
+                            x.Id == holder.Content.Id)
                 .FirstOrDefaultAsync();
 
             // When a local copy exists, its download state and progress replace the fresh values
@@ -51,45 +51,45 @@ public partial class CoursePage : AppComponentBase, IDisposable
             // stored values stand.
             if (stored != null)
             {
-                holder.Content4.DownloadStatus = stored.DownloadStatus;
-                holder.Content4.DownloadPercent = stored.DownloadPercent;
-                holder.Content4.DownloadProgress = stored.DownloadProgress;
-                holder.Content4.Description = stored.Description;
-                holder.Content4.PauseButtonVisibility = stored.PauseButtonVisibility;
-                holder.Content4.DeleteButtonVisibility = stored.DeleteButtonVisibility;
-                holder.Content4.StopButtonVisibility = stored.StopButtonVisibility;
-                holder.Content4.CoursePercentage = stored.CoursePercentage;
-                holder.Content4.IsPaused = stored.IsPaused;
-                holder.Content4.DownloadButtonVisibility = stored.DownloadButtonVisibility;
-                holder.Content4.IsDownloadedfile = stored.IsDownloadedfile;
-                holder.Content4.ContentIcon = stored.ContentIcon;
+                holder.Content.DownloadStatus = stored.DownloadStatus;
+                holder.Content.DownloadPercent = stored.DownloadPercent;
+                holder.Content.DownloadProgress = stored.DownloadProgress;
+                holder.Content.Description = stored.Description;
+                holder.Content.PauseButtonVisibility = stored.PauseButtonVisibility;
+                holder.Content.DeleteButtonVisibility = stored.DeleteButtonVisibility;
+                holder.Content.StopButtonVisibility = stored.StopButtonVisibility;
+                holder.Content.CoursePercentage = stored.CoursePercentage;
+                holder.Content.IsPaused = stored.IsPaused;
+                holder.Content.DownloadButtonVisibility = stored.DownloadButtonVisibility;
+                holder.Content.IsDownloadedfile = stored.IsDownloadedfile;
+                holder.Content.ContentIcon = stored.ContentIcon;
                 return;
             }
 
             // An item is downloadable only if it offers a download and the relevant URL is
             // non-empty. Which URL counts, DownloadUrl or ContentUrl, depends on the platform.
-            holder.Content4.DownloadButtonVisibility = holder.Content4.HasDownloadOption &&
+            holder.Content.DownloadButtonVisibility = holder.Content.HasDownloadOption &&
                 (AppConstants.Platform == StringTable.juv(20880)
-                    ? !string.IsNullOrEmpty(holder.Content4.DownloadUrl)
-                    : !string.IsNullOrEmpty(holder.Content4.ContentUrl));
-            holder.Content4.LocalUserId = Page.currentIndex;
+                    ? !string.IsNullOrEmpty(holder.Content.DownloadUrl)
+                    : !string.IsNullOrEmpty(holder.Content.ContentUrl));
+            holder.Content.LocalUserId = Page.userId;
 
-            string? mimeType = holder.Content4?.ContentType;
+            string? mimeType = holder.Content?.ContentType;
 
             // Only the listed content types get an icon. Any other type, or a null type, leaves
             // ContentIcon as it was.
             if (mimeType == StringTable.juv(20885))
-                holder.Content4!.ContentIcon = StringTable.juv(20885);
+                holder.Content!.ContentIcon = StringTable.juv(20885);
             else if (mimeType == StringTable.juv(20891))
-                holder.Content4!.ContentIcon = StringTable.juv(21543);
+                holder.Content!.ContentIcon = StringTable.juv(21543);
             else if (mimeType == StringTable.juv(22255))
-                holder.Content4!.ContentIcon = StringTable.juv(22255);
+                holder.Content!.ContentIcon = StringTable.juv(22255);
             else if (mimeType == StringTable.juv(22227))
-                holder.Content4!.ContentIcon = StringTable.juv(21907);
+                holder.Content!.ContentIcon = StringTable.juv(21907);
             else if (mimeType == StringTable.juv(22232))
-                holder.Content4!.ContentIcon = StringTable.juv(22008);
+                holder.Content!.ContentIcon = StringTable.juv(22008);
             else if (mimeType == StringTable.juv(21722))
-                holder.Content4!.ContentIcon = StringTable.juv(21987);
+                holder.Content!.ContentIcon = StringTable.juv(21987);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
                 (AppConstants.Platform == StringTable.juv(43202)
                     ? !string.IsNullOrEmpty(c.DownloadUrl)
                     : !string.IsNullOrEmpty(c.ContentUrl));
-            c.LocalUserId = Page.currentIndex;
+            c.LocalUserId = Page.userId;
 
             string? mimeType = c?.ContentType;
 
@@ -140,7 +140,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
 
     private sealed class ContentHolder
     {
-        public RioContentDto Content4;
+        public RioContentDto Content;
         public ContentListContext Owner;
     }
 
@@ -156,14 +156,14 @@ public partial class CoursePage : AppComponentBase, IDisposable
     }
 
     /// <summary>
-    /// Clears the title, pending-change flag and status message before reloading with an empty
-    /// search, so no earlier filter or message survives the refresh.
+    /// Clears the content-type filter, downloaded-only flag and sort key before reloading with an
+    /// empty search, so no earlier filter survives the refresh.
     /// </summary>
     private async Task RefreshItems()
     {
-        pageTitle = null;
-        hasPendingChanges = false;
-        statusMessage = null;
+        contentTypeFilter = null;
+        downloadedOnly = false;
+        selectedSortKey = null;
         await SearchContentAsync("", false);
         StateHasChanged();
     }

@@ -63,10 +63,10 @@ public partial class CoursePage
             var dbContext = await ExamDbContextFactory.CreateDbContextAsync();
 
             Exam exam;
-            // An exam row is created only when none exists for this user (currentIndex) and exam
+            // An exam row is created only when none exists for this user (userId) and exam
             // id; otherwise the stored row is reused, so it is saved before navigating to the exam
             // page.
-            if (!dbContext.Exams.Any() || !dbContext.Exams.Any(e => e.UserId == currentIndex && e.Id == currentContent.ExamId))
+            if (!dbContext.Exams.Any() || !dbContext.Exams.Any(e => e.UserId == userId && e.Id == currentContent.ExamId))
             {
                 exam = new Exam
                 {
@@ -79,7 +79,7 @@ public partial class CoursePage
                     TotalMarks = currentContent.ExamMaxMarks,
                     Duration = Utility.FormatTime(currentContent.ExamDurationInSeconds),
                     Description = currentContent.ShortDescription,
-                    UserId = currentIndex
+                    UserId = userId
                 };
 
                 await dbContext.AddAsync(exam);
@@ -89,7 +89,7 @@ public partial class CoursePage
             else
             {
                 // The lookup matches on both UserId and exam id, so each user gets their own row.
-                exam = dbContext.Exams.SingleOrDefault(e => e.UserId == currentIndex && e.Id == currentContent.ExamId);
+                exam = dbContext.Exams.SingleOrDefault(e => e.UserId == userId && e.Id == currentContent.ExamId);
             }
 
             NavigationManager.NavigateTo($"/exam/{exam.Id}");

@@ -8,9 +8,10 @@ namespace ObroZa.Client.Core.Components.Pages;
 public partial class CoursePage : AppComponentBase, IDisposable
 {
     /// <summary>
-    /// Emits the course header: a back icon and the course title. When the page is not busy it also
-    /// emits the overview, tab labels, footer link, resource list and refresh button. Every Open
-    /// call is matched by a Close, so the tree stays balanced whether or not the busy branch runs.
+    /// Emits the course header: a back icon and the course title. When the overview is not hidden
+    /// it also emits the overview, tab labels, footer link, resource list and refresh button. Every
+    /// Open call is matched by a Close, so the tree stays balanced whether or not the overview
+    /// branch runs.
     /// </summary>
     private void RenderCourseContent(RenderTreeBuilder __builder)
     {
@@ -41,8 +42,8 @@ public partial class CoursePage : AppComponentBase, IDisposable
         __builder.CloseElement();
         __builder.CloseElement();
 
-        // While busy, the overlay and the whole content section are left out of the tree.
-        if (!isBusy)
+        // While hidden, the overlay and the whole content section are left out of the tree.
+        if (!isOverviewHidden)
         {
             __builder.OpenElement(55, "div");
             __builder.AddAttribute(56, "class", "course-overlay");
@@ -82,7 +83,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             {
                 __builder.OpenElement(79, "div");
                 __builder.AddAttribute(80, "class", "col-lg-12 cursor-pointer");
-                __builder.AddAttribute(81, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { SetSearchText(item); }));
+                __builder.AddAttribute(81, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { SetContentTypeFilter(item); }));
                 __builder.AddContent(83, item);
                 __builder.CloseElement();
             }
@@ -147,7 +148,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             }));
             __builder.CloseComponent();
             __builder.CloseElement();
-            // Closes the col-12 div, then the section, both opened inside the not-busy branch.
+            // Closes the col-12 div, then the section, both opened inside the overview branch.
             __builder.CloseElement();
             __builder.CloseElement();
         }

@@ -155,9 +155,9 @@ public partial class CoursePage : IDisposable
     {
         var db = await ExamDbContextFactory.CreateDbContextAsync();
 
-        // Attempts are filtered by currentIndex as the user id; the count is taken after loading
+        // Attempts are filtered by userId as the user id; the count is taken after loading
         // all matching rows.
-        var count = (await db.ExamAttempts.Where(x => x.UserId == currentIndex).ToListAsync()).Count;
+        var count = (await db.ExamAttempts.Where(x => x.UserId == userId).ToListAsync()).Count;
 
         StateHasChanged();
     }

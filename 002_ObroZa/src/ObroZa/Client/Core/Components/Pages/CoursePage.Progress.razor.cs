@@ -58,7 +58,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             contents = await db.RioContents.Where(c =>
                 (string.IsNullOrEmpty(text) ||
                  c.Title.ToLower().Contains(text.ToLower())) &&
-                c.ProductId == ProductId && c.LocalUserId == currentIndex).ToListAsync();
+                c.ProductId == ProductId && c.LocalUserId == userId).ToListAsync();
         }
         catch (Exception)
         {

@@ -20,7 +20,7 @@ namespace ObroZa.Client.Core.Components.Pages
         /// </summary>
         private async Task GetStatistics(RioContentDto Content)
         {
-            string T1 = "";
+            string statisticsText = "";
 
             int UserId = Convert.ToInt32(Product.UserId);
 
@@ -28,12 +28,12 @@ namespace ObroZa.Client.Core.Components.Pages
             int ProductId = Convert.ToInt32(Product.ProductId);
             int ActivationId = Product.Id;
 
-            Analytics21 x1 = await dataService.GetAnalytics21ById(contentId, ProductId, UserId, ActivationId);
+            Analytics21 analytics = await dataService.GetAnalytics21ById(contentId, ProductId, UserId, ActivationId);
             // A missing analytics record is replaced by an empty one so a lesson never opened
             // still yields totals instead of failing.
-            if (x1 == null)
+            if (analytics == null)
             {
-                x1 = new Analytics21();
+                analytics = new Analytics21();
             }
 
             AnalyticsDetails21 analyticsDetails = await dataService.GetAnalyticsDetailsById(contentId, ProductId, UserId, ActivationId);
@@ -47,8 +47,8 @@ namespace ObroZa.Client.Core.Components.Pages
             // Argument order must match the model's constructor: opens values first, then watch
             // time values, the total allowed duration, the product-wide debit and the watch time
             // type.
-            ContentValidationTrackingModel model = new ContentValidationTrackingModel(Convert.ToInt64(Product.SerialKeyOpens), x1.AdditionalOpens, x1.ConsumedOpens, analyticsDetails.OpensDetails,
-                Convert.ToInt64(Product.SerialKeyWatchTime), x1.AdditionalWatchTime, Content.DurationInSeconds, x1.ConsumedWatchTime, analyticsDetails.WatchTimeInSecondsDetails, Convert.ToInt64(Product.SerialKeyTotalAllowedDuration), CourseWatchTimeInSecondsDebitForProductByActivationId, Convert.ToInt32(Product.SerialKeyEWatchTimeType));
+            ContentValidationTrackingModel model = new ContentValidationTrackingModel(Convert.ToInt64(Product.SerialKeyOpens), analytics.AdditionalOpens, analytics.ConsumedOpens, analyticsDetails.OpensDetails,
+                Convert.ToInt64(Product.SerialKeyWatchTime), analytics.AdditionalWatchTime, Content.DurationInSeconds, analytics.ConsumedWatchTime, analyticsDetails.WatchTimeInSecondsDetails, Convert.ToInt64(Product.SerialKeyTotalAllowedDuration), CourseWatchTimeInSecondsDebitForProductByActivationId, Convert.ToInt32(Product.SerialKeyEWatchTimeType));
 
             string fileSize = Content.FileSizeinString;
 
@@ -73,26 +73,26 @@ namespace ObroZa.Client.Core.Components.Pages
                 case (int)RioContentType.Slide:
                     // Documents and slides share one layout; the allowed watch time is printed as
                     // a raw second count, not formatted.
-                    T1 = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.FileSize}: {fileSize} {Environment.NewLine}{Environment.NewLine} {Constants.Duration}: {formattedTime}  {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine} {Constants.WatchTimeTotalAllowed}: {WatchTimeInSecondsCreditTotal1} {Environment.NewLine}{Environment.NewLine} {Constants.WatchTimeTotalUsed}: {WatchTimeInSecondsBalanceTotalMessage}";
+                    statisticsText = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.FileSize}: {fileSize} {Environment.NewLine}{Environment.NewLine} {Constants.Duration}: {formattedTime}  {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine} {Constants.WatchTimeTotalAllowed}: {WatchTimeInSecondsCreditTotal1} {Environment.NewLine}{Environment.NewLine} {Constants.WatchTimeTotalUsed}: {WatchTimeInSecondsBalanceTotalMessage}";
 
                     break;
                 case (int)RioContentType.Audio:
-                    T1 = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine}";
+                    statisticsText = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine}";
 
                     break;
                 case (int)RioContentType.MCQExam:
-                    T1 = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine}";
+                    statisticsText = $"{Content.Title}{Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalAllowed}: {OpensCreditTotal} {Environment.NewLine}{Environment.NewLine} {Constants.OpensTotalUsed}: {OpensDebitTotal} {Environment.NewLine}{Environment.NewLine}";
                     break;
                 case (int)RioContentType.TutorMark:
                     // Tutor-marked content omits the title and opens, showing exam settings only;
                     // a negative mark of zero prints the "No" text instead of 0.
-                    T1 = $"{Constants.Marks}: {Content.ExamMaxMarks} {Environment.NewLine}{Environment.NewLine} {Constants.Duration}: {Utility.FormatTime(Content.ExamDurationInSeconds)}  {Environment.NewLine}{Environment.NewLine} {Constants.ExamAttempts}: {Content.ExamAttemptCount} {Environment.NewLine}{Environment.NewLine} {Constants.ExamNegativeMarking}: {(Content.ExamNegativeMarks != 0 ? (object)Content.ExamNegativeMarks : Constants.No)}";
+                    statisticsText = $"{Constants.Marks}: {Content.ExamMaxMarks} {Environment.NewLine}{Environment.NewLine} {Constants.Duration}: {Utility.FormatTime(Content.ExamDurationInSeconds)}  {Environment.NewLine}{Environment.NewLine} {Constants.ExamAttempts}: {Content.ExamAttemptCount} {Environment.NewLine}{Environment.NewLine} {Constants.ExamNegativeMarking}: {(Content.ExamNegativeMarks != 0 ? (object)Content.ExamNegativeMarks : Constants.No)}";
                     break;
 
             }
             // The dialog fields are set last so it opens only after the text is fully built.
             dialogTitle = Content.ProductName;
-            dialogContent = T1;
+            dialogContent = statisticsText;
             isDialogOpen = true;
         }
     }

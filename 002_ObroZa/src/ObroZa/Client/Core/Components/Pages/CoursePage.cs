@@ -41,7 +41,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             #region Contents
             if (!string.IsNullOrEmpty(Product.ProductS3FilePath))
             {
-                var shouldDownloadNow = !await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == currentIndex).AnyAsync();
+                var shouldDownloadNow = !await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == userId).AnyAsync();
 
                 if (shouldDownloadNow == true || forceRefresh == true)
                 {
@@ -65,7 +65,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
                     {
                         // ExecuteDeleteAsync runs at once, deleting only this user's contents for the
                         // product.
-                        await dbContext.RioContents.Where(i => i.ProductId == Product.ProductId && i.LocalUserId == currentIndex).ExecuteDeleteAsync();
+                        await dbContext.RioContents.Where(i => i.ProductId == Product.ProductId && i.LocalUserId == userId).ExecuteDeleteAsync();
                         await dbContext.SaveChangesAsync();
                         await dbContext.RioContents.AddRangeAsync(contents);
                         await dbContext.SaveChangesAsync();
@@ -73,7 +73,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
                     contents = null;
                 }
 
-                this.contents = await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == currentIndex).ToListAsync();
+                this.contents = await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == userId).ToListAsync();
             }
             forceRefresh = false;
             #endregion
@@ -83,7 +83,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
             modules = await dbContext.RioModules.Where(item => item.ProductId == ProductId && item.ParentId == ParentModuleId && (string.IsNullOrEmpty(searchText) || item.Title.ToLower().Contains(searchText.ToLower()))).ToListAsync();
 
             #region Contents
-            contents = await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == currentIndex).ToListAsync();
+            contents = await dbContext.RioContents.Where(item => item.ModuleId == ParentModuleId && item.ProductId == ProductId && item.LocalUserId == userId).ToListAsync();
             #endregion
         }
 

@@ -45,9 +45,9 @@ public partial class CoursePage : AppComponentBase, IDisposable
     private bool isDownloading;
     private bool isDialogOpen;
     private bool isPlaying;
-    private bool isSaving;
+    private bool isBodyOverflowHidden;
     private bool isExpanded;
-    private bool isCompleted;
+    private bool isContentsOpen;
     private bool isRefreshing;
     private bool isLoaded;
     private bool hasAccess;
@@ -56,7 +56,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
     private bool isVisible;
     private bool isMenuOpen;
     private bool isEnabled;
-    private bool isBusy;
+    private bool isOverviewHidden;
     /// <summary>
     /// Pairs a touch's starting point with when it happened. Keeping the time lets a later touch be
     /// judged by both distance and elapsed time.
@@ -86,10 +86,10 @@ public partial class CoursePage : AppComponentBase, IDisposable
     [AutoInject] private AutoplayService autoplayService = default!;
 
     private RioContentDto? currentContent;
-    private int currentIndex;
-    private string? pageTitle;
-    private bool hasPendingChanges;
-    private string? statusMessage;
+    private int userId;
+    private string? contentTypeFilter;
+    private bool downloadedOnly;
+    private string? selectedSortKey;
 
     private bool IsValidSearch(string? url)
     {
