@@ -28,9 +28,9 @@ public partial class MyCourses : AppComponentBase
         NetworkType = Convert.ToInt32(await StorageService.GetItem(StorageConstants.NetworkType));
         await AppDbContextFactory.CreateDbContextAsync();
 
-        // UpdateLoading clears and reloads the product list, so the list is rebuilt before
+        // ReloadCourses clears and reloads the product list, so the list is rebuilt before
         // InitCart and the later per-product steps read it.
-        await UpdateLoading();
+        await ReloadCourses();
 
         await InitCart();
 
@@ -61,7 +61,7 @@ public partial class MyCourses : AppComponentBase
                     activations.Entities.ForEach(e =>
                     {
                         // Activations with no matching product in the loaded list are skipped.
-                        var x10 = _productList.Find(x => x.ProductId == e.Product!.Id);
+                        var x10 = products.Find(x => x.ProductId == e.Product!.Id);
                         if (x10 == null)
                         {
                             return;
@@ -87,27 +87,27 @@ public partial class MyCourses : AppComponentBase
     /// Removes the term from every tracking list and clears the selected category when it matches,
     /// then reloads without forcing a server refresh.
     /// </summary>
-    private async Task AddUserClickTrack(string item)
+    private async Task RemoveFilter(string item)
     {
-        if (_UserClickTrackingReadList.Contains(item))
+        if (tags.Contains(item))
         {
-            _UserClickTrackingReadList.Remove(item);
+            tags.Remove(item);
         }
-        if (_UserClickTrackingBookMarkList.Contains(item))
+        if (selectedPublishers.Contains(item))
         {
-            _UserClickTrackingBookMarkList.Remove(item);
+            selectedPublishers.Remove(item);
         }
-        if (_UserClickTrackingWatchList.Contains(item))
+        if (selectedDeviceStates.Contains(item))
         {
-            _UserClickTrackingWatchList.Remove(item);
+            selectedDeviceStates.Remove(item);
         }
-        if (_UserClickTrackingClickList.Contains(item))
+        if (selectedFeatures.Contains(item))
         {
-            _UserClickTrackingClickList.Remove(item);
+            selectedFeatures.Remove(item);
         }
-        if (item == _SelectedCategoryName)
+        if (item == selectedSortOrder)
         {
-            _SelectedCategoryName = "";
+            selectedSortOrder = "";
         }
 
         await GetAllCourseCategoryProduct(false, false);
@@ -115,24 +115,24 @@ public partial class MyCourses : AppComponentBase
         StateHasChanged();
     }
 
-    private async Task UpdateLoading()
+    private async Task ReloadCourses()
     {
         if (await IsOnlineAsync())
         {
-            _productList?.Clear();
+            products?.Clear();
             await GetAllCourseCategoryProduct(true, true);
         }
         else
         {
-            _serverErrorTitle = AppStrings.NoInternet;
-            _serverErrorHint = AppStrings.CheckInternet;
-            IsErrorConnect = true;
+            errorTitle = AppStrings.NoInternet;
+            errorDetails = AppStrings.CheckInternet;
+            showErrorDialog = true;
         }
     }
 
     private async Task ApiPSPAdd21()
     {
-        foreach (var product in _productList)
+        foreach (var product in products)
         {
             // AddApiPSP21 is awaited, so ProductData for each product is filled in before this
             // loop and InitAsync go on.
@@ -220,7 +220,7 @@ public partial class MyCourses : AppComponentBase
         product.ProductData = dic;
     }
 
-    private async Task OnItemClickes(string text)
+    private async Task OnItemClicked(string text)
     {
         _currentTutorial = text;
         NavigationManager.NavigateTo("/course/products");
@@ -235,16 +235,16 @@ public partial class MyCourses : AppComponentBase
     {
         // Each term is stored and sent only once per page instance, with the keyword built as
         // category-term.
-        if (!_UserClickTrackingClickList.Contains(text))
+        if (!selectedFeatures.Contains(text))
         {
             var criteria = new UserClickTrackingViewCriteria
             {
                 EmptyResponse = true,
-                UserKeyword = _SelectedCategoryName + "-" + text
+                UserKeyword = selectedSortOrder + "-" + text
             };
-            _ = await AppDbStore.SetValue(UserClickTracking.UserClickTrackingProperty, _SelectedCategoryName + "-" + text, UserId);
+            _ = await AppDbStore.SetValue(UserClickTracking.UserClickTrackingProperty, selectedSortOrder + "-" + text, UserId);
             var v = await CourseService.CourseCategoryProductTrackings(criteria);
-            _UserClickTrackingClickList.Add(text);
+            selectedFeatures.Add(text);
         }
     }
 #endif

@@ -9,9 +9,9 @@ using ObroZa.Shared.Dtos.Content;
 namespace ObroZa.Client.Core.Components.Pages;
 
 /// <summary>
-/// The state of MyCourses, which the other parts use but none declares. The parts name one thing
-/// in several ways: the render (MyCourses.razor.cs) by short names, .Filters and .ProductData by
-/// names of other versions. Each such name is a property over the one field that holds the value.
+/// The state of MyCourses, which the other parts use but none declares. The parts of other
+/// versions (.MandatoryUpdate, .Publishers, .ProductData, .SerialKeyValidation) name some of it
+/// in their own ways; each such name is a property over the one field that holds the value.
 /// </summary>
 public partial class MyCourses
 {
@@ -61,43 +61,17 @@ public partial class MyCourses
     private string? disconnectedTitle { get => errorTitle; set => errorTitle = value; }
     private string? disconnectedMsg { get => errorDetails; set => errorDetails = value; }
     private bool showDisconnectedPopUp { get => showErrorDialog; set => showErrorDialog = value; }
-    private string? _serverErrorTitle { get => errorTitle; set => errorTitle = value; }
-    private string? _serverErrorHint { get => errorDetails; set => errorDetails = value; }
-    private bool IsErrorConnect { get => showErrorDialog; set => showErrorDialog = value; }
 
-    // The names the render uses.
-    private List<string> tml { get => tags; set => tags = value; }
-    private List<string> tmm { get => selectedPublishers; set => selectedPublishers = value; }
-    private List<string> tmn { get => selectedDeviceStates; set => selectedDeviceStates = value; }
-    private List<string> tmo { get => selectedFeatures; set => selectedFeatures = value; }
-    private List<string> tmq { get => tenantNames; set => tenantNames = value; }
-    private List<string> tmr;
-    private List<string> tms;
-    private List<string> tmt;
+    // The render's own state: the options of the device, feature and sort filter groups, and the
+    // filter panel's visibility.
+    private List<string> deviceStateOptions;
+    private List<string> featureOptions;
+    private List<string> sortOptions;
     private List<string> tmu;
     private object tls;
-    private List<EvtaBexDto> tlw { get => products; set => products = value; }
     private CourseDto tmw;
-    private double tmv => progress;
-    private bool tjy => isLoading;
-    private bool tkw;
-    private string? tlb => errorTitle;
-    private string? tkz => errorDetails;
-    private bool tkj { get => showErrorDialog; set => showErrorDialog = value; }
+    private bool isFilterPanelOpen;
 
-    // The names .Filters uses for the filters.
-    private List<string> doneTags => selectedPublishers;
-    private List<string> unDoneTags => selectedDeviceStates;
-    private List<string> tabs => selectedFeatures;
-    private string? tab { get => selectedSortOrder; set => selectedSortOrder = value; }
-
-    // The names .ProductData uses for the chips and the filters.
-    private List<EvtaBexDto> _productList => products;
-    private List<string> _UserClickTrackingReadList => tags;
-    private List<string> _UserClickTrackingBookMarkList => selectedPublishers;
-    private List<string> _UserClickTrackingWatchList => selectedDeviceStates;
-    private List<string> _UserClickTrackingClickList => selectedFeatures;
-    private string? _SelectedCategoryName { get => selectedSortOrder; set => selectedSortOrder = value; }
     private string? _currentTutorial;
 
     protected override async Task OnInitAsync()
@@ -126,13 +100,6 @@ public partial class MyCourses
         }
     }
 
-    // The render's handlers: the filter button and the backdrop (cpl), the reload button (cpk),
-    // removing a chip (cpm), and the chips of the four filter groups (cpn to cpq).
-    private void cpl() => tkw = !tkw;
-    private Task cpk() => UpdateLoading();
-    private Task cpm(string item) => AddUserClickTrack(item);
-    private Task cpn(string item) => SetDoneFilter(item);
-    private Task cpo(string item) => SetUnDoneFilter(item);
-    private Task cpp(string item) => SetFilter(item);
-    private Task cpq(string item) => SetTab(item);
+    // The filter button and the backdrop open and close the filter panel.
+    private void ToggleFilterPanel() => isFilterPanelOpen = !isFilterPanelOpen;
 }

@@ -10,24 +10,25 @@ namespace ObroZa.Client.Core.Components.Pages;
 public partial class MyCourses : AppComponentBase
 {
     /// <summary>
-    /// All collections start empty rather than null, so the first render can enumerate tml, tmq,
-    /// tmr, tms, tmt and tlw before any data arrives.
+    /// All collections start empty rather than null, so the first render can enumerate tags,
+    /// tenantNames, deviceStateOptions, featureOptions, sortOptions and products before any data
+    /// arrives.
     /// </summary>
     public MyCourses()
     {
-        tml = [];
-        tmm = [];
-        tmn = [];
-        tmo = [];
-        tmq = [];
+        tags = [];
+        selectedPublishers = [];
+        selectedDeviceStates = [];
+        selectedFeatures = [];
+        tenantNames = [];
         // These localized labels are the fixed chip texts for the device and state group; each one
-        // is passed back to cpo exactly as shown here.
-        tmr = [AppStrings.ThisDevice, AppStrings.OtherDevice, AppStrings.Deregistered, AppStrings.Expired];
-        tms = [AppStrings.IsLive];
-        // The sort chips pass their label to cpq, so renaming or reordering these strings changes
-        // what cpq receives and the order the chips appear in.
-        tmt = [AppStrings.ActivatedLatest, AppStrings.ActivatedOldest, AppStrings.ExpiryLatest, AppStrings.ExpiryOldest, AppStrings.Publisher];
-        tlw = [];
+        // is passed back to SelectDeviceState exactly as shown here.
+        deviceStateOptions = [AppStrings.ThisDevice, AppStrings.OtherDevice, AppStrings.Deregistered, AppStrings.Expired];
+        featureOptions = [AppStrings.IsLive];
+        // The sort chips pass their label to SelectSortOrder, so renaming or reordering these
+        // strings changes what SelectSortOrder receives and the order the chips appear in.
+        sortOptions = [AppStrings.ActivatedLatest, AppStrings.ActivatedOldest, AppStrings.ExpiryLatest, AppStrings.ExpiryOldest, AppStrings.Publisher];
+        products = [];
         tmu = [];
         tls = new();
         // Author is created up front because every card reads tmw.Author; without it the cards
@@ -57,15 +58,15 @@ public partial class MyCourses : AppComponentBase
         __builder.OpenElement(6, StringTable.juv(47356));
         __builder.AddAttribute(7, StringTable.juv(47334), StringTable.juv(47552));
         __builder.AddAttribute(8, StringTable.juv(47176));
-        // Each selected entry in tml renders as a removable chip with an icon; clicking the chip
-        // hands that entry to cpm.
-        foreach (var item in tml)
+        // Each selected entry in tags renders as a removable chip with an icon; clicking the chip
+        // hands that entry to RemoveFilter.
+        foreach (var item in tags)
         {
             __builder.OpenElement(9, StringTable.juv(47356));
             __builder.AddAttribute(10, StringTable.juv(47334), StringTable.juv(47418));
             // The foreach variable is fresh on each pass, so every chip's lambda captures its own
             // item and not the last one.
-            __builder.AddAttribute<MouseEventArgs>(11, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpm(item)));
+            __builder.AddAttribute<MouseEventArgs>(11, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => RemoveFilter(item)));
             __builder.AddAttribute(12, StringTable.juv(47176));
             __builder.AddContent(13, item);
             __builder.AddMarkupContent(14, StringTable.juv(47369));
@@ -83,26 +84,26 @@ public partial class MyCourses : AppComponentBase
         __builder.OpenComponent<BitButton>(23);
         __builder.AddComponentParameter(24, StringTable.juv(48741), new BitButtonClassStyles { Root = StringTable.juv(48749), Icon = StringTable.juv(48735) });
         __builder.AddComponentParameter(25, StringTable.juv(48679), StringTable.juv(49078));
-        __builder.AddComponentParameter(26, StringTable.juv(49085), EventCallback.Factory.Create<MouseEventArgs>(this, cpl));
+        __builder.AddComponentParameter(26, StringTable.juv(49085), EventCallback.Factory.Create<MouseEventArgs>(this, ToggleFilterPanel));
         __builder.AddAttribute(27, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(28, (string)Localizer[StringTable.juv(36147)])));
         __builder.CloseComponent();
         __builder.AddMarkupContent(29, StringTable.juv(49042));
         __builder.OpenComponent<BitButton>(30);
         __builder.AddComponentParameter(31, StringTable.juv(48741), new BitButtonClassStyles { Root = StringTable.juv(48749), Icon = StringTable.juv(48735) });
         __builder.AddComponentParameter(32, StringTable.juv(48679), StringTable.juv(49035));
-        __builder.AddComponentParameter(33, StringTable.juv(49085), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpk()));
+        __builder.AddComponentParameter(33, StringTable.juv(49085), EventCallback.Factory.Create<MouseEventArgs>(this, () => ReloadCourses()));
         __builder.AddAttribute(34, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(35, (string)Localizer[StringTable.juv(36139)])));
         __builder.CloseComponent();
         __builder.CloseElement();
-        // The overlay and the filter panel exist in the tree only while tkw is true; when it is
-        // false, nothing below is rendered or wired.
-        if (tkw)
+        // The overlay and the filter panel exist in the tree only while isFilterPanelOpen is true;
+        // when it is false, nothing below is rendered or wired.
+        if (isFilterPanelOpen)
         {
             __builder.OpenElement(36, StringTable.juv(47356));
             __builder.AddAttribute(37, StringTable.juv(47334), StringTable.juv(48437));
-            // The backdrop uses the same cpl handler as the first button, so clicking outside the
-            // panel has the same effect as pressing that button.
-            __builder.AddAttribute<MouseEventArgs>(38, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, cpl));
+            // The backdrop uses the same ToggleFilterPanel handler as the first button, so clicking
+            // outside the panel has the same effect as pressing that button.
+            __builder.AddAttribute<MouseEventArgs>(38, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, ToggleFilterPanel));
             __builder.AddAttribute(39, StringTable.juv(47176));
             __builder.CloseElement();
             __builder.OpenElement(40, StringTable.juv(47524));
@@ -125,13 +126,13 @@ public partial class MyCourses : AppComponentBase
             __builder.AddComponentParameter(57, StringTable.juv(48547), (BitTypography?)BitTypography.Subtitle1);
             __builder.AddAttribute(58, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(59, (string)Localizer[StringTable.juv(36215)])));
             __builder.CloseComponent();
-            // tmq, tmr, tms and tmt each fill one section of the panel. An empty collection leaves
-            // its heading with no chips under it.
-            foreach (var item in tmq)
+            // tenantNames, deviceStateOptions, featureOptions and sortOptions each fill one section
+            // of the panel. An empty collection leaves its heading with no chips under it.
+            foreach (var item in tenantNames)
             {
                 __builder.OpenElement(60, StringTable.juv(47356));
                 __builder.AddAttribute(61, StringTable.juv(47334), StringTable.juv(48456));
-                __builder.AddAttribute<MouseEventArgs>(62, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpn(item)));
+                __builder.AddAttribute<MouseEventArgs>(62, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectPublisher(item)));
                 __builder.AddAttribute(63, StringTable.juv(47176));
                 __builder.AddContent(64, item);
                 __builder.CloseElement();
@@ -146,11 +147,11 @@ public partial class MyCourses : AppComponentBase
             __builder.AddComponentParameter(71, StringTable.juv(48547), (BitTypography?)BitTypography.Subtitle1);
             __builder.AddAttribute(72, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(73, (string)Localizer[StringTable.juv(36193)])));
             __builder.CloseComponent();
-            foreach (var item in tmr)
+            foreach (var item in deviceStateOptions)
             {
                 __builder.OpenElement(74, StringTable.juv(47356));
                 __builder.AddAttribute(75, StringTable.juv(47334), StringTable.juv(48456));
-                __builder.AddAttribute<MouseEventArgs>(76, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpo(item)));
+                __builder.AddAttribute<MouseEventArgs>(76, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectDeviceState(item)));
                 __builder.AddAttribute(77, StringTable.juv(47176));
                 __builder.AddContent(78, item);
                 __builder.CloseElement();
@@ -165,11 +166,11 @@ public partial class MyCourses : AppComponentBase
             __builder.AddComponentParameter(85, StringTable.juv(48547), (BitTypography?)BitTypography.Subtitle1);
             __builder.AddAttribute(86, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(87, (string)Localizer[StringTable.juv(36188)])));
             __builder.CloseComponent();
-            foreach (var item in tms)
+            foreach (var item in featureOptions)
             {
                 __builder.OpenElement(88, StringTable.juv(47356));
                 __builder.AddAttribute(89, StringTable.juv(47334), StringTable.juv(48456));
-                __builder.AddAttribute<MouseEventArgs>(90, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpp(item)));
+                __builder.AddAttribute<MouseEventArgs>(90, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectFeature(item)));
                 __builder.AddAttribute(91, StringTable.juv(47176));
                 __builder.AddContent(92, item);
                 __builder.CloseElement();
@@ -184,11 +185,11 @@ public partial class MyCourses : AppComponentBase
             __builder.AddComponentParameter(99, StringTable.juv(48547), (BitTypography?)BitTypography.Subtitle1);
             __builder.AddAttribute(100, StringTable.juv(49061), (RenderFragment)(__builder2 => __builder2.AddContent(101, (string)Localizer[StringTable.juv(36165)])));
             __builder.CloseComponent();
-            foreach (var item in tmt)
+            foreach (var item in sortOptions)
             {
                 __builder.OpenElement(102, StringTable.juv(47356));
                 __builder.AddAttribute(103, StringTable.juv(47334), StringTable.juv(48456));
-                __builder.AddAttribute<MouseEventArgs>(104, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => cpq(item)));
+                __builder.AddAttribute<MouseEventArgs>(104, StringTable.juv(47382), EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectSortOrder(item)));
                 __builder.AddAttribute(105, StringTable.juv(47176));
                 __builder.AddContent(106, item);
                 __builder.CloseElement();
@@ -199,14 +200,14 @@ public partial class MyCourses : AppComponentBase
         }
         __builder.CloseElement();
         __builder.CloseElement();
-        // The constructor sets tlw to an empty list, so this guard only matters if tlw is later
-        // set to null. With an empty list the container still renders, just with no cards.
-        if (tlw != null)
+        // The constructor sets products to an empty list, so this guard only matters if products is
+        // later set to null. With an empty list the container still renders, just with no cards.
+        if (products != null)
         {
             __builder.OpenElement(107, StringTable.juv(47356));
             __builder.AddAttribute(108, StringTable.juv(47334), StringTable.juv(45638));
             __builder.AddAttribute(109, StringTable.juv(47176));
-            foreach (var product in tlw)
+            foreach (var product in products)
             {
                 __builder.OpenComponent<ProductCard>(110);
                 __builder.AddComponentParameter(111, StringTable.juv(46009), product);
@@ -219,9 +220,9 @@ public partial class MyCourses : AppComponentBase
         }
         __builder.OpenElement(113, StringTable.juv(47356));
         __builder.AddAttribute(114, StringTable.juv(47334), StringTable.juv(45992));
-        // tjy picks which of the two attribute values the loading overlay gets, so this flag alone
-        // controls whether the spinner area is in its active state.
-        __builder.AddAttribute(115, StringTable.juv(45873), tjy ? StringTable.juv(45231) : StringTable.juv(45881));
+        // isLoading picks which of the two attribute values the loading overlay gets, so this flag
+        // alone controls whether the spinner area is in its active state.
+        __builder.AddAttribute(115, StringTable.juv(45873), isLoading ? StringTable.juv(45231) : StringTable.juv(45881));
         __builder.AddAttribute(116, StringTable.juv(47176));
         __builder.OpenElement(117, StringTable.juv(47356));
         __builder.AddAttribute(118, StringTable.juv(47334), StringTable.juv(46690));
@@ -235,9 +236,9 @@ public partial class MyCourses : AppComponentBase
         __builder.AddAttribute(125, StringTable.juv(45873), StringTable.juv(46985));
         __builder.AddAttribute(126, StringTable.juv(47176));
         __builder.AddContent(127, StringTable.juv(46676));
-        // tmv is written between a fixed prefix and suffix, so it should hold only the progress
-        // value itself.
-        __builder.AddContent(128, tmv);
+        // progress is written between a fixed prefix and suffix, so it should hold only the
+        // progress value itself.
+        __builder.AddContent(128, progress);
         __builder.AddContent(129, StringTable.juv(46800));
         __builder.CloseElement();
         __builder.CloseElement();
@@ -246,13 +247,14 @@ public partial class MyCourses : AppComponentBase
         __builder.CloseElement();
         __builder.AddMarkupContent(130, StringTable.juv(46717));
         __builder.OpenComponent<BitDialog>(131);
-        __builder.AddComponentParameter(132, StringTable.juv(46937), tlb);
-        // tlb and tkz are passed through unchanged; this component never writes them here.
-        __builder.AddComponentParameter(133, StringTable.juv(46913), tkz);
-        __builder.AddComponentParameter(134, StringTable.juv(46919), tkj);
-        // Writing the dialog's new state back into tkj keeps the two-way binding in sync. Without
-        // it, the next render would reopen a dialog the user just closed.
-        __builder.AddComponentParameter(135, StringTable.juv(46926), EventCallback.Factory.Create<bool>(this, value => tkj = value));
+        __builder.AddComponentParameter(132, StringTable.juv(46937), errorTitle);
+        // errorTitle and errorDetails are passed through unchanged; this component never writes
+        // them here.
+        __builder.AddComponentParameter(133, StringTable.juv(46913), errorDetails);
+        __builder.AddComponentParameter(134, StringTable.juv(46919), showErrorDialog);
+        // Writing the dialog's new state back into showErrorDialog keeps the two-way binding in
+        // sync. Without it, the next render would reopen a dialog the user just closed.
+        __builder.AddComponentParameter(135, StringTable.juv(46926), EventCallback.Factory.Create<bool>(this, value => showErrorDialog = value));
         __builder.CloseComponent();
     }
 
@@ -262,6 +264,6 @@ public partial class MyCourses : AppComponentBase
     /// </summary>
     void OnUserStatusChanged(Shared.Dtos.Entity e)
     {
-        tlw.Find(f => f.SerialKeySerial == e.Serialkey).ConsumeTime = Convert.ToDouble(e.Activation.CourseCompletionPercentage);
+        products.Find(f => f.SerialKeySerial == e.Serialkey).ConsumeTime = Convert.ToDouble(e.Activation.CourseCompletionPercentage);
     }
 }
