@@ -28,14 +28,6 @@ public static class StorageKeys
     public const string LastDateTimeOnline = nameof(LastDateTimeOnline);
 }
 
-public static class LocalStorageKeys
-{
-    /// <summary>
-    /// The exam page reads the signed-in user's id under this key.
-    /// </summary>
-    public const string Password = "UserId";
-}
-
 public static class StorageConstants
 {
     public const string NetworkType = nameof(NetworkType);

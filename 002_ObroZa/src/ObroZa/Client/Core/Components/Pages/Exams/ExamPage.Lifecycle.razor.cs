@@ -34,7 +34,7 @@ public partial class ExamPage : AppComponentBase
         }
 
         // The stored value must parse as an integer; a missing item converts to 0.
-        userId = Convert.ToInt32(await storage.GetItem(LocalStorageKeys.Password));
+        userId = Convert.ToInt32(await storage.GetItem(StorageKeys.UserId));
 
         var examReady = await CanSubmitAsync();
 
