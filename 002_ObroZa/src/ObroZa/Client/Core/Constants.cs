@@ -184,17 +184,6 @@ public static class AppPlatform
 }
 
 /// <summary>
-/// Storage keys of the course page.
-/// </summary>
-public static class ProductController
-{
-    /// <summary>
-    /// The course page reads the signed-in user's id under this key.
-    /// </summary>
-    public const string PRODUCT_ID_KEY = "UserId";
-}
-
-/// <summary>
 /// Download states as RioContentDto.DownloadStatus holds them (the names of Downloader's DownloadStatus).
 /// </summary>
 public static class RioDownloaderStatics

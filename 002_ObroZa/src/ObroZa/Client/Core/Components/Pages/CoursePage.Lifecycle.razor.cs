@@ -28,7 +28,7 @@ public partial class CoursePage : AppComponentBase, IDisposable
         {
             // Convert.ToInt32 gives 0 when the stored item is null, and it throws on text that is
             // not a number.
-            userId = Convert.ToInt32(await StorageService.GetItem(ProductController.PRODUCT_ID_KEY));
+            userId = Convert.ToInt32(await StorageService.GetItem(StorageKeys.UserId));
 
             await InitializeAsync2();
 
