@@ -9,6 +9,7 @@ using ObroZa.Client.Core.Components.Pages.Zoom;
 using ObroZa.Client.Core.Data;
 using ObroZa.Client.Core.Services;
 using ObroZa.Shared.Dtos;
+using ObroZa.Shared.Dtos.PageDtos;
 
 namespace ObroZa.Tests.Components;
 
@@ -22,6 +23,15 @@ public class MeetingAndUpdatePageTests : ComponentHost
         page.WaitForAssertion(() => JSInterop.VerifyInvoke("initZoomMeetingWithUrl"), TimeSpan.FromSeconds(10));
         var call = JSInterop.VerifyInvoke("initZoomMeetingWithUrl");
         Assert.Equal(["https://app.zoom.us/wc/join/MEETING_NUMBER?pwd=MEETING_PASSWORD", "Scheduled Meeting", "MEETING_SIGNATURE", "guest@mail.example"], call.Arguments);
+    }
+
+    [Fact]
+    public void The_zoom_page_joins_the_requested_meeting_by_its_number_and_password()
+    {
+        var page = Render<ZoomPage>(parameters => parameters.Add(p => p.ZoomMeetingRequest, new ZoomMeetingRequest { MeetingName = "Sara", MeetingNumber = "123", MeetingPassword = "pw", MeetingEmail = "sara@example.com" }));
+
+        page.WaitForAssertion(() => JSInterop.VerifyInvoke("initZoomMeetingWithUrl"), TimeSpan.FromSeconds(10));
+        Assert.Equal(["https://app.zoom.us/wc/join/123?pwd=pw", "Sara", "MEETING_SIGNATURE", "sara@example.com"], JSInterop.VerifyInvoke("initZoomMeetingWithUrl").Arguments);
     }
 
     [Fact]

@@ -44,12 +44,12 @@ public partial class ZoomPage : AppComponentBase
             }
             else
             {
-                // Arguments are passed in the same order as the default call above: name,
-                // password, number, email.
+                // Arguments are passed in the same order as the default call above: join URL (from
+                // the number and password), name, signature, email.
                 await JSRuntime.InvokeVoidAsync("initZoomMeetingWithUrl",
+                    $"https://app.zoom.us/wc/join/{ZoomMeetingRequest.MeetingNumber}?pwd={ZoomMeetingRequest.MeetingPassword}",
                     ZoomMeetingRequest.MeetingName,
-                    ZoomMeetingRequest.MeetingPassword,
-                    ZoomMeetingRequest.MeetingNumber,
+                    "MEETING_SIGNATURE",
                     ZoomMeetingRequest.MeetingEmail);
             }
         }
