@@ -21,9 +21,8 @@ public class Utility
         else if (time.TotalMinutes >= 1)
         {
             int minutes = time.Minutes;
-            // Between one minute and one hour only the minutes show, after a leading zero, so 125
-            // seconds gives "0:02".
-            return $"0:{minutes:D2}";
+            // Between one minute and one hour it is minutes:seconds, so 125 seconds gives "2:05".
+            return $"{minutes}:{time.Seconds:D2}";
         }
         else
         {
