@@ -4,12 +4,15 @@ using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Http;
+using NSubstitute;
 using ObroZa.Client.Core.Controllers;
 using ObroZa.Client.Core.Services;
 using ObroZa.Client.Core.Services.Contracts;
 using ObroZa.Client.Core.Services.Exceptions;
 using ObroZa.Shared.Dtos;
 using ObroZa.Shared.Dtos.Identity;
+using ObroZa.Shared.Services;
+using ObroZa.Shared.Services.Contracts;
 using Serenity.Services;
 
 namespace ObroZa.Tests.Core;
@@ -111,6 +114,15 @@ public class CoreServicesTests
         await handler.DownloadFile(new ObroZa.Client.Core.Utils.DownloadItem { Url = AppConstants.BaseUrl + "/files/lesson.mp4", FileName = target });
 
         Assert.Equal(content, await File.ReadAllBytesAsync(target));
+    }
+
+    [Fact]
+    public async Task A_storage_failure_in_the_date_migration_reaches_its_caller()
+    {
+        var storage = Substitute.For<IStorageService>();
+        storage.GetItem("__storage__").Returns<ValueTask<string?>>(_ => throw new IOException("storage is locked"));
+
+        await Assert.ThrowsAsync<IOException>(() => new DateTimeMigrationService(storage, new DateTimeProvider()).MigrateDateDataAsync());
     }
 
     [Fact]

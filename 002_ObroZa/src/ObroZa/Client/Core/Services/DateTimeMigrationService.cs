@@ -17,20 +17,14 @@ namespace ObroZa.Client.Core.Services
         /// </summary>
         public async Task MigrateDateDataAsync()
         {
-            // Any exception ends the whole migration silently, so a failure in the profile step
-            // also skips the moving step.
-            try
-            {
-                // مهاجرت تاریخ‌های قدیمی از گذاشت‌های فععال پروفایل
-                await MigrateProfileDatesAsync();
+            // An exception ends the migration and reaches the caller, so a failure in the profile
+            // step is not reported as success.
+            // مهاجرت تاریخ‌های قدیمی از گذاشت‌های فععال پروفایل
+            await MigrateProfileDatesAsync();
 
 
-                // مهاجرت تاریخ‌های قدیمی از کاشت‌های جابجایی
-                await MigrateMovingDatesAsync();
-            }
-            catch (Exception)
-            {
-            }
+            // مهاجرت تاریخ‌های قدیمی از کاشت‌های جابجایی
+            await MigrateMovingDatesAsync();
         }
 
         /// <summary>
@@ -50,9 +44,10 @@ namespace ObroZa.Client.Core.Services
                     // تبدیل مقادیر عددی به DateTimeOffset
                     if (long.TryParse(CastedTime, out var ticks))
                     {
-                        // A long is read as a DateTime binary value with offset zero. A Local-kind
-                        // value cannot take a zero offset here, so it throws into the outer catch.
-                        var bindCt = new DateTimeOffset(DateTime.FromBinary(ticks), TimeSpan.Zero);
+                        // A long is read as a DateTime binary value with offset zero; a Local-kind
+                        // value is moved to UTC first.
+                        var binDate = DateTime.FromBinary(ticks);
+                        var bindCt = new DateTimeOffset(binDate.Kind == DateTimeKind.Local ? binDate.ToUniversalTime() : binDate, TimeSpan.Zero);
                         var utcBind = bindCt.ToUniversalTime();
                         // The "o" format on a zero-offset value ends in "+00:00", so the stored
                         // text can be read back exactly.
@@ -92,7 +87,8 @@ namespace ObroZa.Client.Core.Services
                     // تبدیل مقادیر عددی به DateTimeOffset
                     if (long.TryParse(CastedTime, out var ticks))
                     {
-                        var bindCt = new DateTimeOffset(DateTime.FromBinary(ticks), TimeSpan.Zero);
+                        var binDate = DateTime.FromBinary(ticks);
+                        var bindCt = new DateTimeOffset(binDate.Kind == DateTimeKind.Local ? binDate.ToUniversalTime() : binDate, TimeSpan.Zero);
                         var utcBind = bindCt.ToUniversalTime();
                         await _storageService.SetItem("__temporary_storage__", utcBind.ToString("o"), true);
                     }
