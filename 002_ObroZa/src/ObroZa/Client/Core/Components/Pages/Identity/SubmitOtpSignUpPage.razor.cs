@@ -54,6 +54,17 @@ public partial class SubmitOtpSignUpPage : AppComponentBase, IAsyncDisposable
                 EmailOtp = otpDto.EmailOtp ?? string.Empty,
                 MobileOtp = otpDto.MobileOtp ?? string.Empty
             });
+
+            // A confirmed sign-up goes on to sign-in; a refusal shows the server's message.
+            if (result.Error is null)
+            {
+                NavigationManager.NavigateTo(Routes.Identity.SignIn);
+            }
+            else
+            {
+                message = result.Error.Message;
+                messageForeground = BitColor.Error;
+            }
         }
         finally
         {
