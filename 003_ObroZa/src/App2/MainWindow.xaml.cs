@@ -193,35 +193,33 @@ public partial class MainWindow2 : Window
 
   protected override async void OnActivated(EventArgs e)
   {
-    await Task.Run(() =>
+    // The stored packages are added to the in-memory queue each time the window is activated,
+    // beside the ones queued since the last save. The list is filled on the window's thread,
+    // after the query, as the download service uses it.
+    try
     {
-      // The in-memory queue is rebuilt from the database each time the window is activated, so the
-      // stored packages replace whatever the list held before.
-      Holder.PackageList.Clear();
-      try
-      {
-        var list = _clientAppDbFactory.CreateDbContext()
-          .DownloadPackages
-          .Include(x => x.Chunks).ToListAsync();
+      var list = _clientAppDbFactory.CreateDbContext()
+        .DownloadPackages
+        .Include(x => x.Chunks).ToListAsync();
 
-        foreach (var pkg in list.Result)
-        {
-          // The JSON round trip copies the stored entity into a CustomDownloadPackage by matching
-          // property names. Properties whose names do not match are left at their defaults.
-          var res = JsonConvert.DeserializeObject(JsonConvert.SerializeObject(pkg), typeof(CustomDownloadPackage));
-          CustomDownloadPackage currentPkg = (CustomDownloadPackage?)res;
-          Holder.PackageList.Add(currentPkg);
-        }
-      }
-      catch (Exception ex)
+      foreach (var pkg in await list)
       {
+        // The JSON round trip copies the stored entity into a CustomDownloadPackage by matching
+        // property names. Properties whose names do not match are left at their defaults.
+        var res = JsonConvert.DeserializeObject(JsonConvert.SerializeObject(pkg), typeof(CustomDownloadPackage));
+        CustomDownloadPackage currentPkg = (CustomDownloadPackage?)res;
+        if (!Holder.PackageList.Any(x => x.Id == currentPkg.Id))
+          Holder.PackageList.Add(currentPkg);
       }
-    });
+    }
+    catch (Exception ex)
+    {
+    }
 
     base.OnActivated(e);
   }
 
-  protected override async void OnClosing(System.ComponentModel.CancelEventArgs e)
+  protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
   {
     _windowEventsService.Windowclosing();
 
@@ -241,14 +239,16 @@ public partial class MainWindow2 : Window
     {
       try
       {
-        await using var db = await _clientAppDbFactory.CreateDbContextAsync();
+        // The save runs to its end before the window closes, so the queue is not lost when the
+        // program exits.
+        using var db = _clientAppDbFactory.CreateDbContext();
         // The whole table is deleted and then refilled, so after closing the database holds
         // exactly the current in-memory queue.
-        await db.DownloadPackages.ExecuteDeleteAsync();
-        await db.SaveChangesAsync();
+        db.DownloadPackages.ExecuteDelete();
+        db.SaveChanges();
 
-        await db.AddRangeAsync(currentPackageList);
-        await db.SaveChangesAsync();
+        db.AddRange(currentPackageList);
+        db.SaveChanges();
       }
       catch (Exception ex)
       {
