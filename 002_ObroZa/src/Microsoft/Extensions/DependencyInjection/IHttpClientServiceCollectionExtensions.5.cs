@@ -109,6 +109,16 @@ public static partial class IHttpClientServiceCollectionExtensions
             public string Url;
             public string deviceInstallationId;
             public AccountApiClient Client;
+
+            /// <summary>
+            /// Asks for the number of users of the device installation with a GET to Url.
+            /// </summary>
+            internal async Task<int> GetUserCountAsync()
+            {
+                using var __httpResponse = await Client.httpClient.GetAsync(Url, System.Net.Http.HttpCompletionOption.ResponseHeadersRead);
+
+                return await System.Net.Http.Json.HttpContentJsonExtensions.ReadFromJsonAsync<int>(__httpResponse.Content, Client.jsonOptions.GetTypeInfo<int>());
+            }
         }
     }
 }

@@ -116,7 +116,7 @@ namespace Microsoft.Extensions.DependencyInjection
                     __context.Url = string.Concat(__context.Url, "?", __queryString);
                 }
 
-                return await prerenderStateService.GetValue<int>(__context.Url, __context.DeleteDeviceInstallationAsync);
+                return await prerenderStateService.GetValue<int>(__context.Url, __context.GetUserCountAsync);
             }
         }
         internal partial class AccountApiClient
