@@ -78,7 +78,7 @@ public partial class ExamsPage : AppComponentBase
                     examGroup.ForEach(exam => _exams.Add(new Shared.Dtos.DrateTo.Exam
                     {
                         Id = exam.ExamId,
-                        ActivationId = key.Item1,
+                        ActivationId = p.ActivationId,
                         ContentId = exam.Id,
                         Name = exam.ExamName,
                         Code = exam.ExamCode,
@@ -94,7 +94,7 @@ public partial class ExamsPage : AppComponentBase
                     examGroup.ForEach(tExam => _theoryExams.Add(new TheoryExam
                     {
                         Id = tExam.ExamId,
-                        ActivationId = key.Item1,
+                        ActivationId = p.ActivationId,
                         ContentId = tExam.Id,
                         Name = tExam.ExamName,
                         Code = tExam.ExamCode,
