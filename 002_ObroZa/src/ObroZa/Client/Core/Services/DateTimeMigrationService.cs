@@ -44,10 +44,9 @@ namespace ObroZa.Client.Core.Services
                     // تبدیل مقادیر عددی به DateTimeOffset
                     if (long.TryParse(CastedTime, out var ticks))
                     {
-                        // A long is read as a DateTime binary value with offset zero; a Local-kind
-                        // value is moved to UTC first.
-                        var binDate = DateTime.FromBinary(ticks);
-                        var bindCt = new DateTimeOffset(binDate.Kind == DateTimeKind.Local ? binDate.ToUniversalTime() : binDate, TimeSpan.Zero);
+                        // A long is read as a DateTime binary value and moved to UTC; a Local-kind
+                        // value is converted from local time.
+                        var bindCt = _dateTimeProvider.ToUtcDateTimeOffset(DateTime.FromBinary(ticks));
                         var utcBind = bindCt.ToUniversalTime();
                         // The "o" format on a zero-offset value ends in "+00:00", so the stored
                         // text can be read back exactly.
@@ -87,8 +86,7 @@ namespace ObroZa.Client.Core.Services
                     // تبدیل مقادیر عددی به DateTimeOffset
                     if (long.TryParse(CastedTime, out var ticks))
                     {
-                        var binDate = DateTime.FromBinary(ticks);
-                        var bindCt = new DateTimeOffset(binDate.Kind == DateTimeKind.Local ? binDate.ToUniversalTime() : binDate, TimeSpan.Zero);
+                        var bindCt = _dateTimeProvider.ToUtcDateTimeOffset(DateTime.FromBinary(ticks));
                         var utcBind = bindCt.ToUniversalTime();
                         await _storageService.SetItem("__temporary_storage__", utcBind.ToString("o"), true);
                     }
